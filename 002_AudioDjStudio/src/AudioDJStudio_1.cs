@@ -189,6 +189,7 @@ namespace AudioDjStudio
         public event PlayerEventHandler PlayListLoadStart;
         public event PlayListLoadPercEventHandler PlayListLoadPerc;
         public event PlayListLoadDoneEventHandler PlayListLoadDone;
+        public event PlaylistDiskSpeedInfoEventHandler PlaylistDiskSpeedInfo;
         public event CuePointReachedEventHandler CuePointReached;
         public event LrcFileAvailableEventHandler LrcFileAvailable;
         public event LrcAdvanceTimeLineFullEventHandler LrcAdvanceTimeLineFull;

@@ -116,7 +116,7 @@ namespace AudioDjStudio
 
             switch (nMsg)
             {
-                case DjMessages.PLAYER_DONE:
+                case DjMessages.UM_SOUNDDONE:
 
                     if (SoundDone != null)
                     {
@@ -124,7 +124,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.PLAYER_BUFFER_FULL:
+                case DjMessages.UM_SOUNDFAILED:
                     SoundLoadedEventArgs eArgsAuxSnd = new SoundLoadedEventArgs();
                     eArgsAuxSnd.nPlayerIndex = eParams.nPlayerIndex;
                     // The low 16 bits of lParam carry the playlist item index.
@@ -136,7 +136,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.PLAYER_STOPPED:
+                case DjMessages.UM_SOUNDSTOP:
 
                     if (SoundStopped != null)
                     {
@@ -145,21 +145,21 @@ namespace AudioDjStudio
                     break;
                 case DjMessages.TEST_NOTIFY:
                     break;
-                case DjMessages.PLAYER_PLAYING:
+                case DjMessages.UM_SOUNDPLAYING:
 
                     if (SoundPlaying != null)
                     {
                         SoundPlaying(this, eParams);
                     }
                     break;
-                case DjMessages.PLAYER_PAUSED:
+                case DjMessages.UM_SOUNDPAUSED:
 
                     if (SoundPaused != null)
                     {
                         SoundPaused(this, eParams);
                     }
                     break;
-                case DjMessages.PLAYLIST_STREAM_LOADED:
+                case DjMessages.UM_SOUNDLOADED:
 
                     SoundLoadedEventArgs eArgsPlayListStream = new SoundLoadedEventArgs();
                     eArgsPlayListStream.nPlayerIndex = eParams.nPlayerIndex;
@@ -172,7 +172,17 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.DEVICE_CHANGE:
+                case DjMessages.UM_SOUNDSYNCLOADED:
+                    SoundSyncLoadedEventArgs eArgsSoundSyncLoaded = new SoundSyncLoadedEventArgs();
+                    eArgsSoundSyncLoaded.nPlayerIndex = eParams.nPlayerIndex;
+                    // lParam is passed through as the load result with no range check.
+                    eArgsSoundSyncLoaded.nResult = (enumErrorCodes)lParam;
+                    if (SoundSyncLoaded != null)
+                    {
+                        SoundSyncLoaded(this, eArgsSoundSyncLoaded);
+                    }
+                    break;
+                case DjMessages.UM_DEVICECHANGE:
 
                     EventArgs eArgsDeviceChange = new EventArgs();
                     if (DeviceChange != null)
@@ -181,7 +191,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.METATAG_CHANGE:
+                case DjMessages.UM_METATAGCHANGED:
 
                     if (MetaTagChanged != null)
                     {
@@ -189,11 +199,11 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.DOWNLOAD_COMPLETE:
+                case DjMessages.UM_DLLCOMPLETE:
 
                     // An ID3v1 tag is parsed before DownloadComplete is raised, so handlers can
                     // read tag data at that point.
-                    if (DJ.IsTagAvailable(eParams.nPlayerIndex, DJ.eTagTypes.TAG_ID3v1) != DJ.FALSE)
+                    if (DJ.IsTagAvailable(eParams.nPlayerIndex, AdjMmsEngWrapper.djWrapper.eTagTypes.TAG_ID3v1) != AdjMmsEngWrapper.djWrapper.FALSE)
                     {
                         DJ.AnalizeId3v1Tag(eParams.nPlayerIndex);
                     }
@@ -203,7 +213,7 @@ namespace AudioDjStudio
                         DownloadComplete(this, eParams);
                     }
                     break;
-                case DjMessages.DOWNLOAD_BUFFERING:
+                case DjMessages.UM_DLLBUFFERING:
 
                     DownloadBufferingEventArgs DownloadStateArgs = new DownloadBufferingEventArgs();
 
@@ -217,7 +227,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.PLAYLIST_LOAD_COMPLETE:
+                case DjMessages.UM_STREAMLOADED:
                     StreamLoadedEventArgs eArgsStreamLoadPlaylist = new StreamLoadedEventArgs();
                     eArgsStreamLoadPlaylist.nPlayerIndex = eParams.nPlayerIndex;
                     // lParam is passed through as the load result with no range check.
@@ -230,7 +240,7 @@ namespace AudioDjStudio
        
 
                     break;
-                case DjMessages.PLAYLIST_DONE:
+                case DjMessages.UM_PLAYLIST_DONE:
 
                     if (PlayListDone != null)
                     {
@@ -238,7 +248,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.PLAYLIST_LOAD_NEW_ITEM:
+                case DjMessages.UM_PLAYLIST_SOUND_LOADED:
 
                     // One notification raises two events, SoundLoaded first and then
                     // PlaylistSoundLoaded. Handlers of the first run before the tag is read.
@@ -288,7 +298,7 @@ namespace AudioDjStudio
                         PlaylistSoundLoaded(this, eArgsPlayListSoundLoaded);
                     }
                     break;
-                case DjMessages.PLAYLIST_STREAM_NEW_LOADED:
+                case DjMessages.UM_PLAYLIST_STREAM_LOADED:
                     SoundLoadedEventArgs eArgsPlayListStreaming = new SoundLoadedEventArgs();
                     eArgsPlayListStreaming.nPlayerIndex = eParams.nPlayerIndex;
                     eArgsPlayListStreaming.nItemIndex = (short)lParam;
@@ -298,18 +308,18 @@ namespace AudioDjStudio
                         PlayListStreamLoaded(this, eArgsPlayListStreaming);
                     }
                     break;
-                case DjMessages.ERROR_EVENT:
+                case DjMessages.UM_SET_LAST_ERROR:
                     // Errors reported this way only update the stored last error. No event is
                     // raised.
                     m_errorLast = (enumErrorCodes)lParam;
                     break;
-                case DjMessages.PLAYER_CLOSED:
+                case DjMessages.UM_SOUNDCLOSED:
                     if (SoundClosed != null)
                     {
                         SoundClosed(this, eParams);
                     }
                     break;
-                case DjMessages.OUTPUT_DEVICE_CHANGED:
+                case DjMessages.UM_OUTPUT_DEVICE_CHANGED:
                     OutputDeviceChangedEventArgs eArgs = new OutputDeviceChangedEventArgs();
                     eArgs.nPlayerIndex = eParams.nPlayerIndex;
                     // The low 16 bits of lParam carry the new output index.
@@ -319,13 +329,13 @@ namespace AudioDjStudio
                         OutputDeviceChanged(this, eArgs);
                     }
                     break;
-                case DjMessages.SERVER_CLOSED:
+                case DjMessages.UM_SERVER_CLOSED:
                     if (ServerClosed != null)
                     {
                         ServerClosed(this, eParams);
                     }
                     break;
-                case DjMessages.STREAMING_NEW_DURATION_AVAILABLE:
+                case DjMessages.UM_DURATION_CHANGED:
                     DurationChangedEventArgs eArgs1 = new DurationChangedEventArgs();
                     eArgs1.nPlayerIndex = eParams.nPlayerIndex;
                     // The full 32-bit lParam carries the new duration, with no unit conversion
@@ -336,7 +346,7 @@ namespace AudioDjStudio
                         DurationChanged(this, eArgs1);
                     }
                     break;
-                case DjMessages.VUMETER_NEW_VALUE:
+                case DjMessages.UM_VUMETER:
                     VUMeterValueChangeEventArgs eArgsVuMeter = new VUMeterValueChangeEventArgs();
                     eArgsVuMeter.nPlayerIndex = eParams.nPlayerIndex;
                     // Left peak is in the low word and right peak in the high word. For example,
@@ -348,7 +358,7 @@ namespace AudioDjStudio
                         VUMeterValueChange(this, eArgsVuMeter);
                     }
                     break;
-                case DjMessages.BPM_NEW_VALUE:
+                case DjMessages.UM_BMP_AVAILABLE:
                     BPMAvailableEventArgs eArgsBPM = new BPMAvailableEventArgs();
                     eArgsBPM.nPlayerIndex = eParams.nPlayerIndex;
                     int nIntegral, nFractional;
@@ -365,7 +375,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.FADING_VOLUME_CHANGE:
+                case DjMessages.UM_FADING_VOLUME_CHANGED:
 
                     FadingEventArgs eArgsFadingVolume = new FadingEventArgs();
                     eArgsFadingVolume.nPlayerIndex = eParams.nPlayerIndex;
@@ -387,42 +397,42 @@ namespace AudioDjStudio
                         m_fLastReportedVolume = eArgsFadingVolume.fCurrVolume;
                     }
                     break;
-                case DjMessages.FADING_POINT_REACHED:
+                case DjMessages.UM_FADING_POINT_REACHED:
 
                     if (FadingPointReached != null)
                     {
                         FadingPointReached(this, eParams);
                     }
                     break;
-                case DjMessages.FADE_IN_STARTED:
+                case DjMessages.UM_FADEIN_STARTED:
 
                     if (FadeInStarted != null)
                     {
                         FadeInStarted(this, eParams);
                     }
                     break;
-                case DjMessages.FADE_IN_COMPLETED:
+                case DjMessages.UM_FADEIN_COMPLETED:
 
                     if (FadeInCompleted != null)
                     {
                         FadeInCompleted(this, eParams);
                     }
                     break;
-                case DjMessages.FADE_OUT_STARTED:
+                case DjMessages.UM_FADEOUT_STARTED:
 
                     if (FadeOutStarted != null)
                     {
                         FadeOutStarted(this, eParams);
                     }
                     break;
-                case DjMessages.FADE_OUT_COMPLETED:
+                case DjMessages.UM_FADEOUT_COMPLETED:
 
                     if (FadeOutCompleted != null)
                     {
                         FadeOutCompleted(this, eParams);
                     }
                     break;
-                case DjMessages.TRIGGER_REACHED:
+                case DjMessages.UM_TRIGGER_REACHED:
 
 
                     TriggerReachedEventArgs eArgsTriggerReached = new TriggerReachedEventArgs();
@@ -435,7 +445,7 @@ namespace AudioDjStudio
                         TriggerReached(this, eArgsTriggerReached);
                     }
                     break;
-                case DjMessages.CD_STATUS_CHANGED:
+                case DjMessages.UM_CD_PLAYER_STATUS_CHANGED:
 
                     CdPlayerStatusChangedEventArgs eArgsCdStatus = new CdPlayerStatusChangedEventArgs();
                     eArgsCdStatus.nPlayerIndex = eParams.nPlayerIndex;
@@ -448,7 +458,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.CD_READ_TRACK_START:
+                case DjMessages.UM_CD_READ_TRACK_START:
 
 
                     CdTrackEventArgs eCdReadTrackStart = new CdTrackEventArgs();
@@ -467,7 +477,7 @@ namespace AudioDjStudio
 
 
                     break;
-                case DjMessages.CD_READ_TRACK_PROGRESS:
+                case DjMessages.UM_CD_READ_TRACK_PERC:
 
                     CdTrackPercEventArgs eCdReadTrackProgress = new CdTrackPercEventArgs();
                     eCdReadTrackProgress.nCdDriveIndex = (short)wParam;
@@ -482,7 +492,7 @@ namespace AudioDjStudio
                     }
                     break;
 
-                case DjMessages.CD_READ_TRACK_STOP:
+                case DjMessages.UM_CD_READ_TRACK_STOP:
 
                     CdTrackEventArgs eCdReadTrackStop = new CdTrackEventArgs();
 
@@ -508,7 +518,7 @@ namespace AudioDjStudio
 
                     //not reported
                     break;
-                case DjMessages.SILENCE_POSITION_READY:
+                case DjMessages.UM_SILENCE_AVAIL:
                     SilencePositionEventArgs eArgsGetSilence = new SilencePositionEventArgs();
                     eArgsGetSilence.nPlayerIndex = eParams.nPlayerIndex;
                     // The silence queries use the raw engine ID from wParam, while the event
@@ -522,13 +532,13 @@ namespace AudioDjStudio
                         SilencePositionAvailable(this, eArgsGetSilence);
                     }
                     break;
-                case DjMessages.WAVE_ANALYSIS_STARTED:
+                case DjMessages.UM_WAVE_ANALYSIS_START:
                     if (WaveAnalysisStart != null)
                     {
                         WaveAnalysisStart(this, eParams);
                     }
                     break;
-                case DjMessages.WAVE_ANALYSIS_ON_GOING:
+                case DjMessages.UM_WAVE_ANALYSIS_PERC:
 
                     WaveAnalysisPercEventArgs eArgsWaveEvent = new WaveAnalysisPercEventArgs();
                     eArgsWaveEvent.nPlayerIndex = eParams.nPlayerIndex;
@@ -538,7 +548,7 @@ namespace AudioDjStudio
                         WaveAnalysisPerc(this, eArgsWaveEvent);
                     }
                     break;
-                case DjMessages.WAVE_ANALYSIS_STOPPED:
+                case DjMessages.UM_WAVE_ANALYSIS_STOP:
                     WaveAnalysisStopEventArgs eArgsWaveStopProgress = new WaveAnalysisStopEventArgs();
 
 
@@ -606,7 +616,7 @@ namespace AudioDjStudio
                     break;
                 case DjMessages.AB_LOOP_SET:
                     break;
-                case DjMessages.AB_LOOP_DONE:
+                case DjMessages.UM_LOOP_DONE:
 
 
                     RangeLoopDoneEventArgs eArgsRangeLoopEnd = new RangeLoopDoneEventArgs();
@@ -621,7 +631,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.CDDB_SERVER_LIST_AVAILABLE:
+                case DjMessages.UM_CDDB_SERVERS_AVAIL:
 
 
                     CddbServersListAvailableEventArgs eArgsCddbServers = new CddbServersListAvailableEventArgs();
@@ -635,7 +645,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.CDDB_ALBUM_INFO_AVAILABLE:
+                case DjMessages.UM_CDDB_ALBUM_INFO_AVAIL:
 
 
 
@@ -675,7 +685,7 @@ namespace AudioDjStudio
                     //not reported to client
                     break;
 
-                case DjMessages.CD_COVER_URLS_RESULTS_EX_AVAILABLE:
+                case DjMessages.UM_CD_COVER_URLS_AVAIL:
 
                     // The basic event fires only on success. The Ex event below always fires and
                     // carries the result code.
@@ -705,7 +715,7 @@ namespace AudioDjStudio
 
 
                     break;
-                case DjMessages.CD_COVER_SMALL_PIC_FILE_READY:
+                case DjMessages.UM_CD_COVER_SMALL_FILE_AVAIL:
 
                     // Same pattern for every cover size: the basic event only on success, the Ex
                     // event always, with the result and the last error updated.
@@ -735,7 +745,7 @@ namespace AudioDjStudio
 
 
                     break;
-                case DjMessages.CD_COVER_MEDIUM_PIC_FILE_READY:
+                case DjMessages.UM_CD_COVER_MEDIUM_FILE_AVAIL:
 
                     if (lParam == (int)enumErrorCodes.ERR_NOERROR)
                     {
@@ -760,7 +770,7 @@ namespace AudioDjStudio
 
 
                     break;
-                case DjMessages.CD_COVER_LARGE_PIC_FILE_READY:
+                case DjMessages.UM_CD_COVER_LARGE_FILE_AVAIL:
 
                     if (lParam == (int)enumErrorCodes.ERR_NOERROR)
                     {
@@ -786,43 +796,44 @@ namespace AudioDjStudio
 
                     break;
 
-                case DjMessages.PLAYLIST_LOAD_SCAN_STARTED:
+                case DjMessages.UM_PLAYLIST_LOAD_STARTED:
 
 
-                    PlaylistScanStartEventArgs eArgsPlayListScanStart = new PlaylistScanStartEventArgs();
+                    PlayerEventArgs eArgsPlayListScanStart = new PlayerEventArgs();
                     eArgsPlayListScanStart.nPlayerIndex = eParams.nPlayerIndex;
 
-                    if (PlayListScanStart != null)
+                    if (PlayListLoadStart != null)
                     {
-                        PlayListScanStart(this, eArgsPlayListScanStart);
+                        PlayListLoadStart(this, eArgsPlayListScanStart);
                     }
                     break;
-                case DjMessages.PLAYLIST_LOAD_SCAN_PERC:
+                case DjMessages.UM_PLAYLIST_LOAD_PERC:
 
 
-                    PlaylistScanPercEventArgs eArgsPlayListScanPerc = new PlaylistScanPercEventArgs();
+                    PlayListLoadPercEventArgs eArgsPlayListScanPerc = new PlayListLoadPercEventArgs();
                     eArgsPlayListScanPerc.nPlayerIndex = eParams.nPlayerIndex;
                     // The low 16 bits of lParam carry the scan percentage.
                     eArgsPlayListScanPerc.nPercentage = (short)lParam;
 
-                    if (PlayListScanPerc != null)
+                    if (PlayListLoadPerc != null)
                     {
-                        PlayListScanPerc(this, eArgsPlayListScanPerc);
+                        PlayListLoadPerc(this, eArgsPlayListScanPerc);
                     }
 
                     break;
-                case DjMessages.PLAYLIST_LOAD_SCAN_STOPPED:
+                case DjMessages.UM_PLAYLIST_LOAD_DONE:
 
-                    PlaylistScanStopEventArgs eArgsPlayListScanStop = new PlaylistScanStopEventArgs();
+                    PlayListLoadDoneEventArgs eArgsPlayListScanStop = new PlayListLoadDoneEventArgs();
                     eArgsPlayListScanStop.nPlayerIndex = eParams.nPlayerIndex;
                     // lParam is cast straight to the error enum as the scan result.
                     eArgsPlayListScanStop.nResult = (enumErrorCodes)lParam;
-                    if (PlayListScanStop != null)
+                    eArgsPlayListScanStop.bSuccess = (eArgsPlayListScanStop.nResult == enumErrorCodes.ERR_NOERROR);
+                    if (PlayListLoadDone != null)
                     {
-                        PlayListScanStop(this, eArgsPlayListScanStop);
+                        PlayListLoadDone(this, eArgsPlayListScanStop);
                     }
                     break;
-                case DjMessages.PCM_TOTAL_SIZE_READ:
+                case DjMessages.UM_PCM_BUFFER_READ_SIZE:
 
 
 
@@ -839,13 +850,13 @@ namespace AudioDjStudio
 
 
                     break;
-                case DjMessages.EXPORT_TO_WAV_STARTED:
+                case DjMessages.UM_WAV_EXPORT_START:
                     if (ExportToWavStart != null)
                     {
                         ExportToWavStart(this, eParams);
                     }
                     break;
-                case DjMessages.EXPORT_TO_WAV_PROGRESS:
+                case DjMessages.UM_WAV_EXPORT_PERC:
 
                     ExportToWavPercEventArgs eExportPerc = new ExportToWavPercEventArgs();
                     eExportPerc.nPlayerIndex = eParams.nPlayerIndex;
@@ -857,7 +868,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.EXPORT_TO_WAV_STOPPED:
+                case DjMessages.UM_WAV_EXPORT_COMPLETE:
 
 
                     ExportToWavStopEventArgs eExportToWavStopped = new ExportToWavStopEventArgs();
@@ -877,7 +888,7 @@ namespace AudioDjStudio
                 case DjMessages.SINE_WAVEFORM_ENDED:
 
                     break;
-                case DjMessages.SPECTRUM_CHANGE:
+                case DjMessages.UM_SPECTRUM_CHANGE:
 
                     if (SpectrumValueChange != null)
                     {
@@ -893,7 +904,7 @@ namespace AudioDjStudio
                 case DjMessages.SOUND_FORMAT_IS_FLAC:
 
                     break;
-                case DjMessages.WAVEFORM_SELECTION_CHANGE:
+                case DjMessages.UM_WAVEANALYZER_SELECTION:
 
                     WaveAnalyzerSelectionChangeEventArgs EventArgsAnalyzerSelection = new WaveAnalyzerSelectionChangeEventArgs();
                     // Waveform analyzer messages use the raw wParam, not the rebased index, as the
@@ -917,7 +928,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.WAVEFORM_DISPLAY_RANGE_CHANGE:
+                case DjMessages.UM_WAVEANALYZER_RANGE:
                     WaveAnalyzerDisplayRangeChangeEventArgs EventArgsAnalyzerDisplayRange = new WaveAnalyzerDisplayRangeChangeEventArgs();
                     EventArgsAnalyzerDisplayRange.nPlayerIndex = (short)wParam;
 
@@ -937,7 +948,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.WAVEFORM_DISPLAY_WIDTH_CHANGE:
+                case DjMessages.UM_WAVEANALYZER_WIDTH:
 
                     WaveAnalyzerDisplayWidthChangeEventArgs EventArgsAnalyzerDisplayWidth = new WaveAnalyzerDisplayWidthChangeEventArgs();
                     EventArgsAnalyzerDisplayWidth.nPlayerIndex = (short)wParam;
@@ -1004,15 +1015,15 @@ namespace AudioDjStudio
                     break;
                 case DjMessages.TRACKS_BOARD_ITEM_COLLAPSE:
                     break;
-                case DjMessages.TRACKS_BOARD_ITEM_SELECTED:
+                case DjMessages.UM_TRACKSBOARD_ITEM_SELECTED:
                     break;
-                case DjMessages.TRACKS_BOARD_ITEM_MOVE_BEGIN:
+                case DjMessages.UM_TRACKSBOARD_ITEM_MOVE_BEGIN:
                     break;
-                case DjMessages.TRACKS_BOARD_ITEM_MOVING:
+                case DjMessages.UM_TRACKSBOARD_ITEM_MOVED:
                     break;
-                case DjMessages.TRACKS_BOARD_ITEM_MOVE_END:
+                case DjMessages.UM_TRACKSBOARD_ITEM_MOVE_END:
                     break;
-                case DjMessages.TRACKS_BOARD_ITEM_VOLUME_CHANGED:
+                case DjMessages.UM_TRACKSBOARD_ITEM_VOLUME_CHANGE:
                     break;
                 case DjMessages.TRACKS_BOARD_LOADING_STARTED:
 
@@ -1076,7 +1087,7 @@ namespace AudioDjStudio
                     break;
                 case DjMessages.TRACKS_BOARD_RESIZE:
                     break;
-                case DjMessages.WARN_NO_OUTPUT_DEVICE:
+                case DjMessages.UM_NO_OUTPUT_DEVICE_AVAIL:
 
 
                     EventArgs eArgsOutputDevice = new EventArgs();
@@ -1088,11 +1099,11 @@ namespace AudioDjStudio
 
 
                     break;
-                case DjMessages.TRACKS_BOARD_ITEM_CLICK:
+                case DjMessages.UM_TRACKSBOARD_ITEM_CLICK:
                     break;
-                case DjMessages.TRACKS_BOARD_ITEM_DBLCLICK:
+                case DjMessages.UM_TRACKSBOARD_ITEM_DBLCLICK:
                     break;
-                case DjMessages.BEAT_ANALYSIS_COMPLETE:
+                case DjMessages.UM_BEATS_AVAILABLE:
 
                     BeatsAvailableOfflineEventArgs eArgsBeatAnalysisDone = new BeatsAvailableOfflineEventArgs();
 
@@ -1106,7 +1117,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.BEAT_REALTIME_DETECTED:
+                case DjMessages.UM_BEAT_DETECTED:
 
                     BeatDetectedRealTimeEventArgs eArgsBeatDetected = new BeatDetectedRealTimeEventArgs();
                     eArgsBeatDetected.nPlayerIndex = eParams.nPlayerIndex;
@@ -1144,39 +1155,40 @@ namespace AudioDjStudio
                     break;
                 case DjMessages.PLAYLIST_SCAN_STARTED:
 
-                    PlaylistScanStartEventArgs eArgsPlaylistScanStart = new PlaylistScanStartEventArgs();
+                    PlayerEventArgs eArgsPlaylistScanStart = new PlayerEventArgs();
                     eArgsPlaylistScanStart.nPlayerIndex = eParams.nPlayerIndex;
 
-                    if (PlaylistScanStart != null)
+                    if (PlayListLoadStart != null)
                     {
-                        PlaylistScanStart(this, eArgsPlaylistScanStart);
+                        PlayListLoadStart(this, eArgsPlaylistScanStart);
                     }
 
                     break;
                 case DjMessages.PLAYLIST_SCAN_PROGRESS:
 
-                    PlaylistScanPercEventArgs eArgsPlaylistScanPerc = new PlaylistScanPercEventArgs();
+                    PlayListLoadPercEventArgs eArgsPlaylistScanPerc = new PlayListLoadPercEventArgs();
                     eArgsPlaylistScanPerc.nPlayerIndex = eParams.nPlayerIndex;
                     eArgsPlaylistScanPerc.nPercentage = (short)lParam;
 
-                    if (PlaylistScanPerc != null)
+                    if (PlayListLoadPerc != null)
                     {
-                        PlaylistScanPerc(this, eArgsPlaylistScanPerc);
+                        PlayListLoadPerc(this, eArgsPlaylistScanPerc);
                     }
                     break;
                 case DjMessages.PLAYLIST_SCAN_STOPPED:
 
-                    PlaylistScanStopEventArgs eArgsPlaylistScanStop = new PlaylistScanStopEventArgs();
+                    PlayListLoadDoneEventArgs eArgsPlaylistScanStop = new PlayListLoadDoneEventArgs();
                     eArgsPlaylistScanStop.nPlayerIndex = eParams.nPlayerIndex;
                     eArgsPlaylistScanStop.nResult = (enumErrorCodes)lParam;
-                    if (PlaylistScanStop != null)
+                    eArgsPlaylistScanStop.bSuccess = (eArgsPlaylistScanStop.nResult == enumErrorCodes.ERR_NOERROR);
+                    if (PlayListLoadDone != null)
                     {
-                        PlaylistScanStop(this, eArgsPlaylistScanStop);
+                        PlayListLoadDone(this, eArgsPlaylistScanStop);
                     }
                     break;
                 case DjMessages.PLAYLIST_LENGTH_CHANGED:
                     break;
-                case DjMessages.CUE_POINT_REACHED:
+                case DjMessages.UM_CUE_POINT_REACHED:
 
                     CuePointReachedEventArgs eArgsMusicMark = new CuePointReachedEventArgs();
 
@@ -1204,7 +1216,7 @@ namespace AudioDjStudio
                     }
                     break;
 
-                case DjMessages.LRC_FILE_AVAILABLE:
+                case DjMessages.UM_LRC_FILE_AVAILABLE:
                     LrcFileAvailableEventArgs eArgsLyricsFile = new LrcFileAvailableEventArgs();
                     eArgsLyricsFile.nPlayerIndex = eParams.nPlayerIndex;
 
@@ -1228,7 +1240,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.LYRICS_LINE_IN_ADVANCE:
+                case DjMessages.UM_LRC_ADVANCETIME_FULL_LINE:
 
                     LrcLineFullEventArgs eArgsLyricsLineAdv = new LrcLineFullEventArgs();
                     eArgsLyricsLineAdv.nPlayerIndex = eParams.nPlayerIndex;
@@ -1246,7 +1258,7 @@ namespace AudioDjStudio
                         LrcAdvanceTimeLineFull(this, eArgsLyricsLineAdv);
                     }
                     break;
-                case DjMessages.LYRICS_LINE_REACHED:
+                case DjMessages.UM_LRC_REALTIME_FULL_LINE:
 
 
                     LrcLineFullEventArgs eArgsLyricsLine = new LrcLineFullEventArgs();
@@ -1263,7 +1275,7 @@ namespace AudioDjStudio
                         LrcRealTimeLineFull(this, eArgsLyricsLine);
                     }
                     break;
-                case DjMessages.LYRICS_IN_PROGRESS:
+                case DjMessages.UM_LRC_REALTIME_PORTION_LINE:
 
 
                     LrcLinePortionEventArgs eArgsLyricsPiece = new LrcLinePortionEventArgs();
@@ -1285,7 +1297,7 @@ namespace AudioDjStudio
                         LrcRealTimeLinePortion(this, eArgsLyricsPiece);
                     }
                     break;
-                case DjMessages.STREAMING_NEW_DURATION_AVAILABLE_FILE:
+                case DjMessages.UM_DURATION_CHANGED_FLOAT:
 
 
                     SoundDurationChangedEventArgs eArgs2 = new SoundDurationChangedEventArgs();
@@ -1304,7 +1316,7 @@ namespace AudioDjStudio
                     break;
                 case DjMessages.STREAM_QUEUE_NEW_ITEM_PLAYING:
                     break;
-                case DjMessages.CUE_POINTS_LOAD_COMPLETE:
+                case DjMessages.UM_CUE_POINTS_LOADED:
 
 
                     if (CuePointsLoaded != null)
@@ -1320,7 +1332,7 @@ namespace AudioDjStudio
                     break;
                 case DjMessages.VIDEO_FILE_CONVERTER_FINISH:
                     break;
-                case DjMessages.CASTING_PLAYER_STARTED:
+                case DjMessages.UM_CASTING_PLAYER_START:
 
                     CastingEventArgs eArgsCastingPlayerStarted = new CastingEventArgs();
 
@@ -1333,7 +1345,7 @@ namespace AudioDjStudio
                         CastingPlayerStart(this, eArgsCastingPlayerStarted);
                     }
                     break;
-                case DjMessages.CASTING_PLAYER_PERC_PROGRESS:
+                case DjMessages.UM_CASTING_PLAYER_PERC:
 
                     CastingPercEventArgs eArgsCastingPlayerProgress = new CastingPercEventArgs();
 
@@ -1348,7 +1360,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.CASTING_PLAYER_STOPPED:
+                case DjMessages.UM_CASTING_PLAYER_DONE:
 
                     CastingResultEventArgs eArgsCastingPlayerStop = new CastingResultEventArgs();
                     eArgsCastingPlayerStop.nCastingUniqueId = wParam;
@@ -1362,7 +1374,7 @@ namespace AudioDjStudio
                         CastingPlayerDone(this, eArgsCastingPlayerStop);
                     }
                     break;
-                case DjMessages.CASTING_STREAMMIXER_STARTED:
+                case DjMessages.UM_CASTING_STREAM_MIXER_START:
 
                     CastingEventArgs eArgsCastingStreamMixerStarted = new CastingEventArgs();
 
@@ -1373,7 +1385,7 @@ namespace AudioDjStudio
                         CastingStreamMixerStart(this, eArgsCastingStreamMixerStarted);
                     }
                     break;
-                case DjMessages.CASTING_STREAMMIXER_STOPPED:
+                case DjMessages.UM_CASTING_STREAM_MIXER_STOP:
                     CastingResultEventArgs eArgsCastingStreamMixerStop = new CastingResultEventArgs();
                     eArgsCastingStreamMixerStop.nCastingUniqueId = wParam;
                     m_errorLast = (enumErrorCodes)lParam;
@@ -1395,7 +1407,7 @@ namespace AudioDjStudio
 
 
                     break;
-                case DjMessages.VOLUME_POINT_REACHED:
+                case DjMessages.UM_VOLUME_POINT_REACHED:
 
                     VolumeAutomationPointReachedEventArgs eArgsVolMark = new VolumeAutomationPointReachedEventArgs();
 
@@ -1432,7 +1444,7 @@ namespace AudioDjStudio
                         VolumeAutomationPointReached(this, eArgsVolMark);
                     }
                     break;
-                case DjMessages.AUTO_VOL_LOAD_COMPLETE:
+                case DjMessages.UM_VOLUME_AUTOMATION_LOADED:
 
 
                     if (VolumeAutomationLoaded != null)
@@ -1440,7 +1452,7 @@ namespace AudioDjStudio
                         VolumeAutomationLoaded(this, eParams);
                     }
                     break;
-                case DjMessages.CURVE_DESIGNER_CHANGED:
+                case DjMessages.UM_CURVE_DESIGNER_CHANGE:
 
                     VolumeCurveDesignerChangedEventArgs eArgsDesigner = new VolumeCurveDesignerChangedEventArgs();
 
@@ -1467,7 +1479,7 @@ namespace AudioDjStudio
                     break;
                 case DjMessages.AUTO_PAN_LOAD_COMPLETE:
                     break;
-                case DjMessages.LYRICS_GET_COMPLETE:
+                case DjMessages.UM_LYRICS_AVAIL:
 
 
                     SoundLyricsAvailableEventArgs eParamsSoundLyrics = new SoundLyricsAvailableEventArgs();
@@ -1482,7 +1494,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.QUEUE_IS_STALLED:
+                case DjMessages.UM_SOUND_STALLED:
 
                     if (StreamQueueStalled != null)
                     {
@@ -1499,7 +1511,7 @@ namespace AudioDjStudio
                     break;
                 case DjMessages.PATH_URL_PARSING_COMPLETE:
                     break;
-                case DjMessages.WMA_NET_CLIENT_CONNECT:
+                case DjMessages.UM_CASTING_WMA_CLIENT_CONNECT:
 
 
                     WmaNetworkClientConnectEventArgs eArgsWmaNetworkClientConnect = new WmaNetworkClientConnectEventArgs();
@@ -1533,14 +1545,14 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.AUDIO_EXTRACT_START:
+                case DjMessages.UM_AUDIO_EXTRACT_START:
 
                     if (AudioExtractFromVideoStart != null)
                     {
                         AudioExtractFromVideoStart(this, eParams);
                     }
                     break;
-                case DjMessages.AUDIO_EXTRACT_PERC:
+                case DjMessages.UM_AUDIO_EXTRACT_PERC:
 
                     AudioExtractFromVideoPercEventArgs eArgsAudioExtractPerc = new AudioExtractFromVideoPercEventArgs();
                     eArgsAudioExtractPerc.nPlayerIndex = eParams.nPlayerIndex;
@@ -1551,7 +1563,7 @@ namespace AudioDjStudio
                         AudioExtractFromVideoPerc(this, eArgsAudioExtractPerc);
                     }
                     break;
-                case DjMessages.AUDIO_EXTRACT_DONE:
+                case DjMessages.UM_AUDIO_EXTRACT_DONE:
 
                     AudioExtractFromVideoDoneEventArgs eArgsAudioExtractDone = new AudioExtractFromVideoDoneEventArgs();
 
@@ -1587,7 +1599,7 @@ namespace AudioDjStudio
                     break;
                 case DjMessages.CPU_TEST_ITEM_COMPLETED:
                     break;
-                case DjMessages.PERCENTAGE_AVAILABLE:
+                case DjMessages.UM_DLLPERCENTAGE:
                     DownloadPercentageEventArgs eArgsDownPerc = new DownloadPercentageEventArgs();
                     eArgsDownPerc.nPlayerIndex = eParams.nPlayerIndex;
                     // The low 16 bits of lParam carry the download percentage.
@@ -1598,14 +1610,14 @@ namespace AudioDjStudio
                         DownloadPercentage(this, eArgsDownPerc);
                     }
                     break;
-                case DjMessages.STREAM_CONNECTING:
+                case DjMessages.UM_STREAM_CONNECTING:
 
                     if (StreamConnecting != null)
                     {
                         StreamConnecting(this, eParams);
                     }
                     break;
-                case DjMessages.STREAMLOAD_FROM_INET_PLS_ITEM_READ:
+                case DjMessages.UM_STREAM_LOADED_FROM_INET_PLS:
 
                     StreamLoadedFromInetPlsEventArgs eArgsStreamFromPls = new StreamLoadedFromInetPlsEventArgs();
                     eArgsStreamFromPls.nPlayerIndex = eParams.nPlayerIndex;
@@ -1643,7 +1655,7 @@ namespace AudioDjStudio
                     break;
                 case DjMessages.STREAMING_FILE_LOAD_COMPLETE:
                     break;
-                case DjMessages.CORE_AUDIO_DEVICE_STATE_CHANGE:
+                case DjMessages.UM_COREAUDIO_DEVICE_STATE_CHANGED:
 
 
                     CoreAudioDeviceStateChangeEventArgs eArgsCaMmDeviceState = new CoreAudioDeviceStateChangeEventArgs();
@@ -1659,7 +1671,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.CORE_AUDIO_DEVICE_ADD:
+                case DjMessages.UM_COREAUDIO_DEVICE_ADDED:
 
 
                     EventArgs eArgsCaMmDeviceAdd = new EventArgs();
@@ -1670,7 +1682,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.CORE_AUDIO_DEVICE_REMOVE:
+                case DjMessages.UM_COREAUDIO_DEVICE_REMOVED:
 
 
                     EventArgs eArgsCaMmDeviceRemove = new EventArgs();
@@ -1680,7 +1692,7 @@ namespace AudioDjStudio
                         CoreAudioDeviceRemoved(this, eArgsCaMmDeviceRemove);
                     }
                     break;
-                case DjMessages.CORE_AUDIO_DEVICE_DEFAULT_CHANGE:
+                case DjMessages.UM_COREAUDIO_DEVICE_DEFAULT_CHANGE:
 
 
                     CoreAudioDeviceDefaultChangeEventArgs eArgsCaMmDefaultChange = new CoreAudioDeviceDefaultChangeEventArgs();
@@ -1696,7 +1708,7 @@ namespace AudioDjStudio
 
 
                     break;
-                case DjMessages.CORE_AUDIO_DEVICE_VOLUME_CHANGE:
+                case DjMessages.UM_COREAUDIO_DEVICE_VOLUME_CHANGE:
 
 
                     CoreAudioDeviceEventArgs eArgsCaMmVolume = new CoreAudioDeviceEventArgs();
@@ -1710,7 +1722,7 @@ namespace AudioDjStudio
                         CoreAudioDeviceVolumeChange(this, eArgsCaMmVolume);
                     }
                     break;
-                case DjMessages.CORE_AUDIO_DEVICE_VUMETER_CHANGE:
+                case DjMessages.UM_COREAUDIO_DEVICE_VUMETER_CHANGE:
 
 
                     CoreAudioDeviceEventArgs eArgsCaMmVuMeter = new CoreAudioDeviceEventArgs();
@@ -1735,7 +1747,7 @@ namespace AudioDjStudio
                     break;
                 case DjMessages.ASIO_RESTART:
                     break;
-                case DjMessages.MIDI_EVENT_NOTIFICATION:
+                case DjMessages.UM_MIDI_EVENT:
 
 
 
@@ -1796,7 +1808,7 @@ namespace AudioDjStudio
 
                     break;
                 }
-                case DjMessages.MIDI_MARKER_COPYRIGHT_NOTIFICATION:
+                case DjMessages.UM_MIDI_CUE:
 
                 {
                     MidiMarkerNotificationEventArgs eMidiEvent = new MidiMarkerNotificationEventArgs();
@@ -1815,7 +1827,7 @@ namespace AudioDjStudio
 
                     break;
                 }
-                case DjMessages.MIDI_MARKER_LYRIC_NOTIFICATION:
+                case DjMessages.UM_MIDI_LYRIC:
                 {
                     MidiMarkerNotificationEventArgs eMidiEvent = new MidiMarkerNotificationEventArgs();
 
@@ -1831,7 +1843,7 @@ namespace AudioDjStudio
 
                     break;
                 }
-                case DjMessages.MIDI_MARKER_TEXT_NOTIFICATION:
+                case DjMessages.UM_MIDI_TEXT:
                 {
                     MidiMarkerNotificationEventArgs eMidiEvent = new MidiMarkerNotificationEventArgs();
 
@@ -1847,7 +1859,7 @@ namespace AudioDjStudio
 
                     break;
                 }
-                case DjMessages.MIDI_MARKER_CUE_NOTIFICATION:
+                case DjMessages.UM_MIDI_MARKER:
                 {
                     MidiMarkerNotificationEventArgs eMidiEvent = new MidiMarkerNotificationEventArgs();
 
@@ -1863,7 +1875,7 @@ namespace AudioDjStudio
 
                     break;
                 }
-                case DjMessages.MIDI_MARKER_TIME_SIGNATURE_NOTIFICATION:
+                case DjMessages.UM_MIDI_TIMESIGN:
                 {
                     MidiMarkerNotificationEventArgs eMidiEvent = new MidiMarkerNotificationEventArgs();
 
@@ -1879,7 +1891,7 @@ namespace AudioDjStudio
 
                     break;
                 }
-                case DjMessages.MIDI_MARKER_KEY_SIGNATURE_NOTIFICATION:
+                case DjMessages.UM_MIDI_KEY:
                 {
                     MidiMarkerNotificationEventArgs eMidiEvent = new MidiMarkerNotificationEventArgs();
 
@@ -1898,7 +1910,7 @@ namespace AudioDjStudio
                 case DjMessages.MIDI_MARKER_BITMAP_INSTRUMENT_NOTIFICATION:
 
                     break;
-                case DjMessages.MIDI_KEYBOARD_EVENT:
+                case DjMessages.UM_MIDI_KEYBOARD_NOTIF:
 
 
                 {
@@ -1943,7 +1955,7 @@ namespace AudioDjStudio
                 case DjMessages.METRONOME_BLINK:
                     break;
 
-                case DjMessages.SLIDE_COMPLETE:
+                case DjMessages.UM_VOLUME_SLIDE_COMPLETED:
 
 
                     if (VolumeSlideCompleted != null)
@@ -1953,7 +1965,7 @@ namespace AudioDjStudio
 
 
                     break;
-                case DjMessages.SCREEN_RESOLUTION_CHANGE:
+                case DjMessages.UM_MONITOR_CONFIG_CHANGE:
 
                     EventArgs eArgsMonitorChange = new EventArgs();
 
@@ -1963,7 +1975,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.PLAYER_DISCONNECTED:
+                case DjMessages.UM_OUTPUT_DISCONNECTED:
 
 
                     if (PlayerDisconnected != null)
@@ -1971,7 +1983,7 @@ namespace AudioDjStudio
                         PlayerDisconnected(this, eParams);
                     }
                     break;
-                case DjMessages.CASTING_WASAPI_LOOPBACK_STARTED:
+                case DjMessages.UM_CASTING_LOOPBACK_START:
 
                     CastingEventArgs eArgsCastingWasapiLoopbackStart = new CastingEventArgs();
 
@@ -1982,7 +1994,7 @@ namespace AudioDjStudio
                         CastingWasapiLoopbackStart(this, eArgsCastingWasapiLoopbackStart);
                     }
                     break;
-                case DjMessages.CASTING_WASAPI_LOOPBACK_STOPPED:
+                case DjMessages.UM_CASTING_LOOPBACK_STOP:
 
                     CastingResultEventArgs eArgsCastingWasapiLoopbackStop = new CastingResultEventArgs();
 
@@ -1994,7 +2006,7 @@ namespace AudioDjStudio
                         CastingWasapiLoopbackStop(this, eArgsCastingWasapiLoopbackStop);
                     }
                     break;
-                case DjMessages.TRACKS_BOARD_NOTIFICATION:
+                case DjMessages.UM_WAVESCROLLER_MOUSE_ACTION:
 
                 {
                     // The player ID is the raw wParam. lParam is a handle used to fetch the mouse
@@ -2029,7 +2041,7 @@ namespace AudioDjStudio
 
                     break;
                 }
-                case DjMessages.TRACKS_BOARD_MANUAL_SCROLL:
+                case DjMessages.UM_WAVESCROLLER_MANUAL_SCROLL:
                     short nIdPlayer2 = (short)wParam;
                     // lParam is the scroller window handle, limited to its low 32 bits as with
                     // every lParam here.
@@ -2054,7 +2066,7 @@ namespace AudioDjStudio
                     break;
                 case DjMessages.NORMALIZATION_LVL_NOTIFICATION:
                     break;
-                case DjMessages.NORMALIZATION_PEAK_READ_NOTIFICATION:
+                case DjMessages.UM_PEAK_AVAILABLE:
 
 
                     NormalizationPeakAvailableEventArgs eArgsNormalizationPeakAvailable = new NormalizationPeakAvailableEventArgs();
@@ -2070,7 +2082,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.SILENCE_STATE_CHANGED:
+                case DjMessages.UM_SILENCE_DETECTION:
 
                 {
                     // retrieve new adtection event
@@ -2103,7 +2115,7 @@ namespace AudioDjStudio
                     break;
                 case DjMessages.SET_UP_BINARY_NOT_FOUND:
                     break;
-                case DjMessages.MIDI_STREAM_EVENT_NOTIFICATION:
+                case DjMessages.UM_MIDI_STREAM_EVENT:
 
 
                 {
@@ -2139,7 +2151,7 @@ namespace AudioDjStudio
 
                     break;
                 }
-                case DjMessages.MIDI_MARKER_COPYRIGHT_NOTIFICATION_STREAM:
+                case DjMessages.UM_MIDI_COPYRIGHT:
 
 
                 {
@@ -2157,7 +2169,7 @@ namespace AudioDjStudio
 
                     break;
                 }
-                case DjMessages.MIDI_MARKER_TRACK_NOTIFICATION_STREAM:
+                case DjMessages.UM_MIDI_TRACK:
 
                 {
                     MidiMarkerNotificationEventArgs eMidiEvent = new MidiMarkerNotificationEventArgs();
@@ -2174,7 +2186,7 @@ namespace AudioDjStudio
 
                     break;
                 }
-                case DjMessages.MIDI_MARKER_INSTRUMENT_NOTIFICATION_STREAM:
+                case DjMessages.UM_MIDI_INSTRUMENT:
                 {
                     MidiMarkerNotificationEventArgs eMidiEvent = new MidiMarkerNotificationEventArgs();
 
@@ -2190,7 +2202,7 @@ namespace AudioDjStudio
 
                     break;
                 }
-                case DjMessages.DOWNLOADER_SESSION_COMPLETED:
+                case DjMessages.UM_DOWNLOADER_SESSION_COMPLETED:
 
                     DownloaderEventArgs eArgsDtw = new DownloaderEventArgs();
 
@@ -2204,7 +2216,7 @@ namespace AudioDjStudio
 
                     break;
 
-                case DjMessages.DOWNLOADER_SESSION_FAILED:
+                case DjMessages.UM_DOWNLOADER_SESSION_FAILED:
 
                     DownloaderSessionFailedEventArgs eArgsDtwFailed = new DownloaderSessionFailedEventArgs();
                     eArgsDtwFailed.nUniqueId = wParam;
@@ -2287,7 +2299,7 @@ namespace AudioDjStudio
 
                     break;
 
-                case DjMessages.DOWNLOADER_SESSION_PROGRESS:
+                case DjMessages.UM_DOWNLOADER_SESSION_PROGRESS:
 
                     DownloaderSessionProgressEventArgs eArgsDtwProgress = new DownloaderSessionProgressEventArgs();
                     eArgsDtwProgress.nUniqueId = wParam;
@@ -2300,7 +2312,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.DOWNLOADER_INVALID_FILE_NOTIFICATION:
+                case DjMessages.UM_DOWNLOADER_INVALID_FILE:
 
                     DownloaderEventArgs eArgsDtwInvalidFile = new DownloaderEventArgs();
 
@@ -2313,7 +2325,7 @@ namespace AudioDjStudio
 
                     break;
 
-                case DjMessages.DOWNLOADER_SESSION_STARTED:
+                case DjMessages.UM_DOWNLOADER_SESSION_STARTED:
 
                     DownloaderEventArgs eArgsDtw2 = new DownloaderEventArgs();
 
@@ -2348,7 +2360,7 @@ namespace AudioDjStudio
 
                     break;
 
-                case DjMessages.ZIP_OPERATION_START_NOTIFICATION:
+                case DjMessages.UM_ZIP_OPERATION_START:
 
                     EventArgs eArgsZipOpStart = new EventArgs();
 
@@ -2357,7 +2369,7 @@ namespace AudioDjStudio
                         ZipOperationStart(this, eArgsZipOpStart);
                     }
                     break;
-                case DjMessages.ZIP_OPERATION_PROGRESS_NOTIFICATION:
+                case DjMessages.UM_ZIP_OPERATION_PERC:
 
                     ZipOperationPercEventArgs eArgsZipOpPerc = new ZipOperationPercEventArgs();
 
@@ -2370,7 +2382,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.ZIP_OPERATION_DONE_NOTIFICATION:
+                case DjMessages.UM_ZIP_OPERATION_STOP:
 
                     ZipOperationDoneEventArgs eArgsZipOpDone = new ZipOperationDoneEventArgs();
 
@@ -2388,7 +2400,7 @@ namespace AudioDjStudio
                     break;
                 case DjMessages.DISK_READ_NOTIFICATION:
                     break;
-                case DjMessages.WAVEFORM_NOTIFICATION_RGN_SCAN:
+                case DjMessages.UM_WAVEFORM_CHANGE:
 
                     WaveformValueChangeEventArgs eArgsWaveform = new WaveformValueChangeEventArgs();
 
@@ -2418,7 +2430,7 @@ namespace AudioDjStudio
                     break;
 
 
-                case DjMessages.SOUND_COMPOSER_ITEM_WRITE_PROGRESS:
+                case DjMessages.UM_SOUNDCOMPOSER_SOUNDSTART:
 
 
                     SoundComposerItemEventArgs eArgsSoundComposer = new SoundComposerItemEventArgs();
@@ -2432,7 +2444,7 @@ namespace AudioDjStudio
                         SoundComposerItemStart(this, eArgsSoundComposer);
                     }
                     break;
-                case DjMessages.SOUND_COMPOSER_ITEM_WRITE_DONE:
+                case DjMessages.UM_SOUNDCOMPOSER_SOUNDDONE:
 
                     SoundComposerItemEventArgs eArgsSoundComposer2 = new SoundComposerItemEventArgs();
 
@@ -2486,7 +2498,7 @@ namespace AudioDjStudio
 
 
 
-                case DjMessages.TRACKS_BOARD_ITEM_DROP_FILE:
+                case DjMessages.UM_TRACKSBOARD_DROP_FILE:
 
 
                     TracksBoardItemEventArgs eArgsTrackItemDrop = new TracksBoardItemEventArgs();
@@ -2500,7 +2512,7 @@ namespace AudioDjStudio
                     }
 
                     break;
-                case DjMessages.TRACKS_BOARD_ITEM_CTRL_CLICKED:
+                case DjMessages.UM_TRACKSBOARD_CONTROL:
 
                     TracksBoardControlEventArgs eArgsTrackControlClicked = new TracksBoardControlEventArgs();
 
@@ -2517,7 +2529,7 @@ namespace AudioDjStudio
                     break;
 
 
-                case DjMessages.TRACKS_BOARD_REGISTERED_VERTICAL_LINE_REACHED:
+                case DjMessages.UM_TRACKSBOARD_LINE_REACHED:
 
                     TracksBoardLineEventArgs eArgsLineReached = new TracksBoardLineEventArgs();
 
@@ -2535,7 +2547,7 @@ namespace AudioDjStudio
 
 
                     break;
-                case DjMessages.TRACKS_BOARD_REGISTERED_VERTICAL_LINE_MOVED:
+                case DjMessages.UM_TRACKSBOARD_LINE_MOVED:
 
 
                     TracksBoardLineEventArgs eArgsLineMoved = new TracksBoardLineEventArgs();
@@ -2550,7 +2562,7 @@ namespace AudioDjStudio
                         TracksBoardLineMoved(this, eArgsLineMoved);
                     }
                     break;
-                case DjMessages.CORE_AUDIO_SESSION_VOLUME_CHANGE:
+                case DjMessages.UM_COREAUDIO_SESSION_VOLUME_CHANGE:
 
 
                     CoreAudioSessionVolumeChangeEventArgs eArgsCaMmSessionVolume = new CoreAudioSessionVolumeChangeEventArgs();
@@ -2572,7 +2584,7 @@ namespace AudioDjStudio
 
                     break;
 
-                case DjMessages.CORE_AUDIO_DEVICE_PER_MIX_PART_VOLUME_CHANGE:
+                case DjMessages.UM_COREAUDIO_DEVICE_PART_CHANGE:
 
                     CoreAudioDevicePartVolumeChangeEventArgs eArgsCoreAudioDevicePartVolumeChange = new CoreAudioDevicePartVolumeChangeEventArgs();
 

@@ -166,6 +166,23 @@ namespace AudioDjStudio
 			this.VST.Init(this);
 			this.DelayedPlayback.Init(this);
 			this.VolumeAutomation.Init(this);
+			this.ASIO.Init(this);
+			this.CoreAudioDevices.Init(this);
+			this.TagsReader.Init(this);
+			this.MIDI.Init(this);
+			this.WASAPI.Init(this);
+			this.DisplayWaveformScroller.Init(this);
+			this.Downloader.Init(this);
+			this.MediaFileDecoder.Init(this);
+			this.SoundGenerator.Init(this);
+			this.DisplaySpectrumEnh.Init(this);
+			this.ZIP.Init(this);
+			this.Effects.Init(this);
+			this.SoundComposer.Init(this);
+			this.EncodeFormats.Init(this);
+			this.DisplayTracksBoard.Init(this);
+			this.Youtube.Init(this);
+			this.SoundRecognizer.Init(this);
 
 			// Configure the volume player to use the WIN32 API volume player
 			// or the DSP volume player.

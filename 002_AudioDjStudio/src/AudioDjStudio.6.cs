@@ -23,10 +23,10 @@ namespace AudioDjStudio
 			{
 				this.m_errorLast = (enumErrorCodes)num;
 			}
-			enumErrorCodes enumErrorCodes = this.m_errorLast;
+			enumErrorCodes errorLast = this.m_errorLast;
 			// Any nonzero error code stops the method before info is touched. On failure, the
 			// fields of the caller's struct keep whatever they held before the call.
-			bool flag = (uint)enumErrorCodes > 0u;
+			bool flag = (uint)errorLast > 0u;
 			// Index arithmetic in this block is checked, so if m_nFirstPlayerID plus nPlayerIndex
 			// does not fit in a short, it throws OverflowException instead of wrapping to another
 			// player.

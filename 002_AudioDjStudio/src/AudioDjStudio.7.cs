@@ -6,30 +6,8 @@ using System.Windows.Forms.Design;
 
 namespace AudioDjStudio
 {
-    [ToolboxItem(true)]
-    [ToolboxBitmapAttribute(@"C:\Developments_sound_2006\AudioDjStudio_11\AudioDjStudio_bw.bmp")]
-    [Designer(typeof(DesignTime))]
     public partial class AudioDjStudio : UserControl
     {
-        /// <summary>
-        /// Offset added to the player index the host passes in before the index reaches the
-        /// wrapper.
-        /// </summary>
-        internal short m_nFirstPlayerID;
-        /// <summary>
-        /// Every wrapper method here stores the code it gets back in this field before returning
-        /// it, so the field holds the result of the most recent call made through these methods.
-        /// Casting the wrapper's integer to enumErrorCodes never fails, even for a value the enum
-        /// does not name.
-        /// </summary>
-        internal enumErrorCodes m_errorLast;
-
-        /// <summary>
-        /// Every public method here uses DJ without a null check. It must be set before the first
-        /// call, or that call throws NullReferenceException.
-        /// </summary>
-        internal AdjMmsEngWrapper.djWrapper DJ;		// the class which implements the main dll function
-
         /// <summary>
         /// Routes a clone of the player's output to the given speaker. nUniqueId identifies the
         /// clone, and StreamCloneRemove takes the same id to remove it.
@@ -98,7 +76,7 @@ namespace AudioDjStudio
             /// Members are numbered explicitly, so their order in the list does not matter. The
             /// compiler accepts two members with the same value without complaint, and both names
             /// would then match the same notification. A new member needs a number not already
-            /// used; the highest so far is 1361.
+            /// used; the highest so far is 1457.
             /// </summary>
             UM_SOUNDDONE = 1125,
             UM_SOUNDFAILED = 1126,
@@ -359,7 +337,104 @@ namespace AudioDjStudio
 			UM_TRACKSBOARD_LINE_MOVED = 1359,
 
 			UM_COREAUDIO_SESSION_VOLUME_CHANGE = 1360,
-			UM_COREAUDIO_DEVICE_PART_CHANGE = 1361
+			UM_COREAUDIO_DEVICE_PART_CHANGE = 1361,
+
+			TEST_NOTIFY = 1362,
+			FADING_1_PERCENT = 1363,
+			FADE_BARRIER_REACHED = 1364,
+			PLAYBACK_TIME_OUT = 1365,
+			AB_LOOP_SET = 1366,
+			CDDB_ADD_ALBUM_INFO_FINISHED = 1367,
+			CD_COVER_URLS_RESULTS_AVAILABLE = 1368,
+			CD_COVER_URLS_AVAILABLE = 1369,
+			SINE_BUFFER_AVAILABLE = 1370,
+			SINE_WAVEFORM_ENDED = 1371,
+			SOUND_FORMAT_IS_VBR = 1372,
+			SOUND_FORMAT_IS_CBR = 1373,
+			SOUND_FORMAT_IS_FLAC = 1374,
+			WAVEFORM_ANALYZER_WIDTH_CHANGE = 1375,
+			TRACKS_BOARD_EXPORT_TO_WAV_START = 1376,
+			TRACKS_BOARD_EXPORT_TO_WAV_STOP = 1377,
+			TRACKS_BOARD_EXPORT_TO_WAV_PROGRESS = 1378,
+			TRACKS_BOARD_ITEM_EXPAND = 1379,
+			TRACKS_BOARD_ITEM_COLLAPSE = 1380,
+			TRACKS_BOARD_LOADING_STARTED = 1381,
+			TRACKS_BOARD_LOADING_STOPPED = 1382,
+			TRACKS_BOARD_MODIFY_CONTENTS = 1383,
+			TRACKS_BOARD_LOADING_PROGRESS = 1384,
+			TRACKS_BOARD_MODIFY_SIZE = 1385,
+			TRACKS_BOARD_EXPORT_PROGRESS = 1386,
+			TRACKS_BOARD_RESIZE = 1387,
+			PLAYLIST_SHIFT_SECOND_HAS_FINISHED = 1388,
+			PLAYLIST_NEW_ITEM = 1389,
+			PLAYLIST_NEW_NEXT_ASSIGNED = 1390,
+			PLAYLIST_SPEED_READ = 1391,
+			PLAYLIST_SCALE_READ = 1392,
+			PLAYLIST_SCAN_STARTED = 1393,
+			PLAYLIST_SCAN_PROGRESS = 1394,
+			PLAYLIST_SCAN_STOPPED = 1395,
+			PLAYLIST_LENGTH_CHANGED = 1396,
+			STREAM_QUEUE_OPERATION_FAILED = 1397,
+			STREAM_QUEUE_ALL_DONE = 1398,
+			STREAM_QUEUE_NEW_ITEM_PLAYING = 1399,
+			WAVEFORM_ANALYSIS_READ_ONLY_SCAN = 1400,
+			SESSION_SUCCESFULLY_FINISHED = 1401,
+			VIDEO_FILE_COVERTER_PROGRESS = 1402,
+			VIDEO_FILE_CONVERTER_FINISH = 1403,
+			CASTING_PLAYER_SPEED_PROGRESS = 1404,
+			CASTING_PLAYER_SPEED_RESULT = 1405,
+			AUTO_PAN_LOAD_COMPLETE = 1406,
+			COLOR_BY_DATA_DONE = 1407,
+			SPECTRAL_ANALYSIS_COMPLETE = 1408,
+			SPECTRAL_CACHE_ON_GOING = 1409,
+			TRACKS_BOARD_CACHED = 1410,
+			PATH_URL_PARSING_COMPLETE = 1411,
+			DOWNLOADER_WRITE_CALLBACK = 1412,
+			WRITE_PLAYER_LIST_TO_FILE_DONE = 1413,
+			DOWNLOADER_HEADER_CALLBACK = 1414,
+			CPU_TEST_ITEM_COMPLETED = 1415,
+			DELAY_LINES_SIZE_SET = 1416,
+			METRONOME_FILE_LOAD_COMPLETE = 1417,
+			STREAMING_FILE_LOAD_COMPLETE = 1418,
+			CORE_AUDIO_DEVICE_FORMAT_CHANGE = 1419,
+			CORE_AUDIO_SERVICE_PROBLEM = 1420,
+			CORE_AUDIO_STREAM_REDIRECT_ZOMBIE = 1421,
+			AUDIO_STREAM_CHANGE = 1422,
+			ASIO_SYSTEM_AXIS_CHANGE = 1423,
+			ASIO_RESTART = 1424,
+			MIDI_MARKER_BITMAP_INSTRUMENT_NOTIFICATION = 1425,
+			METRONOME_BLINK = 1426,
+			TRACKS_BOARD_GET_KEEP_CONNECTED = 1427,
+			TRIGGER_CAN_START_NOTIFICATION = 1428,
+			NORMALIZATION_LVL_NOTIFICATION = 1429,
+			ENERGY_CHANGED = 1430,
+			SET_UP_STARTED = 1431,
+			SET_UP_COMPLETED = 1432,
+			SET_UP_BINARY_NOT_FOUND = 1433,
+			DOWNLOADER_DHCP_EXTENSION_FILENAME = 1434,
+			THREAD_GET_ADOS_BUFFER_NOTIFICATION = 1435,
+			ADOS_EXTRA_LATENCY_ERROR = 1436,
+			DISK_READ_NOTIFICATION = 1437,
+			BLOCK_READ_NOTIFICATION = 1438,
+			BLOCK_READ_AVAILABLE_CUE_POINT = 1439,
+			BLOCK_READ_PERCENTAGE = 1440,
+			BLOCK_READ_ADVANCE_NOTIFICATION = 1441,
+			ALLOCATE_NEW_PLAYER_NOTIFICATION = 1442,
+			ADOS_EVENTING_MTR_ELAPSED = 1443,
+			ADOS_MTR_STREAM_REPORT = 1444,
+			ADOS_MTR_HANDLE_REPORT = 1445,
+			ADOS_AAC_ENCODE_STREAM_REPORT = 1446,
+			ADOS_CDA_EXTRACTION_REPORT_TRACK = 1447,
+			ADOS_FREEZE_NOTIFICATION_TIMEOUT = 1448,
+			ADOS_STREAM_ATTACH_VOICE_NOTIFICATION = 1449,
+			ADOS_STREAM_DURATION_CHANGED = 1450,
+			ADOS_CC_NOTIFICATION_ABOUT_TO_PLAY = 1451,
+			ADOS_CC_NOTIFICATION_PLAYING_NEW_SOUND = 1452,
+			ADOS_ASIO_UNDERFLOW = 1453,
+			ADOS_ASIO_RESET_REQUEST = 1454,
+			ADOS_ASIO_RESYNC_REQUEST = 1455,
+			ADOS_ASIO_LATENCIES_CHANGED = 1456,
+			ADOS_ASIO_OVERLOAD = 1457
         }
 
 		/// <summary>
@@ -425,6 +500,7 @@ namespace AudioDjStudio
 		public delegate void PlayListLoadDoneEventHandler(object sender, PlayListLoadDoneEventArgs e);
 		public delegate void PlayListLoadPercEventHandler(object sender, PlayListLoadPercEventArgs e);
 		public delegate void PlayerEventHandler(object sender, PlayerEventArgs e);
+		public delegate void PlaylistDiskSpeedInfoEventHandler(object sender, diskSpeedInfoEventArgs e);
 		public delegate void PlaylistSoundLoadedEventHandler(object sender, PlaylistSoundLoadedEventArgs e);
 		public delegate void RangeLoopDoneEventHandler(object sender, RangeLoopDoneEventArgs e);
 		public delegate void SilenceDetectionStateChangeEventHandler(object sender, SilenceDetectionStateChangeEventArgs e);
@@ -635,5 +711,25 @@ namespace AudioDjStudio
 	{
 		public int nMaxPeakLeft;
 		public int nMaxPeakRight;
+	}
+
+	public class PlayListLoadPercEventArgs : PlayerEventArgs
+	{
+		public short nPercentage;
+	}
+
+	public class PlayListLoadDoneEventArgs : PlayerEventArgs
+	{
+		public bool bSuccess;
+		public enumErrorCodes nResult;
+	}
+
+	/// <summary>
+	/// Derives directly from EventArgs: the disk speed notice names no player.
+	/// </summary>
+	public class diskSpeedInfoEventArgs : EventArgs
+	{
+		public int nReadSpeed;
+		public int nReadTime;
 	}
 }

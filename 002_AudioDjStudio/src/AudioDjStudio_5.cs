@@ -29,7 +29,7 @@ namespace AudioDjStudio
 
             // Derives the tick and percentage positions from the millisecond position that was
             // just read.
-            DJ.MidiPositionInMsConvert(e.nPlayerIndex, e.fPositionInMs, ref e.fPositionInTicks, ref e.fPositionInPercentage);
+            DJ.MidiPositionInMsConvert(e.nPlayerIndex, e.fPositionInMs, out e.fPositionInTicks, out e.fPositionInPercentage);
             return true;
         }
     }

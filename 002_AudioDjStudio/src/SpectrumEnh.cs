@@ -119,7 +119,7 @@ namespace AudioDjStudio
 
             // On failure the method returns at once and leaves the caller's settings unchanged, so
             // partly filled output never occurs.
-            if (enumErrorCodes.ERR_NONE != m_djStudio.m_errorLast)
+            if (enumErrorCodes.ERR_NOERROR != m_djStudio.m_errorLast)
                 return m_djStudio.m_errorLast;
 
             // Only the value 1 reads as true here. Any other nonzero short from the engine becomes
@@ -198,7 +198,7 @@ namespace AudioDjStudio
             m_djStudio.m_errorLast = (enumErrorCodes)m_djStudio.DJ.SpectrumEnhGetRulersSettings(m_djStudio.GetInternalPlayerIndex(nPlayerIndex),
                                                                                                 ref settingsN, ref font, vChars, ref nCharactersNumber);
 
-            if (enumErrorCodes.ERR_NONE != m_djStudio.m_errorLast)
+            if (enumErrorCodes.ERR_NOERROR != m_djStudio.m_errorLast)
                 return m_djStudio.m_errorLast;
 
             // As in the general settings, only 1 reads as true.
@@ -283,7 +283,7 @@ namespace AudioDjStudio
             AdjRenvatecEngWrapper.SPECTR_ENH_WAVE_SETTINGS_DLL settingsN = new AdjRenvatecEngWrapper.SPECTR_ENH_WAVE_SETTINGS_DLL();            
             m_djStudio.m_errorLast = (enumErrorCodes)m_djStudio.DJ.SpectrumEnhGetWaveSettings(m_djStudio.GetInternalPlayerIndex(nPlayerIndex), ref settingsN);
 
-            if (enumErrorCodes.ERR_NONE != m_djStudio.m_errorLast)
+            if (enumErrorCodes.ERR_NOERROR != m_djStudio.m_errorLast)
                 return m_djStudio.m_errorLast;
 
             // The transparency value is copied unchanged, and this class does no range check.

@@ -1,0 +1,868 @@
+using System;
+using System.Drawing;
+
+namespace AudioDjStudio
+{
+	public enum enumAacEncodeModes
+	{
+	}
+
+	public enum enumAacPlusEncodeModes
+	{
+	}
+
+	public enum enumAudioRendererModes
+	{
+	}
+
+	public enum enumBextChunkBinaryField
+	{
+	}
+
+	public enum enumBextChunkField
+	{
+	}
+
+	public enum enumBitmapModes
+	{
+	}
+
+	public enum enumCartChunkTextField
+	{
+	}
+
+	public enum enumCartChunkTimeMarkerField
+	{
+	}
+
+	public enum enumCdActions
+	{
+	}
+
+	public enum enumCdCoverSizes
+	{
+		CD_COVER_SIZE_LARGE,
+		CD_COVER_SIZE_MEDIUM,
+		CD_COVER_SIZE_SMALL
+	}
+
+	public enum enumCdIdCodes
+	{
+	}
+
+	public enum enumCdStatus
+	{
+	}
+
+	public enum enumCddbAlbumInfo
+	{
+	}
+
+	public enum enumChannelMasks
+	{
+	}
+
+	public enum enumCoreAudioDataFlows
+	{
+	}
+
+	public enum enumCoreAudioDeviceNames
+	{
+	}
+
+	public enum enumCoreAudioDeviceStates
+	{
+	}
+
+	public enum enumCoreAudioRoles
+	{
+	}
+
+	public enum enumDMOFlangerWavetype
+	{
+		DMO_FLANGER_WAVE_TRIANGLE = 0,
+		DMO_FLANGER_WAVE_SIN = 1
+	}
+
+	public enum enumDMOGargleWaveType
+	{
+		DMO_GARGLE_WAVE_TRIANGLE = 0,
+		DMO_GARGLE_WAVE_SQUARE = 1
+	}
+
+	public enum enumDataTypes
+	{
+	}
+
+	public enum enumDecodePositionUnit
+	{
+	}
+
+	public enum enumDirectXEffects
+	{
+	}
+
+	public enum enumEaxEffects
+	{
+	}
+
+	public enum enumEncodingFormatsTracksBoard
+	{
+	}
+
+	public enum enumEqualizerPresets
+	{
+	}
+
+	public enum enumErrorCodes
+	{
+		ERR_NOERROR = 0,
+		ERR_VALUE_OUT_OF_RANGE = -1,
+		ERR_ALREADY_INITIALIZED = -2,
+		ERR_FILE_NOT_FOUND = -3,
+		ERR_SOUND_NOT_AVAILABLE = -4,
+		ERR_INVALID_FORMAT = -5,
+		ERR_DOWNLOADER_URL_NOT_FOUND = -6,
+		ERR_DOWNLOADER_FILE_NOT_FOUND = -7,
+		ERR_CONNECTION_ABORTED = -8,
+		ERR_CONNECTION_REFUSED = -9,
+		ERR_CONNECTION_RESET = -10,
+		ERR_HOST_NOT_AVAILABLE = -11,
+		ERR_NAME_RESOLUTION_FAILURE = -12,
+		ERR_NETWORK_IS_DOWN = -13,
+		ERR_OPERATION_TIMED_OUT = -14
+	}
+
+	public enum enumEventLoadStreamResults
+	{
+	}
+
+	public enum enumEventStreaming
+	{
+	}
+
+	public enum enumFLACEncodeModes
+	{
+	}
+
+	public enum enumFadeOutModes
+	{
+		FADEOUT_LINEAR
+	}
+
+	public enum enumFadeTypes
+	{
+	}
+
+	public enum enumFeedbacks
+	{
+		FBK_FADERDISPLAY,
+		FBK_SPECTR_ENH,
+		FBK_SPECTRUM,
+		FBK_VUMETER
+	}
+
+	public enum enumFileTypes
+	{
+	}
+
+	public enum enumFilterNames
+	{
+	}
+
+	public enum enumFilterTypes
+	{
+	}
+
+	public enum enumFramesSet
+	{
+	}
+
+	public enum enumFxEffectTypes
+	{
+		BassFxAutoWah,
+		BassFxChorus,
+		BassFxComp,
+		BassFxDistortion,
+		BassFxEcho4,
+		BassFxFreeverb,
+		BassFxPhaser
+	}
+
+	public enum enumGranularityTypes
+	{
+		GRANUL_PERCENTAGE
+	}
+
+	public enum enumGraphicBarOrientations
+	{
+		GRAPHIC_BAR_VERTICAL = 0
+	}
+
+	public enum enumGraphicBarShapes
+	{
+	}
+
+	public enum enumGraphicFormats
+	{
+	}
+
+	public enum enumGraphicItemMaskValues
+	{
+	}
+
+	public enum enumId3v2CommercialInfo
+	{
+	}
+
+	public enum enumId3v2EventTimingTypes
+	{
+	}
+
+	public enum enumId3v2FrameInfo
+	{
+	}
+
+	public enum enumId3v2OwnershipInfo
+	{
+	}
+
+	public enum enumId3v2PictureType
+	{
+	}
+
+	public enum enumId3v2ReceivedAsType
+	{
+	}
+
+	public enum enumId3v2SyncLyricsType
+	{
+	}
+
+	public enum enumId3v2TimeStampFormats
+	{
+	}
+
+	public enum enumLineCaps
+	{
+	}
+
+	public enum enumLineDashCaps
+	{
+	}
+
+	public enum enumMediaTypes
+	{
+	}
+
+	public enum enumMemoryMediaFormats
+	{
+	}
+
+	public enum enumMidiEvents
+	{
+		MIDI_EVENTS_CONTROLLER,
+		MIDI_EVENTS_DRUM_CHORUS,
+		MIDI_EVENTS_DRUM_COARSE_TUNE,
+		MIDI_EVENTS_DRUM_CUTOFF,
+		MIDI_EVENTS_DRUM_FINE_TUNE,
+		MIDI_EVENTS_DRUM_LEVEL,
+		MIDI_EVENTS_DRUM_PAN,
+		MIDI_EVENTS_DRUM_RESONANCE,
+		MIDI_EVENTS_DRUM_REVERB,
+		MIDI_EVENTS_NOTEON_OR_NOTEOFF,
+		MIDI_EVENTS_SCALE_TUNING
+	}
+
+	public enum enumMidiKeyboardOrientations
+	{
+	}
+
+	public enum enumMidiMarkerNotifications
+	{
+		MIDI_NOTIFICATION_COPYRIGHT,
+		MIDI_NOTIFICATION_CUE,
+		MIDI_NOTIFICATION_INSTRUMENT,
+		MIDI_NOTIFICATION_KEY_SIGNATURE,
+		MIDI_NOTIFICATION_LYRIC,
+		MIDI_NOTIFICATION_MARKER,
+		MIDI_NOTIFICATION_TEXT,
+		MIDI_NOTIFICATION_TIME_SIGNATURE,
+		MIDI_NOTIFICATION_TRACK
+	}
+
+	public enum enumMidiPositionUnits
+	{
+	}
+
+	public enum enumMidiSoundFontNumInfo
+	{
+	}
+
+	public enum enumMidiSoundFontStringInfo
+	{
+	}
+
+	public enum enumMidiStreamEvents
+	{
+	}
+
+	public enum enumMouseActions
+	{
+	}
+
+	public enum enumMp3EncodeModes
+	{
+	}
+
+	public enum enumMp3EncodePresets
+	{
+	}
+
+	public enum enumMp4Frames
+	{
+	}
+
+	public enum enumOSDAutoMoveDirection
+	{
+	}
+
+	public enum enumOggEncodeModes
+	{
+	}
+
+	public enum enumOggFrames
+	{
+	}
+
+	public enum enumOpusEncodeModes
+	{
+	}
+
+	public enum enumPlayListFormats
+	{
+	}
+
+	public enum enumPlayListItemType
+	{
+	}
+
+	public enum enumPlayListModes
+	{
+	}
+
+	public enum enumPlayListStrings
+	{
+	}
+
+	public enum enumPlayerSoundComposerTypes
+	{
+	}
+
+	public enum enumPlayerStatus
+	{
+		PLAYER_IDLE = 0,
+		PLAYER_STOPPED = 1,
+		PLAYER_PLAYING = 2,
+		PLAYER_PAUSED = 3
+	}
+
+	public enum enumRAWEncodeModes
+	{
+	}
+
+	public enum enumRecognizeSoundArtistInfo
+	{
+	}
+
+	public enum enumRecognizeSoundInfo
+	{
+	}
+
+	public enum enumRectAlignment
+	{
+	}
+
+	public enum enumRemapChannels
+	{
+	}
+
+	public enum enumSapiVoiceAttributes
+	{
+	}
+
+	public enum enumScaleUnits
+	{
+		SCALE_MILLISECONDS
+	}
+
+	public enum enumSoundDirections
+	{
+	}
+
+	public enum enumSoundGenNoiseTypes
+	{
+	}
+
+	public enum enumSoundGenSlidingWaveTypes
+	{
+	}
+
+	public enum enumSoundGenWaveTypes
+	{
+	}
+
+	public enum enumSoundGeneratorTypes
+	{
+	}
+
+	public enum enumSpeakers
+	{
+	}
+
+	public enum enumSpeakersConfig
+	{
+	}
+
+	public enum enumSpectrumEnhTypes
+	{
+	}
+
+	public enum enumSpectrumEnhWindowTypes
+	{
+	}
+
+	public enum enumStreamType
+	{
+		APE,
+		FLAC,
+		ID3V2,
+		MP4,
+		OGG,
+		WAV_LISTINFO,
+		WMA
+	}
+
+	public enum enumTagAvailable
+	{
+	}
+
+	public enum enumTagFields
+	{
+	}
+
+	public enum enumTagId3Versions
+	{
+	}
+
+	public enum enumTagTypes
+	{
+	}
+
+	public enum enumTextAlignment
+	{
+	}
+
+	public enum enumVideoGrabberStopTypes
+	{
+	}
+
+	public enum enumVideoImageAdjustProps
+	{
+	}
+
+	public enum enumVolumeAutomationPosUnits
+	{
+	}
+
+	public enum enumVolumeCurves
+	{
+	}
+
+	public enum enumVolumeScales
+	{
+		SCALE_LINEAR = 0,
+		SCALE_LOG = 1
+	}
+
+	public enum enumVstInfo
+	{
+	}
+
+	public enum enumVstParamInfo
+	{
+	}
+
+	public enum enumVstTypes
+	{
+	}
+
+	public enum enumVuBandsMode
+	{
+	}
+
+	public enum enumWasapiDeviceTypes
+	{
+	}
+
+	public enum enumWavEncodeModes
+	{
+	}
+
+	public enum enumWaveScrollerAutoUpdate
+	{
+	}
+
+	public enum enumWaveformLineDashStyles
+	{
+	}
+
+	public enum enumWaveformLineModes
+	{
+	}
+
+	public enum enumWaveformStereoModes
+	{
+	}
+
+	public enum enumWmaEncodeModes
+	{
+	}
+
+	public enum enumYoutubeChannelItemsSearchInfo
+	{
+	}
+
+	public enum enumYoutubeChannelsSearchInfo
+	{
+	}
+
+	public enum enumYoutubeStreamInfo
+	{
+	}
+
+	public enum enumYoutubeStreamType
+	{
+	}
+
+	public enum enumYoutubeVideoSearchByIdInfo
+	{
+	}
+
+	public enum enumYoutubeVideosSearchInfo
+	{
+	}
+
+	public struct ADJ_LOGFONT
+	{
+		public int lfHeight;
+		public int lfWidth;
+		public int lfEscapement;
+		public int lfOrientation;
+		public int lfWeight;
+		public byte lfItalic;
+		public byte lfUnderline;
+		public byte lfStrikeOut;
+		public byte lfCharSet;
+		public byte lfOutPrecision;
+		public byte lfClipPrecision;
+		public byte lfQuality;
+		public byte lfPitchAndFamily;
+	}
+
+	public struct CURVE_DESIGNER_SETTINGS
+	{
+		public bool bAppearance3d;
+		public bool bFadeIn;
+		public Color colorCurveLine;
+		public Color colorBackground;
+		public Color colorHandles;
+		public Color colorHandlesBorder;
+		public Color colorHandleLines;
+		public Color colorBorder;
+		public int nCurveLineWidth;
+		public bool bHandleLinesVisible;
+	}
+
+	public struct EffectsChorus
+	{
+		public float Phase;
+		public float WetDryMix;
+		public float Depth;
+		public float Feedback;
+		public float Frequency;
+		public float Waveform;
+		public float Delay;
+	}
+
+	public struct EffectsCompressor
+	{
+		public float Gain;
+		public float Attack;
+		public float Release;
+		public float Threshold;
+		public float Ratio;
+		public float Predelay;
+	}
+
+	public struct EffectsDistortion
+	{
+		public float Gain;
+		public float Edge;
+		public float PostEqCenterFrequency;
+		public float PostEqBandwidth;
+		public float PreLowpassCutoff;
+	}
+
+	public struct EffectsEcho
+	{
+		public float WetDryMix;
+		public float Feedback;
+		public float LeftDelay;
+		public float RightDelay;
+		public float PanDelay;
+	}
+
+	public struct EffectsFlanger
+	{
+		public float WetDryMix;
+		public float Depth;
+		public float Feedback;
+		public float Frequency;
+		public float Waveform;
+		public float Delay;
+		public float Phase;
+	}
+
+	public struct EffectsGargle
+	{
+		public float RateHz;
+		public float WaveShape;
+	}
+
+	public struct EffectsInteractive3DLevel2Reverb
+	{
+		public float DecayHfRatio;
+		public float DecayTime;
+		public float Density;
+		public float Diffusion;
+		public float HfReference;
+		public float Reflections;
+		public float ReflectionsDelay;
+		public float Reverb;
+		public float ReverbDelay;
+		public float Room;
+		public float RoomHf;
+		public float RoomRolloffFactor;
+	}
+
+	public struct EffectsParamEq
+	{
+		public float Center;
+		public float Bandwidth;
+		public float Gain;
+	}
+
+	public struct EffectsWavesReverb
+	{
+		public float InGain;
+		public float ReverbMix;
+		public float ReverbTime;
+		public float HighFrequencyRtRatio;
+	}
+
+	public struct GRAPHIC_BAR_SETTINGS
+	{
+		public enumGraphicBarOrientations nOrientation;
+		public bool bAppearance3d;
+		public bool bSmoothing;
+		public bool bAutomaticDrop;
+		public Color colorStart;
+		public Color colorEnd;
+		public Color colorBackground;
+		public enumGraphicBarShapes nShape;
+	}
+
+	public struct MIDI_KEYBOARD_SETTINGS
+	{
+		public Color colorBlackKeysBorders;
+		public Color colorWhiteKeysPressed;
+		public Color colorBlackKeysPressed;
+		public Color colorWhiteKeysPressedBorders;
+		public Color colorBlackKeysPressedBorders;
+		public Color colorBackground;
+		public Color colorWhiteKeys;
+		public Color colorBlackKeys;
+		public Color colorWhiteKeysBorders;
+	}
+
+	public struct SPECTR_ENH_GENERAL_SETTINGS
+	{
+		public bool bAppearance3d;
+		public int nResolution;
+		public enumSpectrumEnhTypes nGraphType;
+		public enumSpectrumEnhWindowTypes nFFTWindowType;
+		public bool bFreqGridVisible;
+		public bool bDbGridVisible;
+		public bool bSubGridVisible;
+		public bool bBackBitmapVisible;
+		public bool bBackBitmapStretch;
+		public Color colorBackground;
+		public Color colorFreqGrid;
+		public Color colorDbGrid;
+		public Color colorSubGrid;
+	}
+
+	public struct SPECTR_ENH_RULERS_SETTINGS
+	{
+		public bool bLinearScale;
+		public bool bScaleTopVisible;
+		public bool bScaleBottomVisible;
+		public bool bScaleLeftVisible;
+		public bool bScaleRightVisible;
+		public Color colorBackground;
+		public Color colorTicks;
+		public Color colorText;
+	}
+
+	public struct SPECTR_ENH_WAVE_SETTINGS
+	{
+		public int nAreaTransparency;
+		public bool bClearSpectralViewOnEnd;
+		public Color colorLineTopLeftChan;
+		public Color colorLineTopRightChan;
+		public Color colorLineCoveredLeftChan;
+		public Color colorLineCoveredRightChan;
+		public Color colorAreaLeftChan;
+		public Color colorAreaRightChan;
+		public Color colorAreaCoveredLeftChan;
+		public Color colorAreaCoveredRightChan;
+		public Color colorVertLineSpectralView;
+	}
+
+	public struct SoundInfo
+	{
+		public string strMP3Tag1Comment;
+		public string strMP3Tag1GenreCode;
+		public string strMP3Tag1GenreString;
+		public string strMP3Tag1Title;
+		public string strMP3Tag1Track;
+		public string strMP3Tag1Year;
+		public enumFileTypes nFileType;
+		public int nChannels;
+		public int nFrequency;
+		public int nWAVBitsPerSample;
+		public int nWAVBlockAlign;
+		public int nWAVBytesPerSec;
+		public int nWAVFormatTag;
+		public int nMP3Frames;
+		public int nMP3StreamTypeBitRate;
+		public int nMP3StreamTypeLayer;
+		public int nMP3StreamTypeLevel;
+		public int nMP3StreamTypeMode;
+		public enumTagId3Versions nMP3TagVersion;
+		public string strWAVTagString;
+		public string strMP3Tag1Album;
+		public string strMP3Tag1Artist;
+	}
+
+	public struct SoundInfo2
+	{
+		public enumFileTypes nFileType;
+		public int nChannels;
+		public int nFrequency;
+		public int nWAVBitsPerSample;
+		public int nWAVBlockAlign;
+		public int nWAVBytesPerSec;
+		public int nWAVFormatTag;
+		public int nMP3Frames;
+		public int nMP3StreamTypeBitRate;
+		public int nMP3StreamTypeLayer;
+		public int nMP3StreamTypeLevel;
+		public int nMP3StreamTypeMode;
+		public enumTagId3Versions nMP3TagVersion;
+		public string strWAVTagString;
+		public string strMP3Tag1Album;
+		public string strMP3Tag1Artist;
+		public string strMP3Tag1Comment;
+		public string strMP3Tag1GenreCode;
+		public string strMP3Tag1GenreString;
+		public string strMP3Tag1Title;
+		public string strMP3Tag1Track;
+		public string strMP3Tag1Year;
+		public string strWMACodecString;
+	}
+
+	public struct VstEditorInfo
+	{
+		public bool bIsEditorAvailable;
+		public bool bIsEditorVisible;
+		public int nEditorLeft;
+		public int nEditorTop;
+		public int nEditorWidth;
+		public int nEditorHeight;
+	}
+
+	public struct VstEffectInfo
+	{
+		public IntPtr ptrUnderlyingAEffect;
+		public int nRegisteredUniqueID;
+		public int nVersion;
+		public int nVstVersion;
+		public int nVstMaxSupportedVersion;
+		public int nInputChannels;
+		public int nOutputChannels;
+		public int nInitialDelay;
+	}
+
+	public struct WAVEFORMATEX
+	{
+		public short wFormatTag;
+		public short nChannels;
+		public int nSamplesPerSec;
+		public int nAvgBytesPerSec;
+		public short nBlockAlign;
+		public short wBitsPerSample;
+		public short cbSize;
+	}
+
+	public struct WAVEFORM_SCROLLER_SETTINGS
+	{
+		public bool bAppearance3d;
+		public Color colorBackground;
+		public Color colorWaveform;
+		public Color colorPositionLine;
+		public Color colorBorder;
+		public int nPositionLineWidth;
+		public enumWaveformLineModes nPositionLineType;
+		public bool bUseHalfColorsForPeaks;
+		public enumWaveformStereoModes nStereoVisualizationMode;
+		public bool bPositionLineShow;
+		public bool bVerticalLinesShow;
+		public enumWaveScrollerAutoUpdate nUpdateSpeed;
+	}
+
+	public struct WSCROLLER_SETTINGS
+	{
+		public enumWaveformStereoModes nStereoVisualizationMode;
+		public Color colorWaveLinePeak;
+		public Color colorWaveLineCenter;
+		public int nWaveLineIntensityFactor;
+		public Color colorWaveBackground;
+		public bool bUseHalfColorsForPeaks;
+		public bool bAppearance3d;
+		public Color colorPositionLine;
+		public Color colorBorder;
+		public bool bPositionLineShow;
+		public enumWaveformLineDashStyles nPositionLineDashStyle;
+		public int nPositionLineWidth;
+		public enumLineCaps nPositionLineHighCap;
+		public enumLineCaps nPositionLineLowCap;
+		public enumLineDashCaps nPositionLineDashCap;
+		public int nPositionLineTranspFactor;
+		public enumGraphicItemMaskValues nGraphicItemsMask;
+		public enumWaveScrollerAutoUpdate nUpdateSpeed;
+		public float fVerticalZoomFactor;
+	}
+
+}

@@ -1,0 +1,20 @@
+using System;
+
+namespace AudioDjStudio
+{
+    /// <summary>
+    /// Wrapper class for the custom DSP effects.
+    /// </summary>
+    public class CustomDSPs
+    {
+        /// <summary>
+        /// Set only by Init; all members need it set first.
+        /// </summary>
+        private AudioDjStudio m_djStudio = null;
+
+        internal void Init(AudioDjStudio sender)
+        {
+            m_djStudio = sender;
+        }
+    }
+}

@@ -191,7 +191,7 @@ namespace AudioDjStudio
 
 	public enum enumGranularityTypes
 	{
-		GRANUL_PERCENTAGE
+		GRANUL_PERCENTAGE = 0
 	}
 
 	public enum enumGraphicBarOrientations
@@ -393,7 +393,8 @@ namespace AudioDjStudio
 
 	public enum enumScaleUnits
 	{
-		SCALE_MILLISECONDS
+		SCALE_MILLISECONDS = 0,
+		SCALE_PERCENTAGE = 1
 	}
 
 	public enum enumSoundDirections

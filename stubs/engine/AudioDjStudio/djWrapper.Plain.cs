@@ -1,6 +1,5 @@
-// Stand-in for the native engine (see README): the members that the AudioDjStudio control calls and
-// that need no state. Results are success (0) or empty; a value given to a setter comes back from
-// its getter.
+// Stand-in for the native engine (see README): the members that the control calls and that need
+// no state. Results are success (0) or empty; a value given to a setter comes back from its getter.
 using System;
 
 
@@ -33,11 +32,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public short AddPlayerEx(System.IntPtr hWnd, short nWhich, short p2)
-		{
-			return 0;
-		}
-
 		public int AddTrigger(short nPlayerIndex, short nTriggerID, int nTriggerPos)
 		{
 			return 0;
@@ -64,11 +58,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int AnalyseSoundSilenceSync(short nPlayerIndex, int nThresholdInitial, int nThresholdFinal, ref int nInitialPosition, ref int nFinalPosition)
-		{
-			return 0;
-		}
-
-		public uint AnalyzeFile(short nPlayerIndex)
 		{
 			return 0;
 		}
@@ -154,16 +143,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int ChannelsRemapReset(short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public bool CheckOutput(short nOutput0)
-		{
-			return false;
-		}
-
-		public int CloseSound(short nPlayerIndex)
 		{
 			return 0;
 		}
@@ -500,16 +479,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int ForwardSound(short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public int ForwardSoundWithFader(short nPlayerIndex)
-		{
-			return 0;
-		}
-
 		public int ForwardVideo(short nPlayerIndex)
 		{
 			return 0;
@@ -600,21 +569,6 @@ namespace AdjMmsEngWrapper
 		public int GetConfigVuMeter(short nPlayerIndex, ref AdjRenvatecEngWrapper.VU_PARAMS_DESC config)
 		{
 			config = Kept("ConfigVuMeter", 0, config, nPlayerIndex);
-			return 0;
-		}
-
-		public float GetCurrentPercentage(short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public int GetCurrentPos(short nIdPlayer2)
-		{
-			return 0;
-		}
-
-		public uint GetCurrentPosString(short nPlayerIndex, bool bShowHour, bool bShowMs, char[] buffer, int p4)
-		{
 			return 0;
 		}
 
@@ -722,46 +676,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int GetFileNumericInfo(short nPlayerIndex, int klmpaudioinfo_numeric_NumberOfChannels)
-		{
-			return 0;
-		}
-
-		public int GetFileStringInfoDotNet(short nPlayerIndex, int klmpaudioinfo_string_WaveBext, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
-		public int GetFileType(short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public short GetFirstFreePlayerPos(short nTotalPlayers)
-		{
-			return 0;
-		}
-
-		public uint GetFormattedSoundDurationForMix(short nPlayerIndex, char[] buffer, int p2)
-		{
-			return 0;
-		}
-
-		public uint GetFormattedSoundOriginalDuration(short nPlayerIndex, char[] buffer, int p2)
-		{
-			return 0;
-		}
-
-		public uint GetFormattedTime(int p0, uint nTimeInMs, char[] buffer, int p3, bool bShowHour, bool bShowMs)
-		{
-			return 0;
-		}
-
-		public int GetFormattedTimeFloat(double fTimeInMs, char[] buffer, int p2, bool bShowHour, bool bShowMs, string strHourSeparator, string strMsSeparator, short nNumberOfMsDigits)
-		{
-			return 0;
-		}
-
 		public int GetForwRewGranularity(short nPlayerIndex, ref float fGranularity)
 		{
 			fGranularity = Kept("ForwRewGranularity", 0, fGranularity, nPlayerIndex);
@@ -808,11 +722,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public uint GetOutputDescDotNet(short nOutputIndex, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
 		public short GetOutputDevice(short nPlayerIndex)
 		{
 			return 0;
@@ -848,11 +757,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int GetOutputsCount()
-		{
-			return 0;
-		}
-
 		public short GetPitch(short nPlayerIndex)
 		{
 			return Kept("Pitch", 0, default(short), nPlayerIndex);
@@ -874,11 +778,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public float GetPlayerVolume(short nPlayerIndex, short p1)
-		{
-			return Kept("PlayerVolume", 0, default(float), nPlayerIndex, p1);
-		}
-
 		public float GetRatePerc(short nPlayerIndex)
 		{
 			return Kept("RatePerc", 0, default(float), nPlayerIndex);
@@ -893,16 +792,6 @@ namespace AdjMmsEngWrapper
 		{
 			fVolumeLevel = 0;
 			bIsMute = false;
-			return 0;
-		}
-
-		public int GetSoundDurationForMix(short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public uint GetSoundOriginalDuration(short wParam)
-		{
 			return 0;
 		}
 
@@ -925,11 +814,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int GetSpectrumTable(short nPlayerIndex, short[] tableValues, uint nTableLength)
-		{
-			return 0;
-		}
-
-		public int GetStatus(short nPlayerIndex)
 		{
 			return 0;
 		}
@@ -1398,77 +1282,12 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int LoadSound(short nPlayerIndex, string strPathname)
-		{
-			return 0;
-		}
-
-		public int LoadSoundFast(short nPlayerIndex, string strPathname)
-		{
-			return 0;
-		}
-
-		public int LoadSoundFastForMixing(short nPlayerIndex, string strPathname)
-		{
-			return 0;
-		}
-
-		public int LoadSoundFastFromMemory(short nPlayerIndex, byte[] pBuffer, int nBufferLength)
-		{
-			return 0;
-		}
-
-		public int LoadSoundFastFromMemoryForMixing(short nPlayerIndex, byte[] pBuffer, int nBufferLength)
-		{
-			return 0;
-		}
-
-		public int LoadSoundForMixing(short nPlayerIndex, string strPathname)
-		{
-			return 0;
-		}
-
-		public int LoadSoundFromMemory(short nPlayerIndex, byte[] pBuffer, int nBufferLength)
-		{
-			return 0;
-		}
-
-		public int LoadSoundFromMemoryForMixing(short nPlayerIndex, byte[] pBuffer, int nBufferLength)
-		{
-			return 0;
-		}
-
-		public int LoadSoundFromMemorySync(short nPlayerIndex, byte[] pBuffer, int nBufferLength, bool bEnableMixingFeatures)
-		{
-			return 0;
-		}
-
 		public int LoadSoundFromRecordingSession(short nPlayerIndex, int hWndRecorderCtrl)
 		{
 			return 0;
 		}
 
 		public int LoadSoundFromUrl(short nPlayerIndex, string strURL, short nFormat, int nOffsetInSizePerc)
-		{
-			return 0;
-		}
-
-		public int LoadSoundInMono(short nPlayerIndex, string strPathname)
-		{
-			return 0;
-		}
-
-		public int LoadSoundInMonoFast(short nPlayerIndex, string strPathname)
-		{
-			return 0;
-		}
-
-		public int LoadSoundInMonoFastForMixing(short nPlayerIndex, string strPathname)
-		{
-			return 0;
-		}
-
-		public int LoadSoundInMonoForMixing(short nPlayerIndex, string strPathname)
 		{
 			return 0;
 		}
@@ -2199,11 +2018,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int PauseSound(short nPlayerIndex)
-		{
-			return 0;
-		}
-
 		public int PauseVideo(short nPlayerIndex)
 		{
 			return 0;
@@ -2384,22 +2198,12 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int PlaySound(short nPlayerIndex, bool p1)
-		{
-			return 0;
-		}
-
 		public int PlaySoundFromRecorder(short nPlayerIndex, int hWndRecorderCtrl, bool bMono)
 		{
 			return 0;
 		}
 
 		public int PlaySoundFromRecorderEx(short nPlayerIndex, int hWndRecorderCtrl, bool bMono, short nInputDevice, short nInputChannel)
-		{
-			return 0;
-		}
-
-		public int PlaySoundFromTo(short nPlayerIndex, int nFromPosition, int nToPosition, int p3)
 		{
 			return 0;
 		}
@@ -2594,11 +2398,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int RemoveAllocatedPlayers(short p0, short nPlayersCreated)
-		{
-			return 0;
-		}
-
 		public int RemoveLoop(short nPlayerIndex)
 		{
 			return 0;
@@ -2614,22 +2413,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int ResumeSound(short nPlayerIndex)
-		{
-			return 0;
-		}
-
 		public int ResumeVideo(short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public int RewindSound(short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public int RewindSoundWithFader(short nPlayerIndex)
 		{
 			return 0;
 		}
@@ -2649,17 +2433,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int SeekSound(short nPlayerIndex, uint nOffset)
-		{
-			return 0;
-		}
-
 		public int SeekSoundDouble(short nPlayerIndex, double fOffset)
-		{
-			return 0;
-		}
-
-		public int SeekSoundWithFader(short nPlayerIndex, uint nOffset)
 		{
 			return 0;
 		}
@@ -2921,12 +2695,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int SetPlayerVolume(short nPlayerIndex, float nValue, short p2)
-		{
-			Keep("PlayerVolume", new object[] { nValue }, nPlayerIndex, p2);
-			return 0;
-		}
-
 		public int SetRatePerc(short nPlayerIndex, float fRatePerc)
 		{
 			Keep("RatePerc", new object[] { fRatePerc }, nPlayerIndex);
@@ -2938,29 +2706,9 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int SetRewindOnStop(short playerId, bool p1)
-		{
-			return 0;
-		}
-
-		public int SetRwForwGranularity(short playerId, short nFwRewGranularity)
-		{
-			return 0;
-		}
-
-		public int SetRwForwGranularityType(short playerId, short nFwRewGranularityType)
-		{
-			return 0;
-		}
-
 		public int SetSampleRate(short nPlayerIndex, int nSampleRate)
 		{
 			Keep("SampleRate", new object[] { nSampleRate }, nPlayerIndex);
-			return 0;
-		}
-
-		public int SetScaleUnits(short playerId, short nPosUnits)
-		{
 			return 0;
 		}
 
@@ -3260,11 +3008,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int StopRealTimeClock()
-		{
-			return 0;
-		}
-
-		public int StopSound(short nPlayerIndex)
 		{
 			return 0;
 		}

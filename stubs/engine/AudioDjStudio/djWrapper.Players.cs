@@ -59,7 +59,7 @@ namespace AdjMmsEngWrapper
 				{
 					Player player;
 					if (s_players.TryGetValue(nId, out player))
-						player.Close();
+						player.Remove();
 					s_players.Remove(nId);
 				}
 			return 0;

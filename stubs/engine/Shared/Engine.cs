@@ -56,14 +56,22 @@ namespace EngineStandIn
 			Control ctrl = Control.FromHandle(hWnd);
 			if (ctrl == null || ctrl.IsDisposed || !ctrl.IsHandleCreated)
 				return false;
-			ctrl.BeginInvoke((MethodInvoker)delegate
+			try
 			{
-				if (ctrl.IsDisposed)
-					return;
-				Message m = Message.Create(hWnd, nMsg, (IntPtr)wParam, (IntPtr)lParam);
-				ctrl.WindowTarget.OnMessage(ref m);
-			});
-			return true;
+				ctrl.BeginInvoke((MethodInvoker)delegate
+				{
+					if (ctrl.IsDisposed)
+						return;
+					Message m = Message.Create(hWnd, nMsg, (IntPtr)wParam, (IntPtr)lParam);
+					ctrl.WindowTarget.OnMessage(ref m);
+				});
+				return true;
+			}
+			catch (Exception)
+			{
+				// The window is going away, as a posted message to a destroyed window is lost.
+				return false;
+			}
 		}
 
 		// A window the engine would draw into: a plain blank child at the asked place.

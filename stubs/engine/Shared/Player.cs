@@ -70,6 +70,14 @@ namespace EngineStandIn
 			Notify(notices.nLoaded, lParam);
 		}
 
+		// The player is removed: it stops without a notice.
+		public void Remove()
+		{
+			Halt();
+			sound = null;
+			nStatus = IDLE;
+		}
+
 		public void Close()
 		{
 			Halt();

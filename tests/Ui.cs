@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using NAudio.Wave;
@@ -65,6 +66,18 @@ static class Ui
 		form.Show();
 		Application.DoEvents();
 		return form;
+	}
+
+	// A private field of a form or control (its controls, its state).
+	public static T Field<T>(object owner, string strName)
+	{
+		return (T)owner.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+	}
+
+	// Calls a private method of a form, such as a button's click handler.
+	public static object Call(object owner, string strName, params object[] args)
+	{
+		return owner.GetType().GetMethod(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
 	}
 
 	// A silent PCM WAV file of the given length.

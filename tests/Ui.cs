@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using NAudio.Wave;
 using Xunit;
 
@@ -78,6 +79,24 @@ static class Ui
 	public static object Call(object owner, string strName, params object[] args)
 	{
 		return owner.GetType().GetMethod(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+	}
+
+	// Runs the action on the dialog of type T once ShowDialog has it open.
+	public static void OnDialog<T>(Action<T> action) where T : Form
+	{
+		Timer timer = new Timer();
+		timer.Interval = 20;
+		timer.Tick += (s, e) =>
+		{
+			foreach (Form form in Application.OpenForms)
+				if (form is T && form.Visible)
+				{
+					timer.Dispose();
+					action((T)form);
+					return;
+				}
+		};
+		timer.Start();
 	}
 
 	// A silent PCM WAV file of the given length.

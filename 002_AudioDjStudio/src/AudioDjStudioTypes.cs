@@ -504,6 +504,7 @@ namespace AudioDjStudio
 
 	public enum enumWasapiDeviceTypes
 	{
+		WASAPI_DEVICE_TYPE_RENDER = 0
 	}
 
 	public enum enumWavEncodeModes

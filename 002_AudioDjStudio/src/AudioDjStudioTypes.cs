@@ -37,6 +37,8 @@ namespace AudioDjStudio
 
 	public enum enumCdActions
 	{
+		CD_OPEN_DOOR = 0,
+		CD_CLOSE_DOOR = 1
 	}
 
 	public enum enumCdCoverSizes
@@ -52,10 +54,17 @@ namespace AudioDjStudio
 
 	public enum enumCdStatus
 	{
+		CD_DOOR_OPENED = 0,
+		CD_DOOR_CLOSED_CD_OK = 1,
+		CD_DOOR_CLOSED_CD_NOT_OK = 2
 	}
 
 	public enum enumCddbAlbumInfo
 	{
+		CALBUM_ARTIST = 0,
+		CALBUM_TITLE = 1,
+		CALBUM_GENRE = 2,
+		CALBUM_YEAR = 3
 	}
 
 	public enum enumChannelMasks
@@ -130,7 +139,9 @@ namespace AudioDjStudio
 		ERR_HOST_NOT_AVAILABLE = -11,
 		ERR_NAME_RESOLUTION_FAILURE = -12,
 		ERR_NETWORK_IS_DOWN = -13,
-		ERR_OPERATION_TIMED_OUT = -14
+		ERR_OPERATION_TIMED_OUT = -14,
+		ERR_CD_NOT_READY = -15,
+		ERR_CD_BUSY = -16
 	}
 
 	public enum enumEventLoadStreamResults

@@ -303,7 +303,7 @@ namespace CdPlayerWithCddb
 			// audioDjStudio1
 			// 
 			this.audioDjStudio1.FaderSettings = "AQEAAJg6AACIEwAAuAsAAIgTAAAAAAAA6AMAAAAAAAAAAAAAAAAAAAAAAAAAAAAA";
-			this.audioDjStudio1.LastError = AudioDjStudio.enumErrorCodes.ADJS_ERROR_SUCCESS;
+			this.audioDjStudio1.LastError = AudioDjStudio.enumErrorCodes.ERR_NOERROR;
 			this.audioDjStudio1.Location = new System.Drawing.Point(56, 210);
 			this.audioDjStudio1.Name = "audioDjStudio1";
 			this.audioDjStudio1.Size = new System.Drawing.Size(48, 48);
@@ -502,7 +502,7 @@ namespace CdPlayerWithCddb
 			// message.
 			if (nCdTracksCount <= 0)
 			{
-				if (nCdTracksCount == (short)AudioDjStudio.enumErrorCodes.ADJS_ERROR_CD_NOT_READY)
+				if (nCdTracksCount == (short)AudioDjStudio.enumErrorCodes.ERR_CD_NOT_READY)
 				{
 					MessageBox.Show("CD drive not ready");
 				}
@@ -537,7 +537,7 @@ namespace CdPlayerWithCddb
 
 			if (nCdTracksCount <= 0)
 			{
-				if (nCdTracksCount == (short)AudioDjStudio.enumErrorCodes.ADJS_ERROR_CD_NOT_READY)
+				if (nCdTracksCount == (short)AudioDjStudio.enumErrorCodes.ERR_CD_NOT_READY)
 				{
 					MessageBox.Show("CD drive not ready");
 				}
@@ -581,17 +581,17 @@ namespace CdPlayerWithCddb
 			// stop current file: we are leaving the CD
 			audioDjStudio1.CloseSound(0);
 
-			audioDjStudio1.PerformActionOnCd((short)comboBoxCDPlayers.SelectedIndex, AudioDjStudio.enumCdActions.ADJS_CD_OPEN_DOOR);
+			audioDjStudio1.PerformActionOnCd((short)comboBoxCDPlayers.SelectedIndex, AudioDjStudio.enumCdActions.CD_OPEN_DOOR);
 		}
 		///////////////////////////////////////////////////////////////
 		private void buttonCloseDoor_Click(object sender, System.EventArgs e)
 		{
-			audioDjStudio1.PerformActionOnCd((short)comboBoxCDPlayers.SelectedIndex, AudioDjStudio.enumCdActions.ADJS_CD_CLOSE_DOOR);
+			audioDjStudio1.PerformActionOnCd((short)comboBoxCDPlayers.SelectedIndex, AudioDjStudio.enumCdActions.CD_CLOSE_DOOR);
 		}
 		///////////////////////////////////////////////////////////////
 		private void trackBarVolume1_Scroll(object sender, System.EventArgs e)
 		{
-			audioDjStudio1.StreamVolumeSet(0, (float)(short)trackBarVolume1.Value, AudioDjStudio.enumVolumeScales.ADJS_VOLUME_PER_THOUSAND);
+			audioDjStudio1.StreamVolumeSet(0, (float)(short)trackBarVolume1.Value, AudioDjStudio.enumVolumeScales.SCALE_LINEAR);
 		}
 		///////////////////////////////////////////////////////////////
 		private void buttonPlay_Click(object sender, System.EventArgs e)
@@ -616,7 +616,7 @@ namespace CdPlayerWithCddb
 
 			switch(nPlayerStatus)
 			{
-				case AudioDjStudio.enumPlayerStatus.ADJS_PLAYER_IDLE:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_IDLE:
 					//load the selected track from CD
 					m_currTrackIndex = (short)trackSelectionIndexes[0];
 					// List rows are 0-based and disc tracks are 1-based, so row 0 loads track 1
@@ -625,9 +625,9 @@ namespace CdPlayerWithCddb
 						(short)comboBoxCDPlayers.SelectedIndex,
 						(short)(m_currTrackIndex + 1));
 
-					if (nResult != AudioDjStudio.enumErrorCodes.ADJS_ERROR_SUCCESS)
+					if (nResult != AudioDjStudio.enumErrorCodes.ERR_NOERROR)
 					{
-						if (nResult == AudioDjStudio.enumErrorCodes.ADJS_ERROR_CD_BUSY)
+						if (nResult == AudioDjStudio.enumErrorCodes.ERR_CD_BUSY)
 						{
 							MessageBox.Show("CD drive is busy");
 						}
@@ -644,11 +644,11 @@ namespace CdPlayerWithCddb
 				//	THIS WHOLE SAMPLE USES 0 AS THE STREAM ID. IT'S NOT MANDATORY OF COURSE
 				//	ANY OTHER STREAM ID CAN BE USED. BUT THE STREAM ID MUST BE CONSISTENT THROUGHOUT
 				//	THE COMPLETE PROJECT.
-				case AudioDjStudio.enumPlayerStatus.ADJS_PLAYER_PAUSED:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_PAUSED:
 					audioDjStudio1.ResumeSound(0);
 					break;
-				case AudioDjStudio.enumPlayerStatus.ADJS_PLAYER_PLAYING:
-				case AudioDjStudio.enumPlayerStatus.ADJS_PLAYER_STOPPED:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_PLAYING:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_STOPPED:
 					//close the current file and retry playing
 					audioDjStudio1.CloseSound(0); 
 					// Lets pending messages, including engine events from the close, be handled
@@ -675,10 +675,10 @@ namespace CdPlayerWithCddb
 				//	THIS WHOLE SAMPLE USES 0 AS THE STREAM ID. IT'S NOT MANDATORY OF COURSE
 				//	ANY OTHER STREAM ID CAN BE USED. BUT THE STREAM ID MUST BE CONSISTENT THROUGHOUT
 				//	THE COMPLETE PROJECT.
-				case AudioDjStudio.enumPlayerStatus.ADJS_PLAYER_IDLE:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_IDLE:
 					//nothing to do
 					return;
-				case AudioDjStudio.enumPlayerStatus.ADJS_PLAYER_PAUSED:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_PAUSED:
 					audioDjStudio1.ResumeSound(0);
 					buttonPause.Text = "Pause";
 					break;
@@ -771,7 +771,7 @@ namespace CdPlayerWithCddb
 		private void timer1_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
 		{
 			//set a variable to compute current position in percent
-			audioDjStudio1.ScaleUnits = AudioDjStudio.enumScaleUnits.ADJS_SCALE_PERCENT;
+			audioDjStudio1.ScaleUnits = AudioDjStudio.enumScaleUnits.SCALE_PERCENTAGE;
 
 			//IMPORTANT NOTICE:
 			//	THIS WHOLE SAMPLE USES 0 AS THE STREAM ID. IT'S NOT MANDATORY OF COURSE
@@ -789,7 +789,7 @@ namespace CdPlayerWithCddb
 				labelPosition.Text = "0%";
 			}
 
-			audioDjStudio1.ScaleUnits = AudioDjStudio.enumScaleUnits.ADJS_SCALE_POSITION;
+			audioDjStudio1.ScaleUnits = AudioDjStudio.enumScaleUnits.SCALE_MILLISECONDS;
 		}
 		///////////////////////////////////////////////////////////////
 		private void listCdTracks_DoubleClick(object sender, System.EventArgs e)
@@ -833,10 +833,10 @@ namespace CdPlayerWithCddb
 			//Display the picture in the picture box
 			//We choose to load the full size CD cover picture but it's also possible to download the cover
 			//thumbnail picture
-			if (e.nSize == AudioDjStudio.enumCdCoverSizes.ADJS_COVER_SIZE_400x400)
+			if (e.nSize == AudioDjStudio.enumCdCoverSizes.CD_COVER_SIZE_LARGE)
 			{
 				//retrieve the picture filepath
-				string strImageFilepath = audioDjStudio1.GetCdCoverPictureFile((short)e.nCdDriveIndex, AudioDjStudio.enumCdCoverSizes.ADJS_COVER_SIZE_400x400);
+				string strImageFilepath = audioDjStudio1.GetCdCoverPictureFile((short)e.nCdDriveIndex, AudioDjStudio.enumCdCoverSizes.CD_COVER_SIZE_LARGE);
 
 				//now load it
 				Bitmap CoverFile = new Bitmap(strImageFilepath);
@@ -873,10 +873,10 @@ namespace CdPlayerWithCddb
 				return;
 			}
 
-			labelAuthor.Text = "Author: " + audioDjStudio1.CddbGetAlbumInfo(e.nCdDriveIndex, AudioDjStudio.enumCddbAlbumInfo.ADJS_CALBUM_ARTIST);
-			labelAlbum.Text = "Album: " + audioDjStudio1.CddbGetAlbumInfo(e.nCdDriveIndex, AudioDjStudio.enumCddbAlbumInfo.ADJS_CALBUM_TITLE);
-			labelGenre.Text = "Genre: " + audioDjStudio1.CddbGetAlbumInfo(e.nCdDriveIndex, AudioDjStudio.enumCddbAlbumInfo.ADJS_CALBUM_GENRE);
-			string strYear = audioDjStudio1.CddbGetAlbumInfo(e.nCdDriveIndex, AudioDjStudio.enumCddbAlbumInfo.ADJS_CALBUM_YEAR); //>0 if set
+			labelAuthor.Text = "Author: " + audioDjStudio1.CddbGetAlbumInfo(e.nCdDriveIndex, AudioDjStudio.enumCddbAlbumInfo.CALBUM_ARTIST);
+			labelAlbum.Text = "Album: " + audioDjStudio1.CddbGetAlbumInfo(e.nCdDriveIndex, AudioDjStudio.enumCddbAlbumInfo.CALBUM_TITLE);
+			labelGenre.Text = "Genre: " + audioDjStudio1.CddbGetAlbumInfo(e.nCdDriveIndex, AudioDjStudio.enumCddbAlbumInfo.CALBUM_GENRE);
+			string strYear = audioDjStudio1.CddbGetAlbumInfo(e.nCdDriveIndex, AudioDjStudio.enumCddbAlbumInfo.CALBUM_YEAR); //>0 if set
 
 			if (strYear == "0")
 			{
@@ -913,11 +913,11 @@ namespace CdPlayerWithCddb
 
 			switch(e.nStatus)
 			{
-				case AudioDjStudio.enumCdStatus.ADJS_CD_DOOR_CLOSED_CD_NOT_OK:
+				case AudioDjStudio.enumCdStatus.CD_DOOR_CLOSED_CD_NOT_OK:
 					// The list is refilled unless the previous event already reported
-					// ADJS_CD_DOOR_CLOSED_CD_OK, so repeated events do not rebuild it. The flag
+					// CD_DOOR_CLOSED_CD_OK, so repeated events do not rebuild it. The flag
 					// decides whether CDDB titles or disc names are used.
-					if (m_nCdStatusLast != AudioDjStudio.enumCdStatus.ADJS_CD_DOOR_CLOSED_CD_OK)
+					if (m_nCdStatusLast != AudioDjStudio.enumCdStatus.CD_DOOR_CLOSED_CD_OK)
 					{
 						if (m_bCddbInfoAvailable == false)
 						{
@@ -933,7 +933,7 @@ namespace CdPlayerWithCddb
 					break;
 				// Opening the door drops all album data and clears the CDDB flag, so the next
 				// refill uses the disc's own track data.
-				case AudioDjStudio.enumCdStatus.ADJS_CD_DOOR_OPENED:
+				case AudioDjStudio.enumCdStatus.CD_DOOR_OPENED:
 					// clear the list
 					EmptyTracksList();
 					labelAuthor.Text = "Author: -";

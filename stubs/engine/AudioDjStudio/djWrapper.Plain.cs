@@ -77,31 +77,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public uint CDDBGetCdAlbumInfoUtf8DotNet(short nCdDriveIndex, short nInfo, char[] array, ref uint num)
-		{
-			return 0;
-		}
-
-		public uint CDDBGetCdTrackTitleUtf8DotNet(short nCdDriveIndex, short nTrackIndex, char[] array, ref uint num)
-		{
-			return 0;
-		}
-
-		public uint CDDBGetServerNameDotNet(short nServerIndex, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
-		public int CDDBRequestAlbumInfo(short nCdDriveIndex, int hWnd, short nServerIndex)
-		{
-			return 0;
-		}
-
-		public int CDDBRequestServersList(int hWnd)
-		{
-			return 0;
-		}
-
 		public int CDDBSetProxyDetails(string strHost, int nPort, string strUsername, string strPassword)
 		{
 			return 0;
@@ -332,11 +307,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int EnableCdMonitor(bool bEnable)
-		{
-			return 0;
-		}
-
 		public int EnableDcOffsetRemovalOnPlayer(short nPlayerIndex, bool bEnable)
 		{
 			return 0;
@@ -504,17 +474,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public uint GetCdCoverPictureFileDotNet(short nCdDriveIndex, short nCoverSize, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
 		public uint GetCdCoverPictureURLDotNet(short nCdDriveIndex, short nCoverSize, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
-		public uint GetCdDriveDescDotNet(short nDriveIndex, char[] buffer, uint u)
 		{
 			return 0;
 		}
@@ -524,32 +484,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public short GetCdDrivesCount()
-		{
-			return 0;
-		}
-
 		public uint GetCdIdentificationDotNet(short nDriveIndex, short nIdentType, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
-		public short GetCdNumTracks(short nDriveIndex)
-		{
-			return 0;
-		}
-
-		public int GetCdStatus(short nDriveIndex)
-		{
-			return 0;
-		}
-
-		public int GetCdTrackDuration(short nDriveIndex, short nTrackIndex)
-		{
-			return 0;
-		}
-
-		public uint GetCdTrackPathnameDotNet(short nDriveIndex, short nTrackIndex, char[] buffer, uint u)
 		{
 			return 0;
 		}
@@ -1302,11 +1237,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int LoadTrackFromCdForMixing(short nPlayerIndex, short nDriveIndex, short nTrackIndex)
-		{
-			return 0;
-		}
-
 		public int LoadVideo(short nPlayerIndex, string strFilename, bool p2)
 		{
 			return 0;
@@ -2019,11 +1949,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int PauseVideo(short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public int PerformActionOnCd(short nDriveIndex, short nAction)
 		{
 			return 0;
 		}

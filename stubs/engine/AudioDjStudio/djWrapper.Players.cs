@@ -181,6 +181,25 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
+		// A step given as a float is in milliseconds.
+		public int SetForwRewGranularity(short nPlayerIndex, float fGranularity)
+		{
+			lock (s_granularity)
+			{
+				int[] granularity = Granularity(nPlayerIndex);
+				granularity[0] = 1;
+				granularity[1] = (int)fGranularity;
+			}
+			return 0;
+		}
+
+		public int GetForwRewGranularity(short nPlayerIndex, ref float fGranularity)
+		{
+			lock (s_granularity)
+				fGranularity = Granularity(nPlayerIndex)[1];
+			return 0;
+		}
+
 		public int SetRewindOnStop(short nPlayerIndex, bool bRewind)
 		{
 			return Act(nPlayerIndex, p => { p.bRewindOnStop = bRewind; return true; });

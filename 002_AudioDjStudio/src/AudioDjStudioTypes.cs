@@ -357,6 +357,8 @@ namespace AudioDjStudio
 
 	public enum enumPlayerSoundComposerTypes
 	{
+		TextStringToSpeech = 0,
+		TextPathnameToSpeech = 1
 	}
 
 	public enum enumPlayerStatus
@@ -389,6 +391,11 @@ namespace AudioDjStudio
 
 	public enum enumSapiVoiceAttributes
 	{
+		SAPIVOICEATTRIBUTES_NAME = 0,
+		SAPIVOICEATTRIBUTES_GENDER = 1,
+		SAPIVOICEATTRIBUTES_LANGUAGE = 2,
+		SAPIVOICEATTRIBUTES_MORETINFOS = 3,
+		VoiceTokenIdString = 4
 	}
 
 	public enum enumScaleUnits

@@ -1,8 +1,10 @@
 // Stand-in for the native engine (see README): a player. It plays no sound; it keeps the loaded
 // sound, its status and a position that advances with elapsed time while playing, and posts the
-// player's notices to the control's window. At the end of the sound (or of the played range) it
-// stops and posts the end-of-sound notice.
+// player's notices to the control's window, and the notices its sound carries (cues) as play
+// passes their times. At the end of the sound (or of the played range) it stops and posts the
+// end-of-sound notice.
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Threading;
 
@@ -17,6 +19,13 @@ namespace EngineStandIn
 		public struct Notices
 		{
 			public int nLoaded, nPlaying, nPaused, nStopped, nDone, nClosed;
+		}
+
+		// A notice that play posts when it passes the time (a composer session's item start or done).
+		public struct Cue
+		{
+			public double fMs;
+			public int nMsg, lParam;
 		}
 
 		public readonly IntPtr hWnd;
@@ -35,6 +44,9 @@ namespace EngineStandIn
 		private int m_nLoops;
 		private Timer m_timer;
 		private int m_nPlayCount;
+		private Cue[] m_cues = new Cue[0];
+		private int m_nNextCue;
+		private bool m_bCueArmed;
 
 		public Player(IntPtr hWnd, int nId, Notices notices)
 		{
@@ -99,6 +111,7 @@ namespace EngineStandIn
 				m_fStartMs = m_fFromMs = Math.Max(0, nFromMs);
 				m_fEndMs = nToMs > nFromMs ? nToMs : DurationMs;
 				m_nLoops = nLoops;
+				m_nNextCue = FirstCue(m_fFromMs);
 				nStatus = PLAYING;
 				m_watch.Restart();
 			}
@@ -148,6 +161,7 @@ namespace EngineStandIn
 			lock (m_lock)
 			{
 				m_fStartMs = Math.Max(0, DurationMs > 0 ? Math.Min(fPosMs, DurationMs) : fPosMs);
+				m_nNextCue = FirstCue(m_fStartMs);
 				if (nStatus == PLAYING)
 					m_watch.Restart();
 				else
@@ -186,17 +200,39 @@ namespace EngineStandIn
 			}
 		}
 
-		// Arms the end-of-sound for the current play; an unknown duration never ends.
+		// The sound's cues, in time order; the next one posted is the first not yet passed.
+		public void SetCues(Cue[] cues)
+		{
+			lock (m_lock)
+			{
+				m_cues = cues;
+				m_nNextCue = FirstCue(PositionMsUnlocked());
+			}
+			if (nStatus == PLAYING)
+				ArmEnd();
+		}
+
+		private int FirstCue(double fMs)
+		{
+			int nCue = 0;
+			while (nCue < m_cues.Length && m_cues[nCue].fMs < fMs)
+				nCue++;
+			return nCue;
+		}
+
+		// Arms the next cue or the end-of-sound for the current play; an unknown duration never
+		// ends.
 		private void ArmEnd()
 		{
 			int nPlay;
 			double fLeft;
 			lock (m_lock)
 			{
-				if (m_fEndMs <= 0)
+				m_bCueArmed = m_nNextCue < m_cues.Length && (m_fEndMs <= 0 || m_cues[m_nNextCue].fMs < m_fEndMs);
+				if (m_fEndMs <= 0 && !m_bCueArmed)
 					return;
 				nPlay = ++m_nPlayCount;
-				fLeft = m_fEndMs - PositionMsUnlocked();
+				fLeft = (m_bCueArmed ? m_cues[m_nNextCue].fMs : m_fEndMs) - PositionMsUnlocked();
 			}
 			if (m_timer != null)
 				m_timer.Dispose();
@@ -205,21 +241,30 @@ namespace EngineStandIn
 
 		private void OnEnd(int nPlay)
 		{
-			bool bAgain;
+			bool bEnd, bAgain = false;
+			List<Cue> passed = new List<Cue>();
 			lock (m_lock)
 			{
 				if (nPlay != m_nPlayCount || nStatus != PLAYING)
 					return;
-				bAgain = m_nLoops != 0;
+				bEnd = !m_bCueArmed;
+				double fPos = bEnd ? m_fEndMs : PositionMsUnlocked();
+				while (m_nNextCue < m_cues.Length && m_cues[m_nNextCue].fMs <= fPos)
+					passed.Add(m_cues[m_nNextCue++]);
+				if (bEnd)
+					bAgain = m_nLoops != 0;
 				if (bAgain)
 				{
 					if (m_nLoops > 0)
 						m_nLoops--;
 					m_fStartMs = m_fFromMs;
+					m_nNextCue = FirstCue(m_fFromMs);
 					m_watch.Restart();
 				}
 			}
-			if (bAgain)
+			foreach (Cue cue in passed)
+				Notify(cue.nMsg, cue.lParam);
+			if (!bEnd || bAgain)
 			{
 				ArmEnd();
 				return;

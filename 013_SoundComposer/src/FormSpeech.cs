@@ -169,7 +169,7 @@ namespace SoundComposer
 				}
 				//create a sound file speech item
 				//
-				nError = AudioDjStudio.enumErrorCodes.OK;
+				nError = AudioDjStudio.enumErrorCodes.ERR_NOERROR;
 				if (sSpeechString.Length > 0) {
 					nError = audioDjStudio1.SoundComposer.ItemSpeechFromStringAdd(0, sFriendlyName, ComboChannel.SelectedIndex,
 						sSpeechString, ComboVoice.SelectedIndex, true, CheckDownmix.Checked, nOffset, ref nUniqueId);
@@ -187,7 +187,7 @@ namespace SoundComposer
 
 				//check for any creation error
 				//
-				if (nError == AudioDjStudio.enumErrorCodes.OK) {
+				if (nError == AudioDjStudio.enumErrorCodes.ERR_NOERROR) {
 					// The new id is only valid after a successful add.
 					audioDjStudio1.SoundComposer.ItemAmplitudeSet(0, nUniqueId, fAmp);
 					Close();

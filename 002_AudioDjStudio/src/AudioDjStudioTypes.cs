@@ -64,18 +64,29 @@ namespace AudioDjStudio
 
 	public enum enumCoreAudioDataFlows
 	{
+		feCoreAudioRender = 0,
+		feCoreAudioCapture = 1
 	}
 
 	public enum enumCoreAudioDeviceNames
 	{
+		feCoreAudioDeviceFriendlyName = 0
 	}
 
+	[Flags]
 	public enum enumCoreAudioDeviceStates
 	{
+		feCoreAudioDeviceState_Active = 1,
+		feCoreAudioDeviceState_Disabled = 2,
+		feCoreAudioDeviceState_NotPresent = 4,
+		feCoreAudioDeviceState_Unplugged = 8
 	}
 
 	public enum enumCoreAudioRoles
 	{
+		feCoreAudioRoleConsole = 0,
+		feCoreAudioRoleMultimedia = 1,
+		feCoreAudioRoleCommunications = 2
 	}
 
 	public enum enumDMOFlangerWavetype
@@ -130,7 +141,8 @@ namespace AudioDjStudio
 		ERR_HOST_NOT_AVAILABLE = -11,
 		ERR_NAME_RESOLUTION_FAILURE = -12,
 		ERR_NETWORK_IS_DOWN = -13,
-		ERR_OPERATION_TIMED_OUT = -14
+		ERR_OPERATION_TIMED_OUT = -14,
+		ERR_COREAUDIO_NOT_SUPPORTED = -15
 	}
 
 	public enum enumEventLoadStreamResults
@@ -554,6 +566,45 @@ namespace AudioDjStudio
 	{
 	}
 
+	public enum EPcxConnectionType
+	{
+		ePcxConnectionType_3Point5mm = 1,
+		ePcxConnectionType_Quarter = 2,
+		ePcxConnectionType_AtapiInternal = 3,
+		ePcxConnectionType_RCA = 4,
+		ePcxConnectionType_Optical = 5,
+		ePcxConnectionType_Digital = 6,
+		ePcxConnectionType_Analog = 7,
+		ePcxConnectionType_Din = 8,
+		ePcxConnectionType_XlrProAudio = 9,
+		ePcxConnectionType_Rj11Modem = 10,
+		ePcxConnectionType_Combination = 11
+	}
+
+	public enum EPcxGeoLocation
+	{
+		ePcxGeoLocation_DIVIDER_1st = 1,
+		ePcxGeoLocation_DIVIDER_Front = 2,
+		ePcxGeoLocation_DIVIDER_Left = 3,
+		ePcxGeoLocation_DIVIDER_Right = 4,
+		ePcxGeoLocation_DIVIDER_Top = 5,
+		ePcxGeoLocation_DIVIDER_Bottom = 6,
+		ePcxGeoLocation_DIVIDER_Rear = 7,
+		ePcxGeoLocation_DIVIDER_Riser = 8,
+		ePcxGeoLocation_DIVIDER_IML = 9,
+		ePcxGeoLocation_DIVIDER_DriveBay = 10,
+		ePcxGeoLocation_DIVIDER_HDMI = 11,
+		ePcxGeoLocation_DIVIDER_OML = 12,
+		ePcxGeoLocation_DIVIDER_ATAPI = 13
+	}
+
+	public enum EPxcPortConnection
+	{
+		ePcxPortConnection_Jack = 0,
+		ePcxPortConnection_IntegratedDevice = 1,
+		ePcxPortConnection_BothIntegratedAndJack = 2
+	}
+
 	public struct ADJ_LOGFONT
 	{
 		public int lfHeight;
@@ -682,6 +733,14 @@ namespace AudioDjStudio
 		public Color colorEnd;
 		public Color colorBackground;
 		public enumGraphicBarShapes nShape;
+	}
+
+	public struct KSJACK_DESCRIPTION
+	{
+		public Color color;
+		public EPcxConnectionType ConnectionType;
+		public EPcxGeoLocation GeoLocation;
+		public EPxcPortConnection PortConnection;
 	}
 
 	public struct MIDI_KEYBOARD_SETTINGS

@@ -95,7 +95,7 @@ namespace CoreAudioDevices
             // audioDjStudio1
             // 
             this.audioDjStudio1.FaderSettings = "AQEAAJg6AACIEwAAuAsAAIgTAAAAAAAA6AMAAAAAAAAAAAAAAAAAAAAAAAAAAAAA";
-            this.audioDjStudio1.LastError = AudioDjStudio.enumErrorCodes.feNoError;
+            this.audioDjStudio1.LastError = AudioDjStudio.enumErrorCodes.ERR_NOERROR;
             this.audioDjStudio1.Location = new System.Drawing.Point( 415, 920 );
             this.audioDjStudio1.Margin = new System.Windows.Forms.Padding( 4, 5, 4, 5 );
             this.audioDjStudio1.Name = "audioDjStudio1";

@@ -99,7 +99,7 @@ namespace CoreAudioDevices
                 enumCoreAudioDeviceStates.feCoreAudioDeviceState_Active |
                 enumCoreAudioDeviceStates.feCoreAudioDeviceState_Unplugged |
                 enumCoreAudioDeviceStates.feCoreAudioDeviceState_Disabled );
-            if ( Err == enumErrorCodes.feErrorCoreAudioNotSupported )
+            if ( Err == enumErrorCodes.ERR_COREAUDIO_NOT_SUPPORTED )
                 return false;
             
             // Get audio endpoint devices candidates for a Render flow
@@ -339,19 +339,19 @@ namespace CoreAudioDevices
             // with range 0 to 100.
             enumErrorCodes Err = audioDjStudio1.CoreAudioDevices.MasterVolumeGet(
                 nDataFlow, nCurrIndex,
-                enumVolumeScales.feVolumeScalePercent,
+                enumVolumeScales.SCALE_LINEAR,
                 ref fMasterVolume,
                 ref fVolumeMin,
                 ref fVolumeMax,
                 ref fVolumeIncrement );
-            if ( Err != enumErrorCodes.feNoError )
+            if ( Err != enumErrorCodes.ERR_NOERROR )
                 return;
 
             bool bMute = false;
             Err = audioDjStudio1.CoreAudioDevices.MuteGet(
                 nDataFlow, nCurrIndex,
                 ref bMute );
-            if ( Err != enumErrorCodes.feNoError )
+            if ( Err != enumErrorCodes.ERR_NOERROR )
                 return;
 
             enumCoreAudioDeviceStates nStates = 0;
@@ -359,7 +359,7 @@ namespace CoreAudioDevices
             Err = audioDjStudio1.CoreAudioDevices.StatusGet(
                 nDataFlow, nCurrIndex,
                 ref nStates );
-            if ( Err != enumErrorCodes.feNoError )
+            if ( Err != enumErrorCodes.ERR_NOERROR )
                 return;
             // Matched as a single value. A combination of state flags falls to default and shows
             // an empty status.
@@ -384,7 +384,7 @@ namespace CoreAudioDevices
                 nDataFlow,
                 enumCoreAudioRoles.feCoreAudioRoleConsole,
                 ref nDefaultIndex );
-            if ( Err != enumErrorCodes.feNoError )
+            if ( Err != enumErrorCodes.ERR_NOERROR )
                 return;
 
             if ( nDataFlow == enumCoreAudioDataFlows.feCoreAudioRender ) {
@@ -453,10 +453,10 @@ namespace CoreAudioDevices
 
             // The meters are created after enumeration. This is safe because UpdateDevice, which
             // runs during enumeration, does not touch them.
-            m_hWndVuMeterRenderLeft = CreateVuMeter( groupBox1, labelVuMeterRenderLeft, enumGraphicBarOrientations.feMeterOrientationUp );
-            m_hWndVuMeterRenderRight = CreateVuMeter( groupBox1, labelVuMeterRenderRight, enumGraphicBarOrientations.feMeterOrientationUp );
-            m_hWndVuMeterCaptureLeft = CreateVuMeter( groupBox2, labelVuMeterCaptureLeft, enumGraphicBarOrientations.feMeterOrientationUp );
-            m_hWndVuMeterCaptureRight = CreateVuMeter( groupBox2, labelVuMeterCaptureRight, enumGraphicBarOrientations.feMeterOrientationUp );
+            m_hWndVuMeterRenderLeft = CreateVuMeter( groupBox1, labelVuMeterRenderLeft, enumGraphicBarOrientations.GRAPHIC_BAR_VERTICAL );
+            m_hWndVuMeterRenderRight = CreateVuMeter( groupBox1, labelVuMeterRenderRight, enumGraphicBarOrientations.GRAPHIC_BAR_VERTICAL );
+            m_hWndVuMeterCaptureLeft = CreateVuMeter( groupBox2, labelVuMeterCaptureLeft, enumGraphicBarOrientations.GRAPHIC_BAR_VERTICAL );
+            m_hWndVuMeterCaptureRight = CreateVuMeter( groupBox2, labelVuMeterCaptureRight, enumGraphicBarOrientations.GRAPHIC_BAR_VERTICAL );
 
             // Enabled last, so VU meter events can only arrive once all four meter handles are
             // set.
@@ -482,7 +482,7 @@ namespace CoreAudioDevices
             audioDjStudio1.CoreAudioDevices.MasterVolumeSet(
                 enumCoreAudioDataFlows.feCoreAudioRender,
                 ( short ) comboBoxRenderDevices.SelectedIndex,
-                enumVolumeScales.feVolumeScalePercent,
+                enumVolumeScales.SCALE_LINEAR,
                 ( float ) trackBarRenderMasterVolume.Value );
         }
 
@@ -491,7 +491,7 @@ namespace CoreAudioDevices
             audioDjStudio1.CoreAudioDevices.MasterVolumeSet(
                 enumCoreAudioDataFlows.feCoreAudioCapture,
                 ( short ) comboBoxCaptureDevices.SelectedIndex,
-                enumVolumeScales.feVolumeScalePercent,
+                enumVolumeScales.SCALE_LINEAR,
                 ( float ) trackBarCaptureMasterVolume.Value );
         }
 

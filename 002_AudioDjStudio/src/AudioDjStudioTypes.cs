@@ -427,10 +427,17 @@ namespace AudioDjStudio
 
 	public enum enumSpectrumEnhTypes
 	{
+		SETT_BOLD_RECTANGLES = 0,
+		SETT_WAVE = 1,
+		SETT_SPECTRAL_VIEW = 2
 	}
 
 	public enum enumSpectrumEnhWindowTypes
 	{
+		FFT_WINDOW_RECTANGULAR = 0,
+		FFT_WINDOW_HANNING = 1,
+		FFT_WINDOW_HAMMING = 2,
+		FFT_WINDOW_BLACKMAN = 3
 	}
 
 	public enum enumStreamType

@@ -236,7 +236,23 @@ namespace AudioDjStudio
 
             // A new Font is built and returned through the ref argument. It replaces, but does not
             // dispose, the object the caller passed in.
-            fontText = System.Drawing.Font.FromLogFont(fontLog);
+            try
+            {
+                fontText = System.Drawing.Font.FromLogFont(fontLog);
+            }
+            catch (InvalidCastException)
+            {
+                // Mono's FromLogFont takes only its own LOGFONT type. There the font is made from
+                // the face name, the height in pixels and the style.
+                System.Drawing.FontStyle style = (fontLog.lfWeight >= 700) ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular;
+                if (fontLog.lfItalic != 0)
+                    style |= System.Drawing.FontStyle.Italic;
+                if (fontLog.lfUnderline != 0)
+                    style |= System.Drawing.FontStyle.Underline;
+                if (fontLog.lfStrikeOut != 0)
+                    style |= System.Drawing.FontStyle.Strikeout;
+                fontText = new System.Drawing.Font(fontLog.lfFaceName, Math.Max(1, Math.Abs(fontLog.lfHeight)), style, System.Drawing.GraphicsUnit.Pixel, fontLog.lfCharSet);
+            }
             return m_djStudio.m_errorLast;
         }
 

@@ -157,21 +157,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int CreateFeedback(short playerId, int p1, int p2)
-		{
-			return 0;
-		}
-
-		public int CreateFeedback(short nPlayerIndex, short nType, System.IntPtr hWndTarget)
-		{
-			return 0;
-		}
-
-		public int CreateFeedbackEx(short nPlayerIndex, short nType, System.IntPtr hWndParent, int nLeft, int nTop, int nWidth, int nHeight)
-		{
-			return 0;
-		}
-
 		public int CreateSoundFromPCMBuffer(short nPlayerIndex, AdjMmsEngWrapper.WAVEFORMATEX_DLL wavFormat2, byte[] pBuffer, int nBufferLength, bool bRoundBuffer)
 		{
 			return 0;
@@ -833,11 +818,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public System.IntPtr GraphicBarCreateDotNet(int hWndParent, int hWnd, int nLeft, int nTop, int nWidth, int nHeight, int colorParentBackColor)
-		{
-			return System.IntPtr.Zero;
-		}
-
 		public int GraphicBarDestroy(int hWndGraphicBar)
 		{
 			return 0;
@@ -853,17 +833,6 @@ namespace AdjMmsEngWrapper
 		public int GraphicBarGetSettings(int hWndGraphicBar, out AdjMmsEngWrapper.GRAPHIC_BAR_SETTINGS_DLL graphicBarSettingsDLL)
 		{
 			graphicBarSettingsDLL = default(AdjMmsEngWrapper.GRAPHIC_BAR_SETTINGS_DLL);
-			return 0;
-		}
-
-		public int GraphicBarGetValue(int hWndGraphicBar, out int nValue)
-		{
-			nValue = 0;
-			return 0;
-		}
-
-		public int GraphicBarMove(int hWndGraphicBar, int nLeft, int nTop, int nWidth, int nHeight)
-		{
 			return 0;
 		}
 
@@ -883,11 +852,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int GraphicBarSetSettings(int hWndGraphicBar, ref AdjMmsEngWrapper.GRAPHIC_BAR_SETTINGS_DLL graphicBarSettingsDLL)
-		{
-			return 0;
-		}
-
-		public int GraphicBarSetValue(int hWndGraphicBar, int nValue)
 		{
 			return 0;
 		}
@@ -2749,11 +2713,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int ShowFeedback(short nPlayerIndex, short nType, bool bShow)
-		{
-			return 0;
-		}
-
 		public short SilentEventGet(int lParam, out AdjMmsEngWrapper.SILENT_EVENT_DESC_DLL changeEvent)
 		{
 			changeEvent = default(AdjMmsEngWrapper.SILENT_EVENT_DESC_DLL);
@@ -2951,41 +2910,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int SoundGeneratorStreamRemoveElement(short nPlayerIndex, int nUniqueId)
-		{
-			return 0;
-		}
-
-		public int SpectrumEnhGetGeneralSettings(short nPlayerIndex, ref AdjRenvatecEngWrapper.SPECTR_ENH_GENERAL_SETTINGS_DLL settingsN)
-		{
-			return 0;
-		}
-
-		public int SpectrumEnhGetRulersSettings(short p0, ref AdjRenvatecEngWrapper.SPECTR_ENH_RULERS_SETTINGS_DLL p1, ref AdjRenvatecEngWrapper.ADJ_LOGFONT_DLL p2, char[] p3, ref int p4)
-		{
-			return 0;
-		}
-
-		public int SpectrumEnhGetWaveSettings(short nPlayerIndex, ref AdjRenvatecEngWrapper.SPECTR_ENH_WAVE_SETTINGS_DLL settingsN)
-		{
-			return 0;
-		}
-
-		public int SpectrumEnhMove(short nPlayerIndex, int nLeft, int nTop, int nWidth, int nHeight)
-		{
-			return 0;
-		}
-
-		public int SpectrumEnhSetGeneralSettings(short nPlayerIndex, ref AdjRenvatecEngWrapper.SPECTR_ENH_GENERAL_SETTINGS_DLL settingsN)
-		{
-			return 0;
-		}
-
-		public int SpectrumEnhSetRulersSettings(short nPlayerIndex, ref AdjRenvatecEngWrapper.SPECTR_ENH_RULERS_SETTINGS_DLL settingsN, int hFont)
-		{
-			return 0;
-		}
-
-		public int SpectrumEnhSetWaveSettings(short nPlayerIndex, ref AdjRenvatecEngWrapper.SPECTR_ENH_WAVE_SETTINGS_DLL settingsN)
 		{
 			return 0;
 		}

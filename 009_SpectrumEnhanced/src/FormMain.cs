@@ -76,8 +76,8 @@ namespace SpectrumEnhanced
 			audioDjStudio1.InitSoundSystem(1, 0, 0, 0, 0, -1);
 
 			audioDjStudio1.DisplayVUMeter.Create(0, System.IntPtr.Zero);
-			m_hWndVuMeterLeft = CreateVuMeter(PictureLeftChan, enumGraphicBarOrientations.GBOR_BOTTOM_TO_TOP);
-			m_hWndVuMeterRight = CreateVuMeter(PictureRightChan, enumGraphicBarOrientations.GBOR_BOTTOM_TO_TOP);
+			m_hWndVuMeterLeft = CreateVuMeter(PictureLeftChan, enumGraphicBarOrientations.GRAPHIC_BAR_VERTICAL);
+			m_hWndVuMeterRight = CreateVuMeter(PictureRightChan, enumGraphicBarOrientations.GRAPHIC_BAR_VERTICAL);
 			
 			audioDjStudio1.DisplaySpectrumEnh.Create(0, PictureSpectrum.Handle);
 			audioDjStudio1.DisplaySpectrumEnh.Show(0, true);
@@ -140,7 +140,7 @@ namespace SpectrumEnhanced
 		{
 			long nPos;
 
-			if(audioDjStudio1.GetPlayerStatus(0) == enumPlayerStatus.PS_STOPPED)
+			if(audioDjStudio1.GetPlayerStatus(0) == enumPlayerStatus.PLAYER_STOPPED)
 				return;
 
 			nPos = audioDjStudio1.GetCurrentPos(0);
@@ -164,7 +164,7 @@ namespace SpectrumEnhanced
 			}
 
 			nErrorCode = audioDjStudio1.LoadSound(0, openFileDialog1.FileName);
-			if(nErrorCode != enumErrorCodes.ALL_OK)
+			if(nErrorCode != enumErrorCodes.ERR_NOERROR)
 			{
 				MessageBox.Show("Cannot load file " + openFileDialog1.FileName, "Enhanced Spectrum");
 			}
@@ -190,9 +190,9 @@ namespace SpectrumEnhanced
 
 			switch(nStatus)
 			{
-				case enumPlayerStatus.PS_STOPPED:
+				case enumPlayerStatus.PLAYER_STOPPED:
 					return;
-				case enumPlayerStatus.PS_PAUSED:
+				case enumPlayerStatus.PLAYER_PAUSED:
 					audioDjStudio1.ResumeSound(0);
 					CommandPause.Text = "Pause";
 					return;
@@ -498,7 +498,7 @@ namespace SpectrumEnhanced
 			// audioDjStudio1
 			// 
 			this.audioDjStudio1.FaderSettings = "AQEAAJg6AACIEwAAuAsAAIgTAAAAAAAA6AMAAAAAAAAAAAAAAAAAAAAAAAAAAAAA";
-			this.audioDjStudio1.LastError = AudioDjStudio.enumErrorCodes.ALL_OK;
+			this.audioDjStudio1.LastError = AudioDjStudio.enumErrorCodes.ERR_NOERROR;
 			this.audioDjStudio1.Location = new System.Drawing.Point(8, 12);
 			this.audioDjStudio1.Name = "audioDjStudio1";
 			this.audioDjStudio1.Size = new System.Drawing.Size(48, 48);

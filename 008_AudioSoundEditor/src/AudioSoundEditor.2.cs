@@ -80,7 +80,7 @@ namespace AudioSoundEditor
                     m_errorLast = (enumErrorCodes)nLParam;
                     break;
 
-                case DjMessages.UM_WAVEANALYSIS_START:
+                case DjMessages.UM_WAVE_ANALYSIS_START:
                     {
                         EventArgs args = new EventArgs();
 
@@ -88,7 +88,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEANALYSIS_PERC:
+                case DjMessages.UM_WAVE_ANALYSIS_PERC:
                     {
                         WaveAnalysisPercEventArgs args = new WaveAnalysisPercEventArgs();
                         // The progress value is the low 16 bits of lParam, read as signed.
@@ -98,7 +98,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEANALYSIS_DONE:
+                case DjMessages.UM_WAVE_ANALYSIS_STOP:
                     {
                         // The peak count arrives in lParam, and the player id arrives in wParam.
                         int nTotalPeaks = nLParam;
@@ -130,7 +130,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_SOUND_EDIT_START:
+                case DjMessages.UM_SOUND_EDIT_STARTED:
                     {
                         SoundEditStartedEventArgs args = new SoundEditStartedEventArgs();
                         args.nCommand = (enumSoundEditCommands)nWParam;
@@ -170,7 +170,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEANALYZER_SELECTION_CHANGE:
+                case DjMessages.UM_WAVEANALYZER_SELECTION:
                     {
                         WaveAnalyzerSelectionChangeEventArgs args = new WaveAnalyzerSelectionChangeEventArgs();
 
@@ -187,7 +187,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEANALYZER_DISPLAY_RANGE_CHANGE:
+                case DjMessages.UM_WAVEANALYZER_RANGE:
                     {
                         WaveAnalyzerDisplayRangeChangeEventArgs args = new WaveAnalyzerDisplayRangeChangeEventArgs();
 
@@ -202,7 +202,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEANALYZER_DISPLAY_WIDTH_CHANGE:
+                case DjMessages.UM_WAVEANALYZER_WIDTH:
                     {
                         WaveAnalyzerDisplayWidthChangeEventArgs args = new WaveAnalyzerDisplayWidthChangeEventArgs();
 
@@ -216,7 +216,7 @@ namespace AudioSoundEditor
                         if (WaveAnalyzerDisplayWidthChange != null) WaveAnalyzerDisplayWidthChange(this, args);
                     }
                     break;
-                case DjMessages.UM_EXPORT_START:
+                case DjMessages.UM_SOUND_EXPORT_STARTED:
                     {
                         EventArgs args = new EventArgs();
 
@@ -224,7 +224,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_EXPORT_PERC:
+                case DjMessages.UM_SOUND_EXPORT_PERC:
                     {
                         SoundExportPercEventArgs args = new SoundExportPercEventArgs();
                         args.nPercentage = (short)nLParam;
@@ -233,7 +233,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_EXPORT_DONE:
+                case DjMessages.UM_SOUND_EXPORT_DONE:
                     {
                         SoundExportDoneEventArgs args = new SoundExportDoneEventArgs();
                         // lParam is taken whole as an error code, so negative codes survive.
@@ -243,7 +243,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_SOUNDTERMINATED:
+                case DjMessages.UM_SOUNDDONE:
                     {
                         EventArgs args = new EventArgs();
 
@@ -251,7 +251,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_PLAY_START:
+                case DjMessages.UM_SOUNDPLAYING:
                     {
                         EventArgs args = new EventArgs();
 
@@ -259,7 +259,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_PLAY_PAUSE:
+                case DjMessages.UM_SOUNDPAUSED:
                     {
                         EventArgs args = new EventArgs();
 
@@ -267,7 +267,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_PLAY_STOP:
+                case DjMessages.UM_SOUNDSTOP:
                     {
                         EventArgs args = new EventArgs();
 
@@ -275,7 +275,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVELOADING_START:
+                case DjMessages.UM_EDITOR_LOADING_STARTED:
                     {
                         EventArgs args = new EventArgs();
 
@@ -283,7 +283,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVELOADING_PERC:
+                case DjMessages.UM_SOUND_LOADING_PERC:
                     {
                         SoundLoadingPercEventArgs args = new SoundLoadingPercEventArgs();
                         // Only the low 16 bits count, read as signed.
@@ -293,7 +293,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVELOADING_DONE:
+                case DjMessages.UM_EDITOR_LOADING_DONE:
                     {
                         SoundLoadingDoneEventArgs args = new SoundLoadingDoneEventArgs();
 
@@ -306,7 +306,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WARN_NO_OUTPUT_DEVICE:
+                case DjMessages.UM_NO_OUTPUT_DEVICE_AVAIL:
                     {
                         EventArgs args = new EventArgs();
                         if (WarnNoOutputDevice != null) WarnNoOutputDevice(this, args);
@@ -390,7 +390,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_VOLUMECURVEDESIGNER_CHANGED:
+                case DjMessages.UM_CURVE_DESIGNER_CHANGE:
                     {
                         VolumeCurveDesignerChangedEventArgs args = new VolumeCurveDesignerChangedEventArgs();
 
@@ -474,7 +474,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_APPEND_AUTOMATION_START:
+                case DjMessages.UM_EDITOR_APPEND_AUTOM_STARTED:
                     {
                         EventArgs args = new EventArgs();
 
@@ -482,7 +482,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_APPEND_AUTOMATION_FILE_PERC:
+                case DjMessages.UM_EDITOR_APPEND_AUTOM_FILE_PERC:
                     {
                         AppendAutomationFilePercEventArgs args = new AppendAutomationFilePercEventArgs();
 
@@ -495,7 +495,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_APPEND_AUTOMATION_PERC:
+                case DjMessages.UM_EDITOR_APPEND_AUTOM_TOTAL_PERC:
                     {
                         AppendAutomationTotalPercEventArgs args = new AppendAutomationTotalPercEventArgs();
 
@@ -505,7 +505,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_APPEND_AUTOMATION_DONE:
+                case DjMessages.UM_EDITOR_APPEND_AUTOM_DONE:
                     {
                         AppendAutomationDoneEventArgs args = new AppendAutomationDoneEventArgs();
 
@@ -515,7 +515,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_MIX_AUTOMATION_START:
+                case DjMessages.UM_EDITOR_MIX_AUTOM_STARTED:
                     {
                         EventArgs args = new EventArgs();
 
@@ -523,7 +523,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_MIX_AUTOMATION_PERC:
+                case DjMessages.UM_EDITOR_MIX_AUTOM_PERC:
                     {
                         MixAutomationPercEventArgs args = new MixAutomationPercEventArgs();
                         args.nPercentage = (short)nLParam;
@@ -532,7 +532,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_MIX_AUTOMATION_DONE:
+                case DjMessages.UM_EDITOR_MIX_AUTOM_DONE:
                     {
                         MixAutomationDoneEventArgs args = new MixAutomationDoneEventArgs();
                         args.nResult = (enumErrorCodes)nLParam;
@@ -550,7 +550,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_SILENCE_POS_DETECTION_START:
+                case DjMessages.UM_EDITOR_SILENCE_DETECTION_STARTED:
                     {
                         EventArgs args = new EventArgs();
 
@@ -558,7 +558,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_SILENCE_POS_DETECTION_PERC:
+                case DjMessages.UM_EDITOR_SILENCE_DETECTION_PERC:
                     {
                         SilencePosDetectionPercEventArgs args = new SilencePosDetectionPercEventArgs();
 
@@ -568,7 +568,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_SILENCE_POS_DETECTION_DONE:
+                case DjMessages.UM_EDITOR_SILENCE_DETECTION_DONE:
                     {
                         // Blocks the UI thread for 100 ms before the detected portions are read,
                         // so nothing else on this thread runs meanwhile.
@@ -678,7 +678,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_INTERLEAVE_START:
+                case DjMessages.UM_SOUND_CONVERT_STARTED:
                     {
                         ConvertSoundFileEventArgs args = new ConvertSoundFileEventArgs();
                         // For the start message, the file index is all of lParam.
@@ -688,7 +688,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_INTERLEAVE_PERC:
+                case DjMessages.UM_SOUND_CONVERT_PERC:
                     {
                         ConvertSoundFilePercEventArgs args = new ConvertSoundFilePercEventArgs();
 
@@ -701,7 +701,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_INTERLEAVE_DONE:
+                case DjMessages.UM_SOUND_CONVERT_DONE:
                     {
                         ConvertSoundFileDoneEventArgs args = new ConvertSoundFileDoneEventArgs();
 
@@ -724,7 +724,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_EXTRACT_FROM_VIDEO_START:
+                case DjMessages.UM_AUDIO_EXTRACT_START:
                     {
                         EventArgs args = new EventArgs();
 
@@ -732,7 +732,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_EXTRACT_FROM_VIDEO_PERC:
+                case DjMessages.UM_AUDIO_EXTRACT_PERC:
                     {
                         AudioExtractFromVideoPercEventArgs args = new AudioExtractFromVideoPercEventArgs();
 
@@ -742,7 +742,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_EXTRACT_FROM_VIDEO_DONE:
+                case DjMessages.UM_AUDIO_EXTRACT_DONE:
                     {
                         AudioExtractFromVideoDoneEventArgs args = new AudioExtractFromVideoDoneEventArgs();
 
@@ -755,7 +755,7 @@ namespace AudioSoundEditor
                         if (AudioExtractFromVideoDone != null) AudioExtractFromVideoDone(this, args);
                     }
                     break;
-                case DjMessages.UM_SOUND_UPLOAD_START:
+                case DjMessages.UM_SOUND_UPLOAD_STARTED:
                     {
                         EventArgs args = new EventArgs();
 
@@ -782,7 +782,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_SOUND_JOIN_START:
+                case DjMessages.UM_JOIN_SOUNDS_STARTED:
                     {
                         EventArgs args = new EventArgs();
 
@@ -790,7 +790,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_SOUND_JOIN_PERC:
+                case DjMessages.UM_JOIN_SOUNDS_PERC:
                     {
                         SoundsJoinPercEventArgs args = new SoundsJoinPercEventArgs();
 
@@ -800,7 +800,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_SOUND_JOIN_DONE:
+                case DjMessages.UM_JOIN_SOUNDS_DONE:
                     {
                         SoundsJoinDoneEventArgs args = new SoundsJoinDoneEventArgs();
                         args.nResult = (enumErrorCodes)nLParam;
@@ -809,7 +809,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEFORMSCROLLER_MOUSE_ACTION:
+                case DjMessages.UM_WAVESCROLLER_MOUSE_ACTION:
                     {
                         short nIdGraph = (short)nWParam;
                         int nMask = nLParam;
@@ -835,7 +835,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEFORMSCROLLER_SCROLL_MANUAL:
+                case DjMessages.UM_WAVESCROLLER_MANUAL_SCROLL:
                     {
                         short nIdGraph = (short)nWParam;
                         IntPtr hWndGraph = (IntPtr)(nLParam);
@@ -849,7 +849,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEANALYZER_HORZ_LINE_MOVING:
+                case DjMessages.UM_WAVEANALYZER_HORZLINE_MOVED:
                     {
                         WaveAnalyzerHorzLineMovingEventArgs args = new WaveAnalyzerHorzLineMovingEventArgs();
 
@@ -867,7 +867,7 @@ namespace AudioSoundEditor
                         if (WaveAnalyzerHorzLineMoving != null) WaveAnalyzerHorzLineMoving(this, args);
                     }
                     break;
-                case DjMessages.UM_WAVEANALYZER_HORZ_LINE_MOVE_BEGIN:
+                case DjMessages.UM_WAVEANALYZER_HORZLINE_MOVE_BEGIN:
                     {
                         WaveAnalyzerHorzLineEventArgs args = new WaveAnalyzerHorzLineEventArgs();
 
@@ -882,7 +882,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEANALYZER_HORZ_LINE_MOVE_END:
+                case DjMessages.UM_WAVEANALYZER_HORZLINE_MOVE_END:
                     {
                         WaveAnalyzerHorzLineEventArgs args = new WaveAnalyzerHorzLineEventArgs();
 
@@ -897,7 +897,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEANALYZER_HORZ_LINE_REACHED:
+                case DjMessages.UM_WAVEANALYZER_HORZLINE_REACHED:
                     {
                         WaveAnalyzerHorzLineEventArgs args = new WaveAnalyzerHorzLineEventArgs();
 
@@ -912,7 +912,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEANALYZER_HORZ_LINE_LEAVED:
+                case DjMessages.UM_WAVEANALYZER_HORZLINE_LEAVED:
                     {
                         WaveAnalyzerHorzLineEventArgs args = new WaveAnalyzerHorzLineEventArgs();
 
@@ -927,7 +927,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEANALYZER_WAVE_RANGE_REACHED:
+                case DjMessages.UM_WAVEANALYZER_WAVERANGE_REACHED:
                     {
                         WaveAnalyzerWaveRangeEventArgs args = new WaveAnalyzerWaveRangeEventArgs();
 
@@ -940,7 +940,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEANALYZER_WAVE_RANGE_LEAVED:
+                case DjMessages.UM_WAVEANALYZER_WAVERANGE_LEAVED:
                     {
                         WaveAnalyzerWaveRangeEventArgs args = new WaveAnalyzerWaveRangeEventArgs();
 
@@ -953,7 +953,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEANALYZER_GRAPHIC_ITEM_CLICK:
+                case DjMessages.UM_WAVEANALYZER_GRAPHITEM_CLICK:
                     {
                         short nIdGraph = (short)nWParam;
                         int nMask = nLParam;
@@ -982,7 +982,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEANALYZER_GRAPHIC_ITEM_DBLCLCK:
+                case DjMessages.UM_WAVEANALYZER_GRAPHITEM_DBLCLICK:
                     {
                         short nIdGraph = (short)nWParam;
                         int nMask = nLParam;
@@ -1011,7 +1011,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_COMPOSER_START:
+                case DjMessages.UM_SOUND_COMPOSER_STARTED:
                     {
                         EventArgs args = new EventArgs();
 
@@ -1019,7 +1019,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_COMPOSER_PERC:
+                case DjMessages.UM_SOUND_COMPOSER_PERC:
                     {
                         SoundComposerPercEventArgs args = new SoundComposerPercEventArgs();
 
@@ -1029,7 +1029,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_COMPOSER_DONE:
+                case DjMessages.UM_SOUND_COMPOSER_DONE:
                     {
                         SoundComposerDoneEventArgs args = new SoundComposerDoneEventArgs();
 
@@ -1052,7 +1052,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEANALYZER_SPECTRAL_VIEW_START:
+                case DjMessages.UM_WAVEANALYZER_SPECTRAL_START:
                     {
                         EventArgs args = new EventArgs();
 
@@ -1060,7 +1060,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEANALYZER_SPECTRAL_VIEW_PERC:
+                case DjMessages.UM_WAVEANALYZER_SPECTRAL_PERC:
                     {
                         WaveAnalyzerSpectralViewPercEventArgs args = new WaveAnalyzerSpectralViewPercEventArgs();
 
@@ -1071,7 +1071,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_WAVEANALYZER_SPECTRAL_VIEW_DONE:
+                case DjMessages.UM_WAVEANALYZER_SPECTRAL_STOP:
                     {
                         WaveAnalyzerSpectralViewDoneEventArgs args = new WaveAnalyzerSpectralViewDoneEventArgs();
 
@@ -1099,7 +1099,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_ZIP_OPERATION_DONE:
+                case DjMessages.UM_ZIP_OPERATION_STOP:
                     {
                         ZipOperationDoneEventArgs args = new ZipOperationDoneEventArgs();
 
@@ -1109,7 +1109,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_TRACKS_POS_DETECTION_START:
+                case DjMessages.UM_EDITOR_TRACKS_DETECTION_STARTED:
                     {
                         EventArgs args = new EventArgs();
 
@@ -1117,7 +1117,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_TRACKS_POS_DETECTION_PERC:
+                case DjMessages.UM_EDITOR_TRACKS_DETECTION_PERC:
                     {
                         TracksPosDetectionPercEventArgs args = new TracksPosDetectionPercEventArgs();
 
@@ -1127,7 +1127,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_TRACKS_POS_DETECTION_DONE:
+                case DjMessages.UM_EDITOR_TRACKS_DETECTION_DONE:
                     {
                         TracksPosDetectionDoneEventArgs args = new TracksPosDetectionDoneEventArgs();
 
@@ -1137,7 +1137,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_TRACKSBOARD_PLAY_HEAD_POS_CHANGE:
+                case DjMessages.UM_TRACKSBOARD_PLAYHEAD_POSITION:
                     {
                         TracksBoardPlayHeadPositionChangeEventArgs args = new TracksBoardPlayHeadPositionChangeEventArgs();
 
@@ -1150,7 +1150,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_TRACKSBOARD_DISPLAY_RANGE_CHANGE:
+                case DjMessages.UM_TRACKSBOARD_RANGE:
                     {
                         TracksBoardDisplayRangeChangeEventArgs args = new TracksBoardDisplayRangeChangeEventArgs();
 
@@ -1163,7 +1163,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_TRACKSBOARD_DISPLAY_WIDTH_CHANGE:
+                case DjMessages.UM_TRACKSBOARD_WIDTH:
                     {
                         TracksBoardDisplayWidthChangeEventArgs args = new TracksBoardDisplayWidthChangeEventArgs();
 
@@ -1186,7 +1186,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_TRACKSBOARD_ITEM_MOVING:
+                case DjMessages.UM_TRACKSBOARD_ITEM_MOVED:
                     {
                         TracksBoardItemMovingEventArgs args = new TracksBoardItemMovingEventArgs();
 
@@ -1208,7 +1208,7 @@ namespace AudioSoundEditor
                         if (TracksBoardItemMoveEnd != null) TracksBoardItemMoveEnd(this, args);
                     }
                     break;
-                case DjMessages.UM_TRACKSBOARD_VOLUME_POINT_SELECT:
+                case DjMessages.UM_TRACKSBOARD_ITEM_SELECTED:
                     {
                         TracksBoardItemSelectedEventArgs args = new TracksBoardItemSelectedEventArgs();
 
@@ -1221,7 +1221,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_TRACKSBOARD_VOLUME_POINT_CHANGED:
+                case DjMessages.UM_TRACKSBOARD_ITEM_VOLUME_CHANGE:
                     {
                         TracksBoardItemSelectedEventArgs args = new TracksBoardItemSelectedEventArgs();
 
@@ -1431,7 +1431,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_TRACKSBOARD_ITEM_DROPPED:
+                case DjMessages.UM_TRACKSBOARD_DROP_FILE:
                     {
                         TracksBoardItemEventArgs args = new TracksBoardItemEventArgs();
 
@@ -1441,7 +1441,7 @@ namespace AudioSoundEditor
                     }
                     break;
 
-                case DjMessages.UM_TRACKSBOARD_CONTROL_PRESSED:
+                case DjMessages.UM_TRACKSBOARD_CONTROL:
                     {
                         TracksBoardControlEventArgs args = new TracksBoardControlEventArgs();
 

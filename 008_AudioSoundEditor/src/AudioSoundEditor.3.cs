@@ -238,7 +238,7 @@ namespace AudioSoundEditor
             DJ.LinkEditorToPlayer(m_nEditorIndex, m_nPlayerIndex);
             // The callback manager is created only in the playback variant. InitEditorNoPlayback
             // skips it.
-            DJ.CallbackManagerCreate(m_hCtrlHandle);
+            DJ.CallbackManagerCreate(Handle);
             
             // The control is marked initialised only after every step has succeeded. An early
             // return leaves it false.
@@ -575,7 +575,7 @@ namespace AudioSoundEditor
 
             // All encoder settings are copied from EncodeFormats into the engine before every
             // export. Changes to EncodeFormats take effect only at the next export.
-            FenviToEngWrapper.EDITOR_ENCODING_DESC editorEncDesc = new FenviToEngWrapper.EDITOR_ENCODING_DESC();
+            AdjMmsEngWrapper.EDITOR_ENCODING_DESC editorEncDesc = new AdjMmsEngWrapper.EDITOR_ENCODING_DESC();
             editorEncDesc.nEncodeFormat             = (short)EncodeFormats.m_nFormatToUse;
             editorEncDesc.nEncodeWmaMode            = (short)EncodeFormats.WMA.m_nEncodeMode;
             editorEncDesc.nEncodeWmaVBRQuality      = EncodeFormats.WMA.m_nQuality;
@@ -610,7 +610,7 @@ namespace AudioSoundEditor
             
             DJ.SetEditorEncodingParameters(m_nEditorIndex, editorEncDesc);
 
-            FenviToEngWrapper.EDITOR_ENCODING_MP2_DESC editorEncDescMp2 = new FenviToEngWrapper.EDITOR_ENCODING_MP2_DESC();
+            AdjMmsEngWrapper.EDITOR_ENCODING_MP2_DESC editorEncDescMp2 = new AdjMmsEngWrapper.EDITOR_ENCODING_MP2_DESC();
             editorEncDescMp2.nEncodeMp2Mode         = (short)EncodeFormats.MP2.m_nEncodeMode;
             editorEncDescMp2.nEncodeMp2CBR          = EncodeFormats.MP2.m_nCBR;
             if (EncodeFormats.MP2.m_bDownmix)
@@ -621,7 +621,7 @@ namespace AudioSoundEditor
             
             DJ.SetEditorEncodingParametersMp2(m_nEditorIndex, editorEncDescMp2);
 
-            FenviToEngWrapper.EDITOR_ENCODING_OPUS_DESC editorEncDescOpus = new FenviToEngWrapper.EDITOR_ENCODING_OPUS_DESC();
+            AdjMmsEngWrapper.EDITOR_ENCODING_OPUS_DESC editorEncDescOpus = new AdjMmsEngWrapper.EDITOR_ENCODING_OPUS_DESC();
             editorEncDescOpus.nEncodeOpusMode       = (short)EncodeFormats.OPUS.m_nEncodeMode;
             editorEncDescOpus.nEncodeOpusBitrate    = EncodeFormats.OPUS.m_nBitrate;
             editorEncDescOpus.nEncodeOpusDownmixMode= (short)EncodeFormats.OPUS.m_nDownmixMode;
@@ -629,7 +629,7 @@ namespace AudioSoundEditor
 
             DJ.SetEditorEncodingParametersOpus(m_nEditorIndex, editorEncDescOpus);
 
-            FenviToEngWrapper.EDITOR_ENCODING_AACP_DESC editorEncDescAacPlus = new FenviToEngWrapper.EDITOR_ENCODING_AACP_DESC();
+            AdjMmsEngWrapper.EDITOR_ENCODING_AACP_DESC editorEncDescAacPlus = new AdjMmsEngWrapper.EDITOR_ENCODING_AACP_DESC();
             editorEncDescAacPlus.nEncodeMode        = (short)EncodeFormats.AACPlus.m_nEncodeMode;
             editorEncDescAacPlus.nEncodeBitrate     = EncodeFormats.AACPlus.m_nEncodeCBR;            
             editorEncDescAacPlus.strEncodeCustomString = EncodeFormats.AACPlus.m_strCustomString;
@@ -637,7 +637,7 @@ namespace AudioSoundEditor
             DJ.SetEditorEncodingParametersAacPlus(m_nEditorIndex, editorEncDescAacPlus);
             
             //Set parameters for non compressed formats
-            FenviToEngWrapper.ENCODING_MODES_DESC encodingModes = new FenviToEngWrapper.ENCODING_MODES_DESC();
+            AdjMmsEngWrapper.ENCODING_MODES_DESC encodingModes = new AdjMmsEngWrapper.ENCODING_MODES_DESC();
             encodingModes.nWavMode              = (short)EncodeFormats.WAV.m_nEncodeMode;
             encodingModes.nW64Mode              = (short)EncodeFormats.W64.m_nEncodeMode;
             encodingModes.nAIFFMode             = (short)EncodeFormats.AIFF.m_nEncodeMode;
@@ -706,7 +706,7 @@ namespace AudioSoundEditor
             strOutputPathLeft   = CheckUnicodePathname(strOutputPathLeft, true);
             strOutputPathRight  = CheckUnicodePathname(strOutputPathRight, true);
 
-            FenviToEngWrapper.EDITOR_ENCODING_DESC editorEncDesc = new FenviToEngWrapper.EDITOR_ENCODING_DESC();
+            AdjMmsEngWrapper.EDITOR_ENCODING_DESC editorEncDesc = new AdjMmsEngWrapper.EDITOR_ENCODING_DESC();
             editorEncDesc.nEncodeFormat             = (short)EncodeFormats.m_nFormatToUse;
             editorEncDesc.nEncodeWmaMode            = (short)EncodeFormats.WMA.m_nEncodeMode;
             editorEncDesc.nEncodeWmaVBRQuality      = EncodeFormats.WMA.m_nQuality;
@@ -740,7 +740,7 @@ namespace AudioSoundEditor
             
             DJ.SetEditorEncodingParameters(m_nEditorIndex, editorEncDesc);
 
-            FenviToEngWrapper.EDITOR_ENCODING_MP2_DESC editorEncDescMp2 = new FenviToEngWrapper.EDITOR_ENCODING_MP2_DESC();
+            AdjMmsEngWrapper.EDITOR_ENCODING_MP2_DESC editorEncDescMp2 = new AdjMmsEngWrapper.EDITOR_ENCODING_MP2_DESC();
             editorEncDescMp2.nEncodeMp2Mode         = (short)EncodeFormats.MP2.m_nEncodeMode;
             editorEncDescMp2.nEncodeMp2CBR          = EncodeFormats.MP2.m_nCBR;
             if (EncodeFormats.MP2.m_bDownmix)
@@ -751,7 +751,7 @@ namespace AudioSoundEditor
 
             DJ.SetEditorEncodingParametersMp2(m_nEditorIndex, editorEncDescMp2);
 
-            FenviToEngWrapper.EDITOR_ENCODING_OPUS_DESC editorEncDescOpus = new FenviToEngWrapper.EDITOR_ENCODING_OPUS_DESC();
+            AdjMmsEngWrapper.EDITOR_ENCODING_OPUS_DESC editorEncDescOpus = new AdjMmsEngWrapper.EDITOR_ENCODING_OPUS_DESC();
             editorEncDescOpus.nEncodeOpusMode       = (short)EncodeFormats.OPUS.m_nEncodeMode;
             editorEncDescOpus.nEncodeOpusBitrate    = EncodeFormats.OPUS.m_nBitrate;
             editorEncDescOpus.nEncodeOpusDownmixMode= (short)EncodeFormats.OPUS.m_nDownmixMode;
@@ -759,7 +759,7 @@ namespace AudioSoundEditor
 
             DJ.SetEditorEncodingParametersOpus(m_nEditorIndex, editorEncDescOpus);
 
-            FenviToEngWrapper.EDITOR_ENCODING_AACP_DESC editorEncDescAacPlus = new FenviToEngWrapper.EDITOR_ENCODING_AACP_DESC();
+            AdjMmsEngWrapper.EDITOR_ENCODING_AACP_DESC editorEncDescAacPlus = new AdjMmsEngWrapper.EDITOR_ENCODING_AACP_DESC();
             editorEncDescAacPlus.nEncodeMode        = (short)EncodeFormats.AACPlus.m_nEncodeMode;
             editorEncDescAacPlus.nEncodeBitrate     = EncodeFormats.AACPlus.m_nEncodeCBR;            
             editorEncDescAacPlus.strEncodeCustomString = EncodeFormats.AACPlus.m_strCustomString;
@@ -767,7 +767,7 @@ namespace AudioSoundEditor
             DJ.SetEditorEncodingParametersAacPlus(m_nEditorIndex, editorEncDescAacPlus);
             
             //Set parameters for non compressed formats
-            FenviToEngWrapper.ENCODING_MODES_DESC encodingModes = new FenviToEngWrapper.ENCODING_MODES_DESC();
+            AdjMmsEngWrapper.ENCODING_MODES_DESC encodingModes = new AdjMmsEngWrapper.ENCODING_MODES_DESC();
             encodingModes.nWavMode           = (short)EncodeFormats.WAV.m_nEncodeMode;
             encodingModes.nW64Mode           = (short)EncodeFormats.W64.m_nEncodeMode;
             encodingModes.nAIFFMode          = (short)EncodeFormats.AIFF.m_nEncodeMode;

@@ -8,8 +8,6 @@ using System.Security.Permissions;
 namespace AudioSoundRecorder
 {
     #region public class AudioSoundRecorder
-    [ToolboxItem(true), ToolboxBitmapAttribute("C:\\Developments_sound_2006\\AudioSoundRecorder_11\\AudioSoundRecorder_bw.bmp")]
-    [Designer(typeof(DesignTime))]
     public partial class AudioSoundRecorder: UserControl
     {
         [PermissionSetAttribute(SecurityAction.Demand, Name = "FullTrust")]
@@ -21,6 +19,7 @@ namespace AudioSoundRecorder
             // This is WM_USER (0x0400) plus 10000, i.e. 0x2B10. The same value has to be used by
             // whatever posts this message to the control.
             const int UM_ENUM_INPUT_FORMATS = 0x0400 + 10000;
+            const int WM_DEVICECHANGE = 0x0219;
 
             // When user control reinstances, we need to destroy all DotNet objects.
             if ((m.Msg == WM_DESTROY) && (!DesignMode))
@@ -61,6 +60,11 @@ namespace AudioSoundRecorder
                 return;
             }
 
+            // A device was plugged in or out: the input formats are enumerated again, and the
+            // message still goes on to base.WndProc.
+            if (m.Msg == WM_DEVICECHANGE)
+                DJ.EnumInputFormats();
+
             // Every engine notification carries two 32-bit values. nParam1 is usually a drive,
             // sound, scroller or session index, and nParam2 is either a single value or two 16-bit
             // halves packed together.
@@ -94,7 +98,7 @@ namespace AudioSoundRecorder
             switch (nMessage)
             {
                 // VU meter of recorder
-                case DjMessages.UM_VUMETER_CHANGED:
+                case DjMessages.UM_VUMETER:
                 {
                     VUMeterValueChangeEventArgs e = new VUMeterValueChangeEventArgs();
 
@@ -113,7 +117,7 @@ namespace AudioSoundRecorder
                 }	
 
                 // CD changed
-                case DjMessages.UM_DEVICE_CHANGED:
+                case DjMessages.UM_DEVICECHANGE:
                 {
                     EventArgs e = new EventArgs();
 
@@ -124,17 +128,17 @@ namespace AudioSoundRecorder
                 }	
 
                 // Any error
-                case DjMessages.UM_ERROR:
+                case DjMessages.UM_SET_LAST_ERROR:
                 {
-                    // UM_ERROR raises no event. It only records the code so that later reads of
-                    // the last error can report it.
+                    // UM_SET_LAST_ERROR raises no event. It only records the code so that later reads
+                    // of the last error can report it.
                     m_errorLast = (enumErrorCodes)nParam2;
 
                     return;
                 }
 			
                 // CD player status changed, like seeking
-                case DjMessages.UM_CD_STATUS_CHANGED:
+                case DjMessages.UM_CD_PLAYER_STATUS_CHANGED:
 	            {
                     CdPlayerStatusChangedEventArgs e = new CdPlayerStatusChangedEventArgs();
 
@@ -185,7 +189,7 @@ namespace AudioSoundRecorder
 	            }
 
                 // CD ripping: track extraction progress perc
-                case DjMessages.UM_CD_RIPPING_TRACK_EXTRACT_PERC:
+                case DjMessages.UM_CD_RIPPING_EXTRACTION_PERC:
 	            {
                     CdRippingPercEventArgs e = new CdRippingPercEventArgs();
 
@@ -252,7 +256,7 @@ namespace AudioSoundRecorder
 	            }
 		
                 // CD ripping: size of ripped wave data is available
-                case DjMessages.UM_CD_RIPPING_TRACK_SIZE:
+                case DjMessages.UM_CD_RIPPING_SIZE:
 	            {
                     CdRippingSizeEventArgs e = new CdRippingSizeEventArgs();
 
@@ -283,7 +287,7 @@ namespace AudioSoundRecorder
 	            }
 				
                 // Online CDDB: List of available servers is downloaded
-                case DjMessages.UM_CDDB_SERVERS_LIST_AVAILABLE:
+                case DjMessages.UM_CDDB_SERVERS_AVAIL:
 	            {
                     CddbServersListAvailableEventArgs e = new CddbServersListAvailableEventArgs();
 
@@ -296,7 +300,7 @@ namespace AudioSoundRecorder
 	            }
 
                 // Online CDDB: Album info is available
-                case DjMessages.UM_CDDB_INFO_AVAILABLE:
+                case DjMessages.UM_CDDB_ALBUM_INFO_AVAIL:
 	            {
                     CddbInfoEventArgs e = new CddbInfoEventArgs();
 
@@ -315,7 +319,7 @@ namespace AudioSoundRecorder
 	            }
 
                 // Sound recording started
-                case DjMessages.UM_RECORDING_STARTED:
+                case DjMessages.UM_RECORDING_START:
 	            {
                     EventArgs e = new EventArgs();
 
@@ -326,7 +330,7 @@ namespace AudioSoundRecorder
 	            }
 			
                 // Sound recording finished
-                case DjMessages.UM_RECORDING_FINISHED:
+                case DjMessages.UM_RECORDING_STOP:
 	            {
                     RecordingStoppedEventArgs e = new RecordingStoppedEventArgs();
 
@@ -393,7 +397,7 @@ namespace AudioSoundRecorder
 	            }
 			
                 // Recorded data size has changed
-                case DjMessages.UM_RECORDING_REPORT_SIZE:
+                case DjMessages.UM_RECORDING_SIZE:
                     {
                         // The args objects are only built when a handler is attached. That also
                         // means the 64-bit engine query runs only when someone listens.
@@ -421,7 +425,7 @@ namespace AudioSoundRecorder
                     }
 
                 // Recorded data duration has changed
-                case DjMessages.UM_RECORDING_REPORT_DURATION:
+                case DjMessages.UM_RECORDING_DURATION:
                     {
                         // Up to three duration events are raised: the 32-bit value from the
                         // message, the 64-bit total, and the 64-bit duration since the last output
@@ -483,7 +487,7 @@ namespace AudioSoundRecorder
                     }
 
                 // CD album cover URLs are available
-                case DjMessages.UM_CD_COVER_URLS_AVAILABLE:
+                case DjMessages.UM_CD_COVER_URLS_AVAIL:
 	            {
 	                // The plain event fires only on success. The Ex event fires every time and
 	                // carries the result code. m_errorLast is updated in both cases.
@@ -513,7 +517,7 @@ namespace AudioSoundRecorder
 	            }
 
                 // CD album cover (small) is downloaded
-                case DjMessages.UM_CD_COVER_DOWNLOADED_SMALL:
+                case DjMessages.UM_CD_COVER_SMALL_FILE_AVAIL:
 	            {
 	                // Each cover size follows the same rule: the plain event fires only when
 	                // nParam2 is ERR_NOERROR, while the Ex event always fires and records the code
@@ -545,7 +549,7 @@ namespace AudioSoundRecorder
 	            }
 		
                 // CD album cover (medium) is downloaded
-                case DjMessages.UM_CD_COVER_DOWNLOADED_MEDIUM:
+                case DjMessages.UM_CD_COVER_MEDIUM_FILE_AVAIL:
 	            {
 	                if(nParam2 == (int)enumErrorCodes.ERR_NOERROR)
 	                {
@@ -574,7 +578,7 @@ namespace AudioSoundRecorder
 	            }
 		
                 // CD album cover (large) is downloaded
-                case DjMessages.UM_CD_COVER_DOWNLOADED_LARGE:
+                case DjMessages.UM_CD_COVER_LARGE_FILE_AVAIL:
 	            {
 	                if(nParam2 == (int)enumErrorCodes.ERR_NOERROR)
 	                {	
@@ -603,7 +607,7 @@ namespace AudioSoundRecorder
 	            }
 
                 // FFT spectrum value changed
-                case DjMessages.UM_SPECTRUM_VALUE_CHANGED:
+                case DjMessages.UM_SPECTRUM_CHANGE:
 						{
 							EventArgs e = new EventArgs();
 							
@@ -614,7 +618,7 @@ namespace AudioSoundRecorder
 						}	
 
                 // RAM editing: Analysis started
-                case DjMessages.UM_RAMEDIT_WAVE_ANALYSIS_STARTED:
+                case DjMessages.UM_WAVE_ANALYSIS_START:
 	            {
                     EventArgs e = new EventArgs();
 
@@ -625,7 +629,7 @@ namespace AudioSoundRecorder
 	            }
 
                 // RAM editing: Analysis percentage
-                case DjMessages.UM_RAMEDIT_WAVE_ANALYSIS_PERC:
+                case DjMessages.UM_WAVE_ANALYSIS_PERC:
 	            {
                     WaveAnalysisPercEventArgs e = new WaveAnalysisPercEventArgs();
 
@@ -640,7 +644,7 @@ namespace AudioSoundRecorder
 	            }
 
                 // RAM editing: Analysis finished
-                case DjMessages.UM_RAMEDIT_WAVE_ANALYSIS_FINISHED:
+                case DjMessages.UM_WAVE_ANALYSIS_STOP:
 	            {
                     WaveAnalysisStopEventArgs e = new WaveAnalysisStopEventArgs();
 
@@ -676,7 +680,7 @@ namespace AudioSoundRecorder
 	            }
 
                 // RAM editing: Sound editing is started
-                case DjMessages.UM_RAMEDIT_SOUND_EDIT_STARTED:
+                case DjMessages.UM_SOUND_EDIT_STARTED:
 	            {
 	                SoundEditStartedEventArgs e = new SoundEditStartedEventArgs();
 
@@ -691,7 +695,7 @@ namespace AudioSoundRecorder
 	            }
 	
                 // RAM editing: Sound editing is done
-                case DjMessages.UM_RAMEDIT_SOUND_EDIT_DONE:
+                case DjMessages.UM_SOUND_EDIT_DONE:
 	            {
 	                SoundEditDoneEventArgs e = new SoundEditDoneEventArgs();
 
@@ -713,7 +717,7 @@ namespace AudioSoundRecorder
 	            }
 
                 // Recording: Finalization started
-                case DjMessages.UM_RECORDING_FINALIZATION_STARTED:
+                case DjMessages.UM_REC_FINALIZATION_STARTED:
 	            {
                     EventArgs e = new EventArgs();
 
@@ -724,7 +728,7 @@ namespace AudioSoundRecorder
 	            }
 	
                 // Recording: Finalization done
-                case DjMessages.UM_RECORDING_FINALIZATION_DONE:
+                case DjMessages.UM_REC_FINALIZATION_DONE:
 	            {
                     RecordingFinalizationDoneEventArgs e = new RecordingFinalizationDoneEventArgs();
 
@@ -737,7 +741,7 @@ namespace AudioSoundRecorder
 	            }
 
 		        // The waveform analyzer's selection changed
-                case DjMessages.UM_RAMEDIT_SELECTION_CHANGE:
+                case DjMessages.UM_WAVEANALYZER_SELECTION:
 	            {
                     WaveAnalyzerSelectionChangeEventArgs e =
 	                    new WaveAnalyzerSelectionChangeEventArgs();
@@ -763,7 +767,7 @@ namespace AudioSoundRecorder
 	            }
 
 		        // The waveform analyzer's display range changed
-                case DjMessages.UM_RAMEDIT_DISPLAY_RANGE_CHANGE:
+                case DjMessages.UM_WAVEANALYZER_RANGE:
 	            {
                     WaveAnalyzerDisplayRangeChangeEventArgs e = 
 		                new WaveAnalyzerDisplayRangeChangeEventArgs();
@@ -786,7 +790,7 @@ namespace AudioSoundRecorder
 	            }
 			
 		        // The waveform analyzer's display width changed
-                case DjMessages.UM_RAMEDIT_DISPLAY_WIDTH_CHANGE:
+                case DjMessages.UM_WAVEANALYZER_WIDTH:
 	            {
                     WaveAnalyzerDisplayWidthChangeEventArgs e = 
 		                new WaveAnalyzerDisplayWidthChangeEventArgs();
@@ -834,7 +838,7 @@ namespace AudioSoundRecorder
 	            }
 			
                 // WAV playback has finished
-                case DjMessages.UM_PLAYBACK_FINISHED:
+                case DjMessages.UM_SOUNDDONE:
 	            {
                     EventArgs e = new EventArgs();
 
@@ -845,7 +849,7 @@ namespace AudioSoundRecorder
 	            }
 			
                 // WAV playback is running
-                case DjMessages.UM_PLAYBACK_PLAYING:
+                case DjMessages.UM_SOUNDPLAYING:
 	            {
                     EventArgs e = new EventArgs();
 
@@ -856,7 +860,7 @@ namespace AudioSoundRecorder
 	            }
 			
                 // WAV playback is paused
-                case DjMessages.UM_PLAYBACK_PAUSED:
+                case DjMessages.UM_SOUNDPAUSED:
 	            {
                     EventArgs e = new EventArgs();
 
@@ -867,7 +871,7 @@ namespace AudioSoundRecorder
 	            }
 			
                 // WAV playback is stopped
-                case DjMessages.UM_PLAYBACK_STOPPED:
+                case DjMessages.UM_SOUNDSTOP:
 	            {
                     EventArgs e = new EventArgs();
 
@@ -878,7 +882,7 @@ namespace AudioSoundRecorder
 	            }
 
                 // Connection to URL is started. Currently only file downloader use it.
-                case DjMessages.UM_CONNECTION_TO_URL_STARTED:
+                case DjMessages.UM_CONNECTION_STARTED:
 					{
 						EventArgs e = new EventArgs();
 
@@ -889,7 +893,7 @@ namespace AudioSoundRecorder
 					}
 
                 // Connection to URL is done
-                case DjMessages.UM_CONNECTION_TO_URL_DONE:
+                case DjMessages.UM_CONNECTION_DONE:
 					{
 						ConnectionToUrlDoneEventArgs e = new ConnectionToUrlDoneEventArgs();
 
@@ -980,7 +984,7 @@ namespace AudioSoundRecorder
 					}
 
                 // Warn if AEC-enabled recording started without AEC-enabled output device
-                case DjMessages.UM_WARN_NO_OUTPUT_DEVICE:
+                case DjMessages.UM_NO_OUTPUT_DEVICE_AVAIL:
 					{
 						EventArgs e = new EventArgs();
 
@@ -991,7 +995,7 @@ namespace AudioSoundRecorder
 					}
 
                 // Warn if AEC-enabled recording started without AEC-enabled input device
-                case DjMessages.UM_WARN_NO_INPUT_DEVICE:
+                case DjMessages.UM_NO_INPUT_DEVICE_AVAIL:
 					{
 						EventArgs e = new EventArgs();
 
@@ -1001,13 +1005,13 @@ namespace AudioSoundRecorder
 						return;
 					}
 
-                case DjMessages.UM_WAVEANALYZER_MOUSE_NOTIFICATION:
+                case DjMessages.UM_WAVEANALYZER_MOUSE_ACTION:
 					{
                         Int16 nUniqueIdOfScroller = (Int16)nParam1;
  
                         int nNotifyParam = nParam2;
  
-                        AdjRenvatecEngWrapper.MOUSE_ACTION_DESC_2 desc = new AdjRenvatecEngWrapper.MOUSE_ACTION_DESC_2();
+                        AdjMmsEngWrapper.MOUSE_ACTION_DESC_2 desc = new AdjMmsEngWrapper.MOUSE_ACTION_DESC_2();
  
                         // The full mouse description is fetched from the engine. nParam2 is only
                         // the key used to look it up.
@@ -1115,7 +1119,7 @@ namespace AudioSoundRecorder
                         break;
                     }
 
-                case DjMessages.UM_CD_RIPPING_AUTOMATION_STARTED:
+                case DjMessages.UM_CD_RIPPING_AUTOMATION_START:
 					{
 						CdPlayerEventArgs e = new CdPlayerEventArgs();
 
@@ -1127,7 +1131,7 @@ namespace AudioSoundRecorder
 						break;
 					}
 			
-                case DjMessages.UM_CD_RIPPING_AUTOMATION_PERC:
+                case DjMessages.UM_CD_RIPPING_AUTOMATION_TOTAL_PERC:
 					{
 						CdRippingAutomationTotalPercEventArgs e = new CdRippingAutomationTotalPercEventArgs();
 
@@ -1141,7 +1145,7 @@ namespace AudioSoundRecorder
 						break;
 					}
 			
-                case DjMessages.UM_CD_RIPPING_AUTOMATION_STOPPED:
+                case DjMessages.UM_CD_RIPPING_AUTOMATION_STOP:
 					{
 						CdRippingAutomationStoppedEventArgs e = new CdRippingAutomationStoppedEventArgs();
 
@@ -1160,7 +1164,7 @@ namespace AudioSoundRecorder
 						break;
 					}
 
-                case DjMessages.UM_RECORDING_OUTPUT_FILE_SWITCH:
+                case DjMessages.UM_REC_OUTPUT_FILE_SWITCH:
 					{
 						RecordingOutputFileSwitchEventArgs e = new RecordingOutputFileSwitchEventArgs();
 
@@ -1172,7 +1176,7 @@ namespace AudioSoundRecorder
 						break;
 					}
 
-                case DjMessages.UM_COREAUDIO_DEVICE_STATE_CHANGE:
+                case DjMessages.UM_COREAUDIO_DEVICE_STATE_CHANGED:
 					{
                         CoreAudioDeviceStateChangeEventArgs e = new CoreAudioDeviceStateChangeEventArgs();
  
@@ -1297,7 +1301,7 @@ namespace AudioSoundRecorder
 						break;
 					}
 
-                case DjMessages.UM_AUDIOEXTRACTFROMVIDEO_STARTED:
+                case DjMessages.UM_AUDIO_EXTRACT_START:
                     {
                         EventArgs e = new EventArgs();
  
@@ -1307,7 +1311,7 @@ namespace AudioSoundRecorder
                         break;
                     }
 
-                case DjMessages.UM_AUDIOEXTRACTFROMVIDEO_PERC:
+                case DjMessages.UM_AUDIO_EXTRACT_PERC:
                     {
                         AudioExtractFromVideoPercEventArgs e = new AudioExtractFromVideoPercEventArgs();
  
@@ -1319,7 +1323,7 @@ namespace AudioSoundRecorder
                         break;
                     }
 
-                case DjMessages.UM_AUDIOEXTRACTFROMVIDEO_DONE:
+                case DjMessages.UM_AUDIO_EXTRACT_DONE:
                     {
                         AudioExtractFromVideoDoneEventArgs e = new AudioExtractFromVideoDoneEventArgs();
  
@@ -1334,7 +1338,7 @@ namespace AudioSoundRecorder
                         break;
                     }
 
-                case DjMessages.UM_WAVEANALYZER_LINE_REACHED:
+                case DjMessages.UM_WAVEANALYZER_LINE_MOVE_BEGIN:
 					{
                         WaveAnalyzerLineEventArgs e = new WaveAnalyzerLineEventArgs();
  
@@ -1349,7 +1353,7 @@ namespace AudioSoundRecorder
                         break;
 					}
 
-                case DjMessages.UM_WAVEANALYZER_LINE_LEAVED:
+                case DjMessages.UM_WAVEANALYZER_LINE_MOVE_END:
 					{
                         WaveAnalyzerLineEventArgs e = new WaveAnalyzerLineEventArgs();
  
@@ -1362,7 +1366,7 @@ namespace AudioSoundRecorder
                         break;
 					}
 
-                case DjMessages.UM_WAVEANALYZER_LINE_CHANGED:
+                case DjMessages.UM_WAVEANALYZER_LINE_REACHED:
 					{
                         WaveAnalyzerLineEventArgs e = new WaveAnalyzerLineEventArgs();
  
@@ -1375,14 +1379,14 @@ namespace AudioSoundRecorder
                         break;
 					}
 
-                case DjMessages.UM_WAVE_SCROLLER_MOUSE_NOTIFICATION:
+                case DjMessages.UM_WAVESCROLLER_MOUSE_ACTION:
 					{
                         Int16 nUniqueIdOfScroller = (Int16)nParam1;
  
                         int nNotifyParam = nParam2;
  
                         IntPtr hWndWaveformScroller = IntPtr.Zero;
-                        AdjRenvatecEngWrapper.MOUSE_ACTION_DESC_2 desc = new AdjRenvatecEngWrapper.MOUSE_ACTION_DESC_2();
+                        AdjMmsEngWrapper.MOUSE_ACTION_DESC_2 desc = new AdjMmsEngWrapper.MOUSE_ACTION_DESC_2();
  
                         // The scroller's window handle comes back from the lookup, not from the
                         // message.
@@ -1409,7 +1413,7 @@ namespace AudioSoundRecorder
                         break;
 					}
 
-                case DjMessages.UM_WAVE_SCROLLER_MANUAL_SCROLL:
+                case DjMessages.UM_WAVESCROLLER_MANUAL_SCROLL:
 					{
                         Int16 nUniqueIdOfScroller = (Int16)nParam1;
  
@@ -1428,7 +1432,7 @@ namespace AudioSoundRecorder
                         break;
                     }
 
-                case DjMessages.UM_WAVEANALYZER_HORZ_LINE_REACHED:
+                case DjMessages.UM_WAVEANALYZER_HORZLINE_REACHED:
 					{
                         WaveAnalyzerHorzLineEventArgs e = new WaveAnalyzerHorzLineEventArgs();
  
@@ -1443,7 +1447,7 @@ namespace AudioSoundRecorder
                         break;
 					}
 
-                case DjMessages.UM_WAVEANALYZER_HORZ_LINE_LEAVED:
+                case DjMessages.UM_WAVEANALYZER_HORZLINE_LEAVED:
 					{
                         WaveAnalyzerHorzLineEventArgs e = new WaveAnalyzerHorzLineEventArgs();
  
@@ -1456,7 +1460,7 @@ namespace AudioSoundRecorder
                         break;
 					}
 
-                case DjMessages.UM_WAVEANALYZER_WAVE_RANGE_REACHED:
+                case DjMessages.UM_WAVEANALYZER_WAVERANGE_REACHED:
 					{
                         WaveAnalyzerWaveRangeEventArgs e = new WaveAnalyzerWaveRangeEventArgs();
  
@@ -1469,7 +1473,7 @@ namespace AudioSoundRecorder
                         break;
 					}
 
-                case DjMessages.UM_WAVEANALYZER_WAVE_RANGE_LEAVED:
+                case DjMessages.UM_WAVEANALYZER_WAVERANGE_LEAVED:
 					{
                         WaveAnalyzerWaveRangeEventArgs e = new WaveAnalyzerWaveRangeEventArgs();
  
@@ -1482,7 +1486,7 @@ namespace AudioSoundRecorder
                         break;
 					}
 
-                case DjMessages.UM_WAVEANALYZER_HORZ_LINE_BEGIN:
+                case DjMessages.UM_WAVEANALYZER_HORZLINE_MOVE_BEGIN:
 					{
                         WaveAnalyzerHorzLineEventArgs e = new WaveAnalyzerHorzLineEventArgs();
  
@@ -1495,7 +1499,7 @@ namespace AudioSoundRecorder
                         break;
 					}
 
-                case DjMessages.UM_WAVEANALYZER_HORZ_LINE_MOVED:
+                case DjMessages.UM_WAVEANALYZER_HORZLINE_MOVED:
 					{
                         WaveAnalyzerHorzLineMovingEventArgs e = new WaveAnalyzerHorzLineMovingEventArgs();
  
@@ -1514,7 +1518,7 @@ namespace AudioSoundRecorder
                         break;
 					}
 
-                case DjMessages.UM_WAVEANALYZER_HORZ_LINE_END:
+                case DjMessages.UM_WAVEANALYZER_HORZLINE_MOVE_END:
 					{
                         WaveAnalyzerHorzLineEventArgs e = new WaveAnalyzerHorzLineEventArgs();
  
@@ -1527,13 +1531,13 @@ namespace AudioSoundRecorder
                         break;
 					}
 
-                case DjMessages.UM_WAVEANALYZER_GRAPHICITEM_CLICK:
+                case DjMessages.UM_WAVEANALYZER_GRAPHITEM_CLICK:
 					{
                         Int16 nUniqueIdOfScroller = (Int16)nParam1;
  
                        int nNotifyParam = nParam2;
  
-                        AdjRenvatecEngWrapper.MOUSE_ACTION_DESC_3 desc = new AdjRenvatecEngWrapper.MOUSE_ACTION_DESC_3();
+                        AdjMmsEngWrapper.MOUSE_ACTION_DESC_3 desc = new AdjMmsEngWrapper.MOUSE_ACTION_DESC_3();
  
                         // DESC_3 carries the id of the clicked graphic item.
                         enumErrorCodes nResult = (enumErrorCodes)DJ.WaveformAnalyzerMouseActionGet3(nUniqueIdOfScroller, nNotifyParam, desc);
@@ -1567,13 +1571,13 @@ namespace AudioSoundRecorder
                         break;
 					}
 
-                case DjMessages.UM_WAVEANALYZER_GRAPHICITEM_DBLCLICK:
+                case DjMessages.UM_WAVEANALYZER_GRAPHITEM_DBLCLICK:
 					{
                         Int16 nUniqueIdOfScroller = (Int16)nParam1;
  
                         int nNotifyParam = nParam2;
  
-                        AdjRenvatecEngWrapper.MOUSE_ACTION_DESC_3 desc = new AdjRenvatecEngWrapper.MOUSE_ACTION_DESC_3();
+                        AdjMmsEngWrapper.MOUSE_ACTION_DESC_3 desc = new AdjMmsEngWrapper.MOUSE_ACTION_DESC_3();
  
                         enumErrorCodes nResult = (enumErrorCodes)DJ.WaveformAnalyzerMouseActionGet3(nUniqueIdOfScroller, nNotifyParam, desc);
  
@@ -1603,7 +1607,7 @@ namespace AudioSoundRecorder
                         break;
                     }
 
-                case DjMessages.UM_WAVE_CLOSED:
+                case DjMessages.UM_RECORDER_SOUNDCLOSED:
                     {
                         EventArgs e = new EventArgs();
  
@@ -1813,7 +1817,7 @@ namespace AudioSoundRecorder
 						break;
 					}
 
-                case DjMessages.UM_CD_DRIVE_READ_ERROR:
+                case DjMessages.UM_CD_ERROR:
 					{
 						// This notification comes only with CDs ripped using High Integrity read mode
 						CdDriveReadErrorEventArgs e = new CdDriveReadErrorEventArgs();
@@ -1836,7 +1840,7 @@ namespace AudioSoundRecorder
 						break;
 					}
 
-                case DjMessages.UM_CD_DRIVE_SPEED_CHANGE:
+                case DjMessages.UM_CD_SPEED_CHANGE:
 					{
 						// This notification comes only with CDs ripped using High Integrity read mode
 						CdDriveSpeedChangeEventArgs e = new CdDriveSpeedChangeEventArgs();
@@ -1860,7 +1864,7 @@ namespace AudioSoundRecorder
 						break;
 					}
 
-                case DjMessages.UM_WAVEANALYZER_SPECTRALVIEW_START:
+                case DjMessages.UM_WAVEANALYZER_SPECTRAL_START:
 					{
 						EventArgs e = new EventArgs();
 						
@@ -1870,7 +1874,7 @@ namespace AudioSoundRecorder
 						break;
 					}
 
-                case DjMessages.UM_WAVEANALYZER_SPECTRALVIEW_PERC:
+                case DjMessages.UM_WAVEANALYZER_SPECTRAL_PERC:
 					{
 						WaveAnalyzerSpectralViewPercEventArgs e = new WaveAnalyzerSpectralViewPercEventArgs();
 						
@@ -1882,7 +1886,7 @@ namespace AudioSoundRecorder
 						break;
 					}
 
-                case DjMessages.UM_WAVEANALYZER_SPECTRALVIEW_DONE:
+                case DjMessages.UM_WAVEANALYZER_SPECTRAL_STOP:
 					{
 						WaveAnalyzerSpectralViewDoneEventArgs e = new WaveAnalyzerSpectralViewDoneEventArgs();
 
@@ -1894,7 +1898,7 @@ namespace AudioSoundRecorder
 						break;
 					}
 
-                case DjMessages.UM_ZIP_OPERATION_STARTED:
+                case DjMessages.UM_ZIP_OPERATION_START:
 					{
                         EventArgs e = new EventArgs();
  
@@ -1916,7 +1920,7 @@ namespace AudioSoundRecorder
                         break;
 					}
 
-                case DjMessages.UM_ZIP_OPERATION_DONE:
+                case DjMessages.UM_ZIP_OPERATION_STOP:
 					{
 						ZipOperationDoneEventArgs e = new ZipOperationDoneEventArgs();
 
@@ -1934,7 +1938,7 @@ namespace AudioSoundRecorder
 					}
 
                 // Waveformvalue changed: You got PEEK values here!
-                case DjMessages.UM_WAVEFORM_VALUE_CHANGED:
+                case DjMessages.UM_WAVEFORM_CHANGE:
 					{
                         WaveformValueChangeEventArgs e = new WaveformValueChangeEventArgs();
  
@@ -1951,6 +1955,19 @@ namespace AudioSoundRecorder
 
                 case DjMessages.UM_SOUND_BROWSER_FILES_LIST_CREATED:
                     {
+                        break;
+                    }
+
+                // The tags of the sound in nParam1 changed: they are read again
+                case DjMessages.UM_METATAGCHANGED:
+                    {
+                        DJ.AnalyzeFile((Int16)nParam1);
+
+                        EventArgs e = new EventArgs();
+
+                        if (MetaTagChanged != null)
+                            MetaTagChanged(this, e);
+
                         break;
                     }
 				

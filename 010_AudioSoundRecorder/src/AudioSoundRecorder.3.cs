@@ -98,7 +98,7 @@ namespace AudioSoundRecorder
 
 			// Note: This is done as the last step to assume the user controls are existing
 
-			PostMessage(m_hCtrlHandle, 11024, 0, 0);
+			PostMessage(m_hCtrlHandle, (int)enumMessages.MSG_BACK_SELECT_INPUT, 0, 0);
 
 			//-----------------------------
 

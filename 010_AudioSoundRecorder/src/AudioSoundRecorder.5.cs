@@ -9,14 +9,7 @@ using System.Security.Permissions;
 
 namespace AudioSoundRecorder
 {
-    /// <summary>
-    /// ToolboxBitmap only affects the icon shown in the designer toolbox. The path is not used at
-    /// run time.
-    /// </summary>
-    [ToolboxBitmap(@"C:\Developments_sound_2006\AudioSoundRecorder_11\AudioSoundRecorder_bw.bmp")]
-	[ToolboxItem(true)]
-    [Designer(typeof(DesignTime))]
-	public class AudioSoundRecorder : UserControl
+	public partial class AudioSoundRecorder : UserControl
 	{
         #region Enums
 
@@ -34,8 +27,9 @@ namespace AudioSoundRecorder
             UM_SOUNDSTOP,
             /// <summary>
             /// The explicit 1130 leaves 1129 unassigned, and counting restarts here. UM_SOUNDPAUSED
-            /// is 1131, UM_RECORDING_START is 1169, and the last member,
-            /// UM_COREAUDIO_DEVICE_PART_CHANGE, is 1361. Changing this value shifts all of them.
+            /// is 1131, UM_RECORDING_START is 1169, UM_COREAUDIO_DEVICE_PART_CHANGE is 1361 and
+            /// the last member, UM_SOUND_BROWSER_FILES_LIST_CREATED, is 1368. Changing this value
+            /// shifts all of them.
             /// </summary>
             UM_SOUNDPLAYING = 1130,
             UM_SOUNDPAUSED,
@@ -269,6 +263,13 @@ namespace AudioSoundRecorder
             UM_TRACKSBOARD_LINE_MOVED,
             UM_COREAUDIO_SESSION_VOLUME_CHANGE,
             UM_COREAUDIO_DEVICE_PART_CHANGE,
+            UM_ZOOMAREA_REFRESH_IMG,
+            UM_ZOOMAREA_MIC_ACCESS_DENIED,
+            UM_ZOOMAREA_READY_TO_CLOSE,
+            UM_IMAGEANALYZER_FILE_LOADED,
+            UM_DOWNLOADER_SESSION_STOPPED,
+            UM_DIST_PORT_TRIGGERED,
+            UM_SOUND_BROWSER_FILES_LIST_CREATED,
         }
 
         #endregion

@@ -7,6 +7,10 @@ using System.Windows.Forms;
 
 namespace AudioSoundRecorder
 {
+    /// <summary>
+    /// ToolboxBitmap only affects the icon shown in the designer toolbox. The path is not used at
+    /// run time.
+    /// </summary>
     [ToolboxItem(true)]
     [ToolboxBitmap("C:\\Developments_sound_2006\\AudioSoundRecorder_11\\AudioSoundRecorder_bw.bmp")]
     [Designer(typeof(DesignTime))]
@@ -180,7 +184,7 @@ namespace AudioSoundRecorder
                             a++;
                         }
                         // raise the recording stopped event
-                        if (RecordingStopped != null) RecordingStopped();
+                        if (RecordingStopped != null) RecordingStopped(this, new RecordingStoppedEventArgs());
                     }
                     // The same poll pattern applies to bit 0x01 after RecorderStopRecording. With
                     // all four blocks timing out, Dispose can block for about 20 seconds.
@@ -263,11 +267,6 @@ namespace AudioSoundRecorder
         #endregion
 
         // --- events -------------------------------------------------------------
-        public delegate void EventHandler();
-        /// <summary>
-        /// Events typed with this nested EventHandler delegate take no arguments. Inside this
-        /// class, the name refers to the nested delegate, not System.EventHandler.
-        /// </summary>
         public event AudioSoundRecorder.EventHandler DeviceChange;
         public event AudioSoundRecorder.EventHandler RecordingStarted;
         public event AudioSoundRecorder.EventHandler RecordingAudibleData;

@@ -74,18 +74,6 @@ namespace AdjMmsEngWrapper
 		public int colorSongFadingOut;
 	}
 
-	public struct GRAPHIC_BAR_SETTINGS_DLL
-	{
-		public int nOrientation;
-		public short bAppearance3d;
-		public short bSmoothing;
-		public short bAutomaticDrop;
-		public int colorStart;
-		public int colorEnd;
-		public int colorBackground;
-		public int nShape;
-	}
-
 	public class MOUSE_ACTION_DESC_2
 	{
 		public int nAction;

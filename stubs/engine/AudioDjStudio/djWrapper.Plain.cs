@@ -77,52 +77,12 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public uint CDDBGetCdAlbumInfoUtf8DotNet(short nCdDriveIndex, short nInfo, char[] array, ref uint num)
-		{
-			return 0;
-		}
-
-		public uint CDDBGetCdTrackTitleUtf8DotNet(short nCdDriveIndex, short nTrackIndex, char[] array, ref uint num)
-		{
-			return 0;
-		}
-
-		public uint CDDBGetServerNameDotNet(short nServerIndex, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
-		public int CDDBRequestAlbumInfo(short nCdDriveIndex, int hWnd, short nServerIndex)
-		{
-			return 0;
-		}
-
-		public int CDDBRequestServersList(int hWnd)
-		{
-			return 0;
-		}
-
-		public int CDDBSetProxyDetails(string strHost, int nPort, string strUsername, string strPassword)
-		{
-			return 0;
-		}
-
-		public int CallbackManagerCreate(System.IntPtr hWnd)
-		{
-			return 0;
-		}
-
 		public int CallbackManagerDestroy(System.IntPtr hWnd)
 		{
 			return 0;
 		}
 
 		public int CastingWmaLastIP(int nCastingUniqueId, bool bConnected, char[] buffer, int nBufferLength)
-		{
-			return 0;
-		}
-
-		public int ChangeOutputDevice(short nPlayerIndex, short nOutputIndex)
 		{
 			return 0;
 		}
@@ -153,21 +113,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int CopyMemoryExportedWav(short nPlayerIndex, byte[] pBuffer, int nBufferLength)
-		{
-			return 0;
-		}
-
-		public int CreateFeedback(short playerId, int p1, int p2)
-		{
-			return 0;
-		}
-
-		public int CreateFeedback(short nPlayerIndex, short nType, System.IntPtr hWndTarget)
-		{
-			return 0;
-		}
-
-		public int CreateFeedbackEx(short nPlayerIndex, short nType, System.IntPtr hWndParent, int nLeft, int nTop, int nWidth, int nHeight)
 		{
 			return 0;
 		}
@@ -277,11 +222,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int DotNetExit()
-		{
-			return 0;
-		}
-
 		public int DownloaderExit()
 		{
 			return 0;
@@ -317,22 +257,12 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int DownloaderSessionStop(int nUniqueId)
-		{
-			return 0;
-		}
-
 		public int DownloaderSetMode(bool bEnableParallelDownload)
 		{
 			return 0;
 		}
 
 		public int DownloaderSetTimeouts(int nTimeoutConnectionInMs, int nTimeoutDataInMs)
-		{
-			return 0;
-		}
-
-		public int EnableCdMonitor(bool bEnable)
 		{
 			return 0;
 		}
@@ -504,56 +434,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public uint GetCdCoverPictureFileDotNet(short nCdDriveIndex, short nCoverSize, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
-		public uint GetCdCoverPictureURLDotNet(short nCdDriveIndex, short nCoverSize, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
-		public uint GetCdDriveDescDotNet(short nDriveIndex, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
-		public uint GetCdDriveLetterDotNet(short nDriveIndex, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
-		public short GetCdDrivesCount()
-		{
-			return 0;
-		}
-
-		public uint GetCdIdentificationDotNet(short nDriveIndex, short nIdentType, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
-		public short GetCdNumTracks(short nDriveIndex)
-		{
-			return 0;
-		}
-
-		public int GetCdStatus(short nDriveIndex)
-		{
-			return 0;
-		}
-
-		public int GetCdTrackDuration(short nDriveIndex, short nTrackIndex)
-		{
-			return 0;
-		}
-
-		public uint GetCdTrackPathnameDotNet(short nDriveIndex, short nTrackIndex, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
 		public int GetConfigFaderDisplay(short nFaderID, ref AdjMmsEngWrapper.FADER_DISPLAY_DESC config)
 		{
 			config = Kept("ConfigFaderDisplay", 0, config, nFaderID);
@@ -687,42 +567,12 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int GetLastError()
-		{
-			return 0;
-		}
-
-		public uint GetMixerDescDotNet(short nMixerIndex, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
-		public short GetMixerMute(short nIndex, int p1)
-		{
-			return Kept("MixerMute", 0, default(short), nIndex, p1);
-		}
-
-		public int GetMixerVolume(short nIndex, int p1)
-		{
-			return Kept("MixerVolume", 0, 0, nIndex, p1);
-		}
-
-		public int GetMixersCount()
-		{
-			return 0;
-		}
-
 		public int GetMp3Tag2DataDotNet(short nPlayerIndex, byte[] pBuffer, int nBufferLength)
 		{
 			return 0;
 		}
 
 		public int GetMp3Tag2Size(short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public short GetOutputDevice(short nPlayerIndex)
 		{
 			return 0;
 		}
@@ -800,26 +650,9 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int GetSoundWaveformMaxPeaks(short nPlayerIndex, out int nMaxPeakLeft, out int nMaxPeakRight)
-		{
-			nMaxPeakLeft = 0;
-			nMaxPeakRight = 0;
-			return 0;
-		}
-
 		public int GetSpeakerPreAmplifierValue(short nPlayerIndex, short nSpeaker, ref float fValue, short nScaleType)
 		{
 			fValue = Kept("SpeakerPreAmplifierValue", 0, fValue, nPlayerIndex, nSpeaker, nScaleType);
-			return 0;
-		}
-
-		public int GetSpectrumTable(short nPlayerIndex, short[] tableValues, uint nTableLength)
-		{
-			return 0;
-		}
-
-		public uint GetTagStringDotNet(short nPlayerIndex, short nTagType, short nStringIndex, char[] buffer, uint u)
-		{
 			return 0;
 		}
 
@@ -829,75 +662,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int GetTotalMixingTime(short nFaderID)
-		{
-			return 0;
-		}
-
-		public System.IntPtr GraphicBarCreateDotNet(int hWndParent, int hWnd, int nLeft, int nTop, int nWidth, int nHeight, int colorParentBackColor)
-		{
-			return System.IntPtr.Zero;
-		}
-
-		public int GraphicBarDestroy(int hWndGraphicBar)
-		{
-			return 0;
-		}
-
-		public int GraphicBarGetRange(int hWndGraphicBar, out int nMinValue, out int nMaxValue)
-		{
-			nMinValue = 0;
-			nMaxValue = 0;
-			return 0;
-		}
-
-		public int GraphicBarGetSettings(int hWndGraphicBar, out AdjMmsEngWrapper.GRAPHIC_BAR_SETTINGS_DLL graphicBarSettingsDLL)
-		{
-			graphicBarSettingsDLL = default(AdjMmsEngWrapper.GRAPHIC_BAR_SETTINGS_DLL);
-			return 0;
-		}
-
-		public int GraphicBarGetValue(int hWndGraphicBar, out int nValue)
-		{
-			nValue = 0;
-			return 0;
-		}
-
-		public int GraphicBarMove(int hWndGraphicBar, int nLeft, int nTop, int nWidth, int nHeight)
-		{
-			return 0;
-		}
-
-		public int GraphicBarRefresh(int hWndGraphicBar)
-		{
-			return 0;
-		}
-
-		public int GraphicBarSetFlatBorder(int hWndGraphicBar, short nWidth, int colorBorder)
-		{
-			return 0;
-		}
-
-		public int GraphicBarSetRange(int hWndGraphicBar, int nMinValue, int nMaxValue)
-		{
-			return 0;
-		}
-
-		public int GraphicBarSetSettings(int hWndGraphicBar, ref AdjMmsEngWrapper.GRAPHIC_BAR_SETTINGS_DLL graphicBarSettingsDLL)
-		{
-			return 0;
-		}
-
-		public int GraphicBarSetValue(int hWndGraphicBar, int nValue)
-		{
-			return 0;
-		}
-
-		public int GraphicBarShow(int hWndGraphicBar, bool bShow)
-		{
-			return 0;
-		}
-
-		public int GraphicBarsDestroyFromCtrl(System.IntPtr hWnd)
 		{
 			return 0;
 		}
@@ -1162,11 +926,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int InitOutputsEx(int hWnd, int hWnd1, short nBufferLength)
-		{
-			return 0;
-		}
-
 		public bool IsAudioStreamAvailable(short nPlayerIndex)
 		{
 			return false;
@@ -1218,11 +977,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public bool IsVideoStreamAvailable(short nPlayerIndex)
-		{
-			return false;
-		}
-
-		public bool IsWmaAvailable()
 		{
 			return false;
 		}
@@ -2023,11 +1777,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int PerformActionOnCd(short nDriveIndex, short nAction)
-		{
-			return 0;
-		}
-
 		public int PlayListAddItem(short nPlayerIndex, string strPathname, short nIndex)
 		{
 			return 0;
@@ -2408,11 +2157,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int ResizeFeedback(short nPlayerIndex, short nType, uint nWidth, uint nHeight)
-		{
-			return 0;
-		}
-
 		public int ResumeVideo(short nPlayerIndex)
 		{
 			return 0;
@@ -2623,41 +2367,9 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int SetFeedbackBackPictureFromFile(short nPlayerIndex, short nType, string strPathname)
-		{
-			return 0;
-		}
-
-		public int SetFeedbackBackPictureFromHandle(short nPlayerIndex, short nType, System.IntPtr hBitmap)
-		{
-			return 0;
-		}
-
-		public int SetFeedbackHwnd(short nPlayerIndex, short nType, System.IntPtr hWndTarget)
-		{
-			return 0;
-		}
-
-		public int SetFolderForTempFiles(string strPath)
-		{
-			return 0;
-		}
-
 		public int SetForwRewGranularity(short nPlayerIndex, float fGranularity)
 		{
 			Keep("ForwRewGranularity", new object[] { fGranularity }, nPlayerIndex);
-			return 0;
-		}
-
-		public int SetMixerMute(short nIndex, int p1, bool bMute)
-		{
-			Keep("MixerMute", new object[] { bMute }, nIndex, p1);
-			return 0;
-		}
-
-		public int SetMixerVolume(short nIndex, int p1, short nValue)
-		{
-			Keep("MixerVolume", new object[] { nValue }, nIndex, p1);
 			return 0;
 		}
 
@@ -2745,11 +2457,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int SetTotalPCMSize(short nPlayerIndex, int nTotalSize)
-		{
-			return 0;
-		}
-
-		public int ShowFeedback(short nPlayerIndex, short nType, bool bShow)
 		{
 			return 0;
 		}
@@ -3007,11 +2714,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int StopRealTimeClock()
-		{
-			return 0;
-		}
-
 		public int StopSoundFromRecorder(short nPlayerIndex, int hWndRecorderCtrl)
 		{
 			return 0;
@@ -3258,11 +2960,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int VideoAudioTrackExtract(short nPlayerIndex, bool bStoreInMemory)
-		{
-			return 0;
-		}
-
-		public int VideoAudioTrackExtractAbort(short nPlayerIndex)
 		{
 			return 0;
 		}
@@ -4240,28 +3937,6 @@ namespace AdjMmsEngWrapper
 
 		public int WMAPictureFrameTypeGet(short nIndex, ref int picType)
 		{
-			return 0;
-		}
-
-		public int WaveformAnalyzerGetDisplayRange(short p0, out int p1, out int p2)
-		{
-			p1 = 0;
-			p2 = 0;
-			return 0;
-		}
-
-		public int WaveformAnalyzerGetDisplayWidth(short p0, out int p1, out int p2)
-		{
-			p1 = 0;
-			p2 = 0;
-			return 0;
-		}
-
-		public int WaveformAnalyzerGetSelection(short p0, out bool p1, out int p2, out int p3)
-		{
-			p1 = false;
-			p2 = 0;
-			p3 = 0;
 			return 0;
 		}
 

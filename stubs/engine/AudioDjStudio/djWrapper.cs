@@ -1,7 +1,7 @@
-// Stand-in for the native engine wrapper that the AudioDjStudio control calls (see README).
+// Stand-in for the native engine wrapper (see README): what only the AudioDjStudio control names.
 namespace AdjMmsEngWrapper
 {
-	internal partial class djWrapper : EngineStandIn.Engine
+	internal partial class djWrapper
 	{
 		public const int FALSE = 0;
 
@@ -9,13 +9,5 @@ namespace AdjMmsEngWrapper
 		{
 			TAG_ID3v1
 		}
-	}
-
-	internal class DJx86 : djWrapper
-	{
-	}
-
-	internal class DJx64 : djWrapper
-	{
 	}
 }

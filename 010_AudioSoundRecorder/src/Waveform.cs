@@ -1,0 +1,20 @@
+using System;
+
+namespace AudioSoundRecorder
+{
+    /// <summary>
+    /// Wrapper class for the waveform display.
+    /// </summary>
+    public class Waveform
+    {
+        /// <summary>
+        /// Set only by Init; all members need it set first.
+        /// </summary>
+        private AudioSoundRecorder m_recorder = null;
+
+        internal void Init(AudioSoundRecorder sender)
+        {
+            m_recorder = sender;
+        }
+    }
+}

@@ -7,8 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using EngineStandIn;
-using Errors = AudioDjStudio.enumErrorCodes;
-using Msg = AudioDjStudio.AudioDjStudio.DjMessages;
 
 namespace AdjMmsEngWrapper
 {

@@ -3,8 +3,6 @@
 // volumes and mutes keep what is set and their changes are posted to the control.
 using System;
 using System.Windows.Forms;
-using Errors = AudioDjStudio.enumErrorCodes;
-using Msg = AudioDjStudio.AudioDjStudio.DjMessages;
 
 namespace AdjMmsEngWrapper
 {

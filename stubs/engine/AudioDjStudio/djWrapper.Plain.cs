@@ -77,27 +77,12 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int CDDBSetProxyDetails(string strHost, int nPort, string strUsername, string strPassword)
-		{
-			return 0;
-		}
-
-		public int CallbackManagerCreate(System.IntPtr hWnd)
-		{
-			return 0;
-		}
-
 		public int CallbackManagerDestroy(System.IntPtr hWnd)
 		{
 			return 0;
 		}
 
 		public int CastingWmaLastIP(int nCastingUniqueId, bool bConnected, char[] buffer, int nBufferLength)
-		{
-			return 0;
-		}
-
-		public int ChangeOutputDevice(short nPlayerIndex, short nOutputIndex)
 		{
 			return 0;
 		}
@@ -237,11 +222,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int DotNetExit()
-		{
-			return 0;
-		}
-
 		public int DownloaderExit()
 		{
 			return 0;
@@ -273,11 +253,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int DownloaderSessionStartToPlayer(short nPlayerIndex, string strURL, string strUsername, string strPassword, short nMediaType, string strDecryptionKey, bool bDisableCache, ref int nDllSessionUniqueId, ref short nFileExceptionCause)
-		{
-			return 0;
-		}
-
-		public int DownloaderSessionStop(int nUniqueId)
 		{
 			return 0;
 		}
@@ -459,21 +434,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public uint GetCdCoverPictureURLDotNet(short nCdDriveIndex, short nCoverSize, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
-		public uint GetCdDriveLetterDotNet(short nDriveIndex, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
-		public uint GetCdIdentificationDotNet(short nDriveIndex, short nIdentType, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
 		public int GetConfigFaderDisplay(short nFaderID, ref AdjMmsEngWrapper.FADER_DISPLAY_DESC config)
 		{
 			config = Kept("ConfigFaderDisplay", 0, config, nFaderID);
@@ -601,42 +561,12 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int GetLastError()
-		{
-			return 0;
-		}
-
-		public uint GetMixerDescDotNet(short nMixerIndex, char[] buffer, uint u)
-		{
-			return 0;
-		}
-
-		public short GetMixerMute(short nIndex, int p1)
-		{
-			return Kept("MixerMute", 0, default(short), nIndex, p1);
-		}
-
-		public int GetMixerVolume(short nIndex, int p1)
-		{
-			return Kept("MixerVolume", 0, 0, nIndex, p1);
-		}
-
-		public int GetMixersCount()
-		{
-			return 0;
-		}
-
 		public int GetMp3Tag2DataDotNet(short nPlayerIndex, byte[] pBuffer, int nBufferLength)
 		{
 			return 0;
 		}
 
 		public int GetMp3Tag2Size(short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public short GetOutputDevice(short nPlayerIndex)
 		{
 			return 0;
 		}
@@ -714,26 +644,9 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int GetSoundWaveformMaxPeaks(short nPlayerIndex, out int nMaxPeakLeft, out int nMaxPeakRight)
-		{
-			nMaxPeakLeft = 0;
-			nMaxPeakRight = 0;
-			return 0;
-		}
-
 		public int GetSpeakerPreAmplifierValue(short nPlayerIndex, short nSpeaker, ref float fValue, short nScaleType)
 		{
 			fValue = Kept("SpeakerPreAmplifierValue", 0, fValue, nPlayerIndex, nSpeaker, nScaleType);
-			return 0;
-		}
-
-		public int GetSpectrumTable(short nPlayerIndex, short[] tableValues, uint nTableLength)
-		{
-			return 0;
-		}
-
-		public uint GetTagStringDotNet(short nPlayerIndex, short nTagType, short nStringIndex, char[] buffer, uint u)
-		{
 			return 0;
 		}
 
@@ -743,54 +656,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int GetTotalMixingTime(short nFaderID)
-		{
-			return 0;
-		}
-
-		public int GraphicBarDestroy(int hWndGraphicBar)
-		{
-			return 0;
-		}
-
-		public int GraphicBarGetRange(int hWndGraphicBar, out int nMinValue, out int nMaxValue)
-		{
-			nMinValue = 0;
-			nMaxValue = 0;
-			return 0;
-		}
-
-		public int GraphicBarGetSettings(int hWndGraphicBar, out AdjMmsEngWrapper.GRAPHIC_BAR_SETTINGS_DLL graphicBarSettingsDLL)
-		{
-			graphicBarSettingsDLL = default(AdjMmsEngWrapper.GRAPHIC_BAR_SETTINGS_DLL);
-			return 0;
-		}
-
-		public int GraphicBarRefresh(int hWndGraphicBar)
-		{
-			return 0;
-		}
-
-		public int GraphicBarSetFlatBorder(int hWndGraphicBar, short nWidth, int colorBorder)
-		{
-			return 0;
-		}
-
-		public int GraphicBarSetRange(int hWndGraphicBar, int nMinValue, int nMaxValue)
-		{
-			return 0;
-		}
-
-		public int GraphicBarSetSettings(int hWndGraphicBar, ref AdjMmsEngWrapper.GRAPHIC_BAR_SETTINGS_DLL graphicBarSettingsDLL)
-		{
-			return 0;
-		}
-
-		public int GraphicBarShow(int hWndGraphicBar, bool bShow)
-		{
-			return 0;
-		}
-
-		public int GraphicBarsDestroyFromCtrl(System.IntPtr hWnd)
 		{
 			return 0;
 		}
@@ -1055,11 +920,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int InitOutputsEx(int hWnd, int hWnd1, short nBufferLength)
-		{
-			return 0;
-		}
-
 		public bool IsAudioStreamAvailable(short nPlayerIndex)
 		{
 			return false;
@@ -1111,11 +971,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public bool IsVideoStreamAvailable(short nPlayerIndex)
-		{
-			return false;
-		}
-
-		public bool IsWmaAvailable()
 		{
 			return false;
 		}
@@ -2291,11 +2146,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int ResizeFeedback(short nPlayerIndex, short nType, uint nWidth, uint nHeight)
-		{
-			return 0;
-		}
-
 		public int ResumeVideo(short nPlayerIndex)
 		{
 			return 0;
@@ -2493,38 +2343,6 @@ namespace AdjMmsEngWrapper
 
 		public int SetFaderVolumeCurveDes(short nFaderID, bool p1, short nCurveType, int nDesignerUniqueId)
 		{
-			return 0;
-		}
-
-		public int SetFeedbackBackPictureFromFile(short nPlayerIndex, short nType, string strPathname)
-		{
-			return 0;
-		}
-
-		public int SetFeedbackBackPictureFromHandle(short nPlayerIndex, short nType, System.IntPtr hBitmap)
-		{
-			return 0;
-		}
-
-		public int SetFeedbackHwnd(short nPlayerIndex, short nType, System.IntPtr hWndTarget)
-		{
-			return 0;
-		}
-
-		public int SetFolderForTempFiles(string strPath)
-		{
-			return 0;
-		}
-
-		public int SetMixerMute(short nIndex, int p1, bool bMute)
-		{
-			Keep("MixerMute", new object[] { bMute }, nIndex, p1);
-			return 0;
-		}
-
-		public int SetMixerVolume(short nIndex, int p1, short nValue)
-		{
-			Keep("MixerVolume", new object[] { nValue }, nIndex, p1);
 			return 0;
 		}
 
@@ -2834,11 +2652,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int StopRealTimeClock()
-		{
-			return 0;
-		}
-
 		public int StopSoundFromRecorder(short nPlayerIndex, int hWndRecorderCtrl)
 		{
 			return 0;
@@ -3085,11 +2898,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int VideoAudioTrackExtract(short nPlayerIndex, bool bStoreInMemory)
-		{
-			return 0;
-		}
-
-		public int VideoAudioTrackExtractAbort(short nPlayerIndex)
 		{
 			return 0;
 		}
@@ -4067,28 +3875,6 @@ namespace AdjMmsEngWrapper
 
 		public int WMAPictureFrameTypeGet(short nIndex, ref int picType)
 		{
-			return 0;
-		}
-
-		public int WaveformAnalyzerGetDisplayRange(short p0, out int p1, out int p2)
-		{
-			p1 = 0;
-			p2 = 0;
-			return 0;
-		}
-
-		public int WaveformAnalyzerGetDisplayWidth(short p0, out int p1, out int p2)
-		{
-			p1 = 0;
-			p2 = 0;
-			return 0;
-		}
-
-		public int WaveformAnalyzerGetSelection(short p0, out bool p1, out int p2, out int p3)
-		{
-			p1 = false;
-			p2 = 0;
-			p3 = 0;
 			return 0;
 		}
 

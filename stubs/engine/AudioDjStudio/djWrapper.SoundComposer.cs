@@ -8,8 +8,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using EngineStandIn;
-using Errors = AudioDjStudio.enumErrorCodes;
-using Msg = AudioDjStudio.AudioDjStudio.DjMessages;
 using ItemTypes = AudioDjStudio.enumPlayerSoundComposerTypes;
 
 namespace AdjMmsEngWrapper

@@ -5,7 +5,6 @@ using System;
 using System.Windows.Forms;
 using AdjRenvatecEngWrapper;
 using EngineStandIn;
-using Errors = AudioDjStudio.enumErrorCodes;
 
 namespace AdjMmsEngWrapper
 {

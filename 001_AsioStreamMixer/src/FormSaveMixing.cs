@@ -184,74 +184,74 @@ namespace AsioStreamMixer
 			{
 				case (0):
 					// WAV       
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumWAV;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_WAV;
 					break;
 				case (1):
 					// MP3		
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumMP3;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_MP3;
 					break;
 				case (2):
 					// WMA   		
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumWMA;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_WMA;
 					break;
 				case (3):
 					// OGG		
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumOGG;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_OGG;
 					break;
 				case (4):
 					// AAC		
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumAAC;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_AAC;
 					break;
 				case (5):
 					// AIFF		
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumAIFF;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_AIFF;
 					break;
 				case (6):
 					// AU		
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumAU;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_AU;
 					break;
 				case (7):
 					// PAF		
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumPAF;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_PAF;
 					break;
 				case (8):
 					// SVX		
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumSVX;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_SVX;
 					break;
 				case (9):
 					// NIST		
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumNIST;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_NIST;
 					break;
 				case (10):
 					// VOC		
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumVOC;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_VOC;
 					break;
 				case (11):
 					// IRCAM		
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumIRCAM;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_IRCAM;
 					break;
 				case (12):
 					// W64		
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumW64;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_W64;
 					break;
 				case (13):
 					// PVF		
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumPVF;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_PVF;
 					break;
 				case (14):
 					// CAF		
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumCAF;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_CAF;
 					break;
 				case (15):
 					// RAW		
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumRAW;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_RAW;
 					break;
 				case (16):
 					// FLAC		
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumFLAC;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_FLAC;
 					break;
 				default:
-					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.enumWAV;
+					enumOutputFormat = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_WAV;
 					break;
 			}
 
@@ -278,7 +278,7 @@ namespace AsioStreamMixer
 			// SelectedIndex = 0 throw ArgumentOutOfRangeException.
 			switch (enumOutputFormat)
 			{
-				case (AudioSoundRecorder.enumEncodingFormats.enumWAV):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_WAV):
 					// Modes are added in index order, so a mode's combo position equals the index
 					// passed to GetEncodeModeDesc. SetOutputFormatAndEncodeMode depends on this
 					// when it casts the position back to a mode enum.
@@ -289,7 +289,7 @@ namespace AsioStreamMixer
 					m_strOutputExtension = ".wav";
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumMP3):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_MP3):
 					for (short i = 0; i < frmMain.audioSoundRecorder2.EncodeFormats.MP3.GetEncodeModesCount(); i++)
 					{
 						comboEncodeModes.Items.Add(frmMain.audioSoundRecorder2.EncodeFormats.MP3.GetEncodeModeDesc(i));
@@ -297,7 +297,7 @@ namespace AsioStreamMixer
 					m_strOutputExtension = ".mp3";
 					break;
 					
-				case (AudioSoundRecorder.enumEncodingFormats.enumWMA):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_WMA):
 					for (short i = 0; i < frmMain.audioSoundRecorder2.EncodeFormats.WMA.GetEncodeModesCount(); i++)
 					{
 						comboEncodeModes.Items.Add(frmMain.audioSoundRecorder2.EncodeFormats.WMA.GetEncodeModeDesc(i));
@@ -305,7 +305,7 @@ namespace AsioStreamMixer
 					m_strOutputExtension = ".wma";
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumOGG):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_OGG):
 					for (short i = 0; i < frmMain.audioSoundRecorder2.EncodeFormats.OGG.GetEncodeModesCount(); i++)
 					{
 						comboEncodeModes.Items.Add(frmMain.audioSoundRecorder2.EncodeFormats.OGG.GetEncodeModeDesc(i));
@@ -313,7 +313,7 @@ namespace AsioStreamMixer
 					m_strOutputExtension = ".ogg";
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumAAC):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_AAC):
 					for (short i = 0; i < frmMain.audioSoundRecorder2.EncodeFormats.AAC.GetEncodeModesCount(); i++)
 					{
 						comboEncodeModes.Items.Add(frmMain.audioSoundRecorder2.EncodeFormats.AAC.GetEncodeModeDesc(i));
@@ -321,7 +321,7 @@ namespace AsioStreamMixer
 					m_strOutputExtension = ".aac";
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumAIFF):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_AIFF):
 					for (short i = 0; i < frmMain.audioSoundRecorder2.EncodeFormats.AIFF.GetEncodeModesCount(); i++)
 					{
 						comboEncodeModes.Items.Add(frmMain.audioSoundRecorder2.EncodeFormats.AIFF.GetEncodeModeDesc(i));
@@ -329,7 +329,7 @@ namespace AsioStreamMixer
 					m_strOutputExtension = ".aiff";
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumAU):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_AU):
 					for (short i = 0; i < frmMain.audioSoundRecorder2.EncodeFormats.AU.GetEncodeModesCount(); i++)
 					{
 						comboEncodeModes.Items.Add(frmMain.audioSoundRecorder2.EncodeFormats.AU.GetEncodeModeDesc(i));
@@ -337,7 +337,7 @@ namespace AsioStreamMixer
 					m_strOutputExtension = ".au";
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumPAF):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_PAF):
 					for (short i = 0; i < frmMain.audioSoundRecorder2.EncodeFormats.PAF.GetEncodeModesCount(); i++)
 					{
 						comboEncodeModes.Items.Add(frmMain.audioSoundRecorder2.EncodeFormats.PAF.GetEncodeModeDesc(i));
@@ -345,7 +345,7 @@ namespace AsioStreamMixer
 					m_strOutputExtension = ".paf";
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumSVX):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_SVX):
 					for (short i = 0; i < frmMain.audioSoundRecorder2.EncodeFormats.SVX.GetEncodeModesCount(); i++)
 					{
 						comboEncodeModes.Items.Add(frmMain.audioSoundRecorder2.EncodeFormats.SVX.GetEncodeModeDesc(i));
@@ -353,7 +353,7 @@ namespace AsioStreamMixer
 					m_strOutputExtension = ".svx";
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumNIST):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_NIST):
 					for (short i = 0; i < frmMain.audioSoundRecorder2.EncodeFormats.NIST.GetEncodeModesCount(); i++)
 					{
 						comboEncodeModes.Items.Add(frmMain.audioSoundRecorder2.EncodeFormats.NIST.GetEncodeModeDesc(i));
@@ -363,7 +363,7 @@ namespace AsioStreamMixer
 					m_strOutputExtension = ".wav";
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumVOC):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_VOC):
 					for (short i = 0; i < frmMain.audioSoundRecorder2.EncodeFormats.VOC.GetEncodeModesCount(); i++)
 					{
 						comboEncodeModes.Items.Add(frmMain.audioSoundRecorder2.EncodeFormats.VOC.GetEncodeModeDesc(i));
@@ -371,7 +371,7 @@ namespace AsioStreamMixer
 					m_strOutputExtension = ".voc";
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumIRCAM):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_IRCAM):
 					for (short i = 0; i < frmMain.audioSoundRecorder2.EncodeFormats.IRCAM.GetEncodeModesCount(); i++)
 					{
 						comboEncodeModes.Items.Add(frmMain.audioSoundRecorder2.EncodeFormats.IRCAM.GetEncodeModeDesc(i));
@@ -379,7 +379,7 @@ namespace AsioStreamMixer
 					m_strOutputExtension = ".sf";
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumW64):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_W64):
 					for (short i = 0; i < frmMain.audioSoundRecorder2.EncodeFormats.W64.GetEncodeModesCount(); i++)
 					{
 						comboEncodeModes.Items.Add(frmMain.audioSoundRecorder2.EncodeFormats.W64.GetEncodeModeDesc(i));
@@ -387,7 +387,7 @@ namespace AsioStreamMixer
 					m_strOutputExtension = ".w64";
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumPVF):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_PVF):
 					for (short i = 0; i < frmMain.audioSoundRecorder2.EncodeFormats.PVF.GetEncodeModesCount(); i++)
 					{
 						comboEncodeModes.Items.Add(frmMain.audioSoundRecorder2.EncodeFormats.PVF.GetEncodeModeDesc(i));
@@ -395,7 +395,7 @@ namespace AsioStreamMixer
 					m_strOutputExtension = ".pvf";
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumCAF):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_CAF):
 					for (short i = 0; i < frmMain.audioSoundRecorder2.EncodeFormats.CAF.GetEncodeModesCount(); i++)
 					{
 						comboEncodeModes.Items.Add(frmMain.audioSoundRecorder2.EncodeFormats.CAF.GetEncodeModeDesc(i));
@@ -403,7 +403,7 @@ namespace AsioStreamMixer
 					m_strOutputExtension = ".caf";
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumRAW):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_RAW):
 					for (short i = 0; i < frmMain.audioSoundRecorder2.EncodeFormats.RAW.GetEncodeModesCount(); i++)
 					{
 						comboEncodeModes.Items.Add(frmMain.audioSoundRecorder2.EncodeFormats.RAW.GetEncodeModeDesc(i));
@@ -411,7 +411,7 @@ namespace AsioStreamMixer
 					m_strOutputExtension = ".raw";
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumFLAC):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_FLAC):
 					for (short i = 0; i < frmMain.audioSoundRecorder2.EncodeFormats.FLAC.GetEncodeModesCount(); i++)
 					{
 						comboEncodeModes.Items.Add(frmMain.audioSoundRecorder2.EncodeFormats.FLAC.GetEncodeModeDesc(i));
@@ -448,13 +448,13 @@ namespace AsioStreamMixer
 
 			switch (enumOutputFormat)
 			{
-				case (AudioSoundRecorder.enumEncodingFormats.enumWAV):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_WAV):
 					// The combo position is cast directly to the format's mode enum. This relies
 					// on UpdateEncodeModes filling the list in mode index order.
 					frmMain.audioSoundRecorder2.EncodeFormats.WAV.EncodeMode = (AudioSoundRecorder.enumWavEncodeModes)comboEncodeModes.SelectedIndex;  
 					break;
 				
-				case (AudioSoundRecorder.enumEncodingFormats.enumMP3):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_MP3):
 					frmMain.audioSoundRecorder2.EncodeFormats.MP3.EncodeMode = (AudioSoundRecorder.enumMp3EncodeModes)comboEncodeModes.SelectedIndex; 
 					// Preset, ABR, CBR and the custom string are all written whatever MP3 mode is
 					// selected, not only the one each belongs to.
@@ -464,14 +464,14 @@ namespace AsioStreamMixer
 					frmMain.audioSoundRecorder2.EncodeFormats.MP3.CustomString = "-b 160 --cbr";        
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumWMA):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_WMA):
 					frmMain.audioSoundRecorder2.EncodeFormats.WMA.EncodeMode = (AudioSoundRecorder.enumWmaEncodeModes)comboEncodeModes.SelectedIndex; 
 					// Quality and CBR are both set regardless of the selected WMA mode.
 					frmMain.audioSoundRecorder2.EncodeFormats.WMA.Quality = frmMain.audioSoundRecorder2.EncodeFormats.WMA.GetEncodingVBRQualityEx(44100, (short)2, 0);
 					frmMain.audioSoundRecorder2.EncodeFormats.WMA.CBR = frmMain.audioSoundRecorder2.EncodeFormats.WMA.GetEncodingBitrateEx(44100, (short)2, 0);
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumOGG):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_OGG):
 					frmMain.audioSoundRecorder2.EncodeFormats.OGG.EncodeMode = (AudioSoundRecorder.enumOggEncodeModes)comboEncodeModes.SelectedIndex; 
 					// As with MP3, every OGG parameter is set whatever mode is selected.
 					frmMain.audioSoundRecorder2.EncodeFormats.OGG.Quality = 5;
@@ -479,57 +479,57 @@ namespace AsioStreamMixer
 					frmMain.audioSoundRecorder2.EncodeFormats.OGG.CustomString = "-b 96";        
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumAAC):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_AAC):
 					frmMain.audioSoundRecorder2.EncodeFormats.AAC.EncodeMode = (AudioSoundRecorder.enumAacEncodeModes)comboEncodeModes.SelectedIndex; 
 					frmMain.audioSoundRecorder2.EncodeFormats.AAC.Quality = 100;
 					frmMain.audioSoundRecorder2.EncodeFormats.AAC.CustomString = "-b 96";        
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumAIFF):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_AIFF):
 					frmMain.audioSoundRecorder2.EncodeFormats.AIFF.EncodeMode = (AudioSoundRecorder.enumAIFFEncodeModes)comboEncodeModes.SelectedIndex;  
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumAU):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_AU):
 					frmMain.audioSoundRecorder2.EncodeFormats.AU.EncodeMode = (AudioSoundRecorder.enumAUEncodeModes)comboEncodeModes.SelectedIndex;  
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumPAF):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_PAF):
 					frmMain.audioSoundRecorder2.EncodeFormats.PAF.EncodeMode = (AudioSoundRecorder.enumPAFEncodeModes)comboEncodeModes.SelectedIndex;  
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumSVX):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_SVX):
 					frmMain.audioSoundRecorder2.EncodeFormats.SVX.EncodeMode = (AudioSoundRecorder.enumSVXEncodeModes)comboEncodeModes.SelectedIndex;  
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumNIST):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_NIST):
 					frmMain.audioSoundRecorder2.EncodeFormats.NIST.EncodeMode = (AudioSoundRecorder.enumNISTEncodeModes)comboEncodeModes.SelectedIndex;  
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumVOC):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_VOC):
 					frmMain.audioSoundRecorder2.EncodeFormats.VOC.EncodeMode = (AudioSoundRecorder.enumVOCEncodeModes)comboEncodeModes.SelectedIndex;  
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumIRCAM):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_IRCAM):
 					frmMain.audioSoundRecorder2.EncodeFormats.IRCAM.EncodeMode = (AudioSoundRecorder.enumIRCAMEncodeModes)comboEncodeModes.SelectedIndex;  
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumW64):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_W64):
 					frmMain.audioSoundRecorder2.EncodeFormats.W64.EncodeMode = (AudioSoundRecorder.enumW64EncodeModes)comboEncodeModes.SelectedIndex;  
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumPVF):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_PVF):
 					frmMain.audioSoundRecorder2.EncodeFormats.PVF.EncodeMode = (AudioSoundRecorder.enumPVFEncodeModes)comboEncodeModes.SelectedIndex;  
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumCAF):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_CAF):
 					frmMain.audioSoundRecorder2.EncodeFormats.CAF.EncodeMode = (AudioSoundRecorder.enumCAFEncodeModes)comboEncodeModes.SelectedIndex;  
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumRAW):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_RAW):
 					frmMain.audioSoundRecorder2.EncodeFormats.RAW.EncodeMode = (AudioSoundRecorder.enumRAWEncodeModes)comboEncodeModes.SelectedIndex;  
 					break;
 
-				case (AudioSoundRecorder.enumEncodingFormats.enumFLAC):
+				case (AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_FLAC):
 					frmMain.audioSoundRecorder2.EncodeFormats.FLAC.EncodeMode = (AudioSoundRecorder.enumFLACEncodeModes)comboEncodeModes.SelectedIndex; 
 					break;
 			}

@@ -16,5 +16,14 @@ namespace AudioDjStudio
         {
             m_djStudio = sender;
         }
+
+        /// <summary>
+        /// Opens the settings panel of the given ASIO device's driver
+        /// </summary>
+        public enumErrorCodes ControlPanelDisplay(int nDeviceIndex)
+        {
+            m_djStudio.m_errorLast = (enumErrorCodes)m_djStudio.DJ.ASIOControlPanelDisplay((short)nDeviceIndex);
+            return m_djStudio.m_errorLast;
+        }
     }
 }

@@ -153,7 +153,8 @@ namespace AudioDjStudio
 		ERR_OPERATION_TIMED_OUT = -14,
 		ERR_CD_NOT_READY = -15,
 		ERR_CD_BUSY = -16,
-		ERR_COREAUDIO_NOT_SUPPORTED = -17
+		ERR_COREAUDIO_NOT_SUPPORTED = -17,
+		ERR_NOT_SUPPORTED = -18
 	}
 
 	public enum enumEventLoadStreamResults

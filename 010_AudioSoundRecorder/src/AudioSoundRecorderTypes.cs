@@ -204,6 +204,7 @@ namespace AudioSoundRecorder
 
 	public enum enumMp3EncodePresets
 	{
+		MP3_ENCODE_PRESET_NORMAL = 0
 	}
 
 	public enum enumNISTEncodeModes

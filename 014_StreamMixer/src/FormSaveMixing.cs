@@ -430,6 +430,7 @@ namespace StreamMixer
 					break;
 				case AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_WMA: //"Windows Media Audio (WMA)"
 					//set selected "Encode mode" for wma.
+					frmMain.audioSoundRecorder2.EncodeFormats.WMA.EncodeMode = (AudioSoundRecorder.enumWmaEncodeModes)comboEncodeModes.SelectedIndex;
 					frmMain.audioSoundRecorder2.EncodeFormats.WMA.Quality = frmMain.audioSoundRecorder2.EncodeFormats.WMA.GetEncodingVBRQualityEx(44100, 2, 0); //default VBR quality for 44.1kHz@2ch.
 					frmMain.audioSoundRecorder2.EncodeFormats.WMA.CBR = frmMain.audioSoundRecorder2.EncodeFormats.WMA.GetEncodingBitrateEx(44100, 2, 0); //default CBR for 44.1kHz@2ch.
 					break;

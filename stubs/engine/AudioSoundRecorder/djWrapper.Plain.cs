@@ -421,6 +421,11 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
+		public int GetEncodingWmaBitrateEx(int nFrequency, short nChannels, int nIndex)
+		{
+			return 0;
+		}
+
 		public short GetEncodingWmaBitratesCount(short nInputDevice, short nFormatIndex)
 		{
 			return 0;
@@ -432,6 +437,11 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int GetEncodingWmaVBRQuality(short nInputDevice, short nFormatIndex, short nBitrateIndex)
+		{
+			return 0;
+		}
+
+		public int GetEncodingWmaVBRQualityEx(int nFrequency, short nChannels, int nIndex)
 		{
 			return 0;
 		}
@@ -457,6 +467,11 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int GetInputDeviceType(short nInputDevice, ref int nType, ref bool bIsLoopback)
+		{
+			return 0;
+		}
+
+		public int GetLameEncodingBitrateEx(int nFrequency, short nBitrateIndex)
 		{
 			return 0;
 		}

@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using NAudio.Wave;
@@ -90,5 +93,71 @@ static class Ui
 			writer.Write(data, 0, data.Length);
 		}
 		return strPath;
+	}
+
+	// Runs an action that opens modal windows and answers them as a user would: a file dialog
+	// with the given file, a message box with its button. Returns the message boxes' texts.
+	public static List<string> Answering(Action action, string strFile = null)
+	{
+		List<string> messages = new List<string>();
+		using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+		{
+			timer.Tick += delegate
+			{
+				foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+				{
+					FieldInfo owner = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+					if (owner != null && owner.GetValue(form) is FileDialog)
+					{
+						FileDialog dialog = (FileDialog)owner.GetValue(form);
+						((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = strFile;
+						((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+					}
+					else if (form.GetType().Name == "MessageBoxForm")
+					{
+						messages.Add(Field<string>(form, "msgbox_text"));
+						form.Close();
+					}
+				}
+			};
+			timer.Start();
+			action();
+		}
+		return messages;
+	}
+
+	// A small soundfont with its name and copyright, and two presets: 0 of bank 0 and 0 of bank 128.
+	public static string Sf2(string strName, string strCopyright)
+	{
+		string strPath = Path.Combine(Path.GetTempPath(), "test_" + Guid.NewGuid().ToString("N") + ".sf2");
+		File.WriteAllBytes(strPath, Chunk("RIFF", Encoding.ASCII.GetBytes("sfbk"),
+			Chunk("LIST", Encoding.ASCII.GetBytes("INFO"), Chunk("ifil", new byte[] { 2, 0, 1, 0 }),
+				Chunk("INAM", Text(strName, strName.Length / 2 * 2 + 2)), Chunk("ICOP", Text(strCopyright, strCopyright.Length / 2 * 2 + 2))),
+			Chunk("LIST", Encoding.ASCII.GetBytes("sdta"), Chunk("smpl")),
+			Chunk("LIST", Encoding.ASCII.GetBytes("pdta"),
+				Chunk("phdr", Preset("Grand Piano", 0, 0), Preset("Standard Kit", 128, 1), Preset("EOP", 0, 2)),
+				Chunk("pbag", new byte[12]), Chunk("pmod", new byte[10]), Chunk("pgen", new byte[4]),
+				Chunk("inst", Text("EOI", 22)), Chunk("ibag", new byte[4]), Chunk("imod", new byte[10]), Chunk("igen", new byte[4]),
+				Chunk("shdr", Text("EOS", 46)))));
+		return strPath;
+	}
+
+	private static byte[] Chunk(string strId, params byte[][] parts)
+	{
+		byte[] data = parts.SelectMany(part => part).ToArray();
+		return Encoding.ASCII.GetBytes(strId).Concat(BitConverter.GetBytes(data.Length)).Concat(data).ToArray();
+	}
+
+	private static byte[] Text(string strText, int nLength)
+	{
+		byte[] text = new byte[nLength];
+		Encoding.ASCII.GetBytes(strText).CopyTo(text, 0);
+		return text;
+	}
+
+	private static byte[] Preset(string strName, int nBank, int nZone)
+	{
+		return Text(strName, 20).Concat(BitConverter.GetBytes((ushort)0)).Concat(BitConverter.GetBytes((ushort)nBank))
+			.Concat(BitConverter.GetBytes((ushort)nZone)).Concat(new byte[12]).ToArray();
 	}
 }

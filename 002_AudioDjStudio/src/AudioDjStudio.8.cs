@@ -29,6 +29,15 @@ namespace AudioDjStudio
 			return this.m_errorLast;
 		}
 
+		// The pathname of the sound loaded in the player; empty when none is loaded.
+		public string GetLoadedSoundFile(short nPlayerIndex)
+		{
+			this.m_errorLast = (enumErrorCodes)DJ.GetLoadedSoundFileDotNet(GetInternalPlayerIndex(nPlayerIndex), szBuffer, szBuffer.Length);
+			if (this.m_errorLast != enumErrorCodes.ERR_NOERROR)
+				return "";
+			return new string(szBuffer).TrimEnd('\0');
+		}
+
 		#region PUBLIC PROPERTIES
 		[Browsable(false)]
 		public enumErrorCodes LastError

@@ -293,6 +293,10 @@ namespace AudioDjStudio
 
 	public enum enumMidiPositionUnits
 	{
+		// GetMidiMarkerParams asks for marker positions in unit 1, milliseconds.
+		POSITION_TIME_IN_TICKS = 0,
+		POSITION_TIME_IN_MILLISECONDS = 1,
+		POSITION_TIME_IN_PERCENT = 2
 	}
 
 	public enum enumMidiSoundFontNumInfo
@@ -301,6 +305,8 @@ namespace AudioDjStudio
 
 	public enum enumMidiSoundFontStringInfo
 	{
+		MIDI_FONT_STRINGINFO_NAME,
+		MIDI_FONT_STRINGINFO_COPYRIGHT
 	}
 
 	public enum enumMidiStreamEvents

@@ -20,9 +20,8 @@ namespace AudioDjStudio
             if (ret != 0)
                 return false;
 
-            // The string keeps the whole array, including any trailing null characters left after
-            // the text.
-            e.strText =new string(cText);
+            // The text ends at its terminating null character; the rest of the array is dropped.
+            e.strText =new string(cText).TrimEnd('\0');
             // Removes '@' delimiters from both ends of the marker text.
             e.strText = e.strText.TrimStart('@');
             e.strText = e.strText.TrimEnd('@');

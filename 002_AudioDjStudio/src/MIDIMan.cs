@@ -465,9 +465,8 @@ namespace AudioDjStudio
             if (nRet == 0)
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                // The string is built from the whole 1024-char array, not just up to the first
-                // terminator. Trim then removes surrounding whitespace only.
-                string str = new string(buf);
+                // The string ends at the terminator; Trim then removes surrounding whitespace.
+                string str = new string(buf).TrimEnd('\0');
                 str = str.Trim();
                 return str;
             }
@@ -1300,7 +1299,7 @@ namespace AudioDjStudio
             if (nRet == 0)
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                string str = new string(buffer);
+                string str = new string(buffer).TrimEnd('\0');
                 str = str.Trim();
                 return str;
             }
@@ -1323,7 +1322,7 @@ namespace AudioDjStudio
             if (nRet == 0)
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                string str = new string(buffer);
+                string str = new string(buffer).TrimEnd('\0');
                 str = str.Trim();
                 return str;
             }

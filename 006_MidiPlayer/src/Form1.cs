@@ -218,7 +218,7 @@ namespace MidiPlayer
             // audioDjStudio1
             // 
             this.audioDjStudio1.FaderSettings = "AQEAAJg6AACIEwAAuAsAAIgTAAAAAAAA6AMAAAAAAAAAAAAAAAAAAAAAAAAAAAAA";
-            this.audioDjStudio1.LastError = AudioDjStudio.enumErrorCodes.NO_ERROR;
+            this.audioDjStudio1.LastError = AudioDjStudio.enumErrorCodes.ERR_NOERROR;
             this.audioDjStudio1.Location = new System.Drawing.Point(536, 69);
             this.audioDjStudio1.Name = "audioDjStudio1";
             this.audioDjStudio1.Size = new System.Drawing.Size(48, 48);
@@ -492,7 +492,7 @@ namespace MidiPlayer
 			string strDefList = audioDjStudio1.MIDI.SoundFontDefaultGet();
 			if (strDefList.Length > 0)
 			{
-				string strInfo = audioDjStudio1.MIDI.SoundFontInfoStringGet(0, enumMidiSoundFontStringInfo.SF_COPYRIGHT);
+				string strInfo = audioDjStudio1.MIDI.SoundFontInfoStringGet(0, enumMidiSoundFontStringInfo.MIDI_FONT_STRINGINFO_COPYRIGHT);
 				if (strInfo.Length > 0)
 					labelSoundfont.Text = "Default: " + strInfo + " (" + strDefList + ")";
 				else
@@ -529,7 +529,7 @@ namespace MidiPlayer
 					audioDjStudio1.MIDI.SoundFontDefaultSet(openFileDialog1.FileName);
 					// Applica il soundfont al player 0
 					audioDjStudio1.MIDI.SoundFontApply(0, m_nSoundfontUniqueId);
-					string strInfo = audioDjStudio1.MIDI.SoundFontInfoStringGet(m_nSoundfontUniqueId, enumMidiSoundFontStringInfo.SF_COPYRIGHT);
+					string strInfo = audioDjStudio1.MIDI.SoundFontInfoStringGet(m_nSoundfontUniqueId, enumMidiSoundFontStringInfo.MIDI_FONT_STRINGINFO_COPYRIGHT);
 					if (strInfo.Length > 0)
 						labelSoundfont.Text = "Default: " + strInfo + " (" + openFileDialog1.FileName + ")";
 					else
@@ -550,7 +550,7 @@ namespace MidiPlayer
 			DialogResult nRes = openFileDialog1.ShowDialog();
 			if (nRes == DialogResult.OK)
 			{
-				if (audioDjStudio1.LoadSound(0, openFileDialog1.FileName) != enumErrorCodes.NO_ERROR)
+				if (audioDjStudio1.LoadSound(0, openFileDialog1.FileName) != enumErrorCodes.ERR_NOERROR)
 					MessageBox.Show("Cannot load file " + openFileDialog1.FileName, "Mixer sample");
 			}
 		}
@@ -571,17 +571,17 @@ namespace MidiPlayer
 			switch (nStatus)
 			{
 			// A stopped player has nothing to pause, and the button text is left unchanged.
-			case enumPlayerStatus.PLAY_STATUS_STOPPED:
+			case enumPlayerStatus.PLAYER_STOPPED:
 				// Nulla
 				break;
 			// Any status other than stopped or paused is treated as playing, so it is paused and
 			// the button offers Resume.
-			case enumPlayerStatus.PLAY_STATUS_PLAYING:
+			case enumPlayerStatus.PLAYER_PLAYING:
 			default:
 				audioDjStudio1.PauseSound(0);
 				buttonPause.Text = "Resume";
 				break;
-			case enumPlayerStatus.PLAY_STATUS_PAUSED:
+			case enumPlayerStatus.PLAYER_PAUSED:
 				audioDjStudio1.ResumeSound(0);
 				buttonPause.Text = "Pause";
 				break;
@@ -610,8 +610,8 @@ namespace MidiPlayer
 		private void trackBarVolume1_Scroll(object sender, System.EventArgs e)
 		{
 			// The slider range 0..100 is passed directly as a linear volume for player 0.
-			audioDjStudio1.StreamVolumeLevelSet(0,
-							(float) trackBarVolume1.Value, enumVolumeScales.VOLUME_LINEAR);
+			audioDjStudio1.StreamVolumeSet(0,
+							(float) trackBarVolume1.Value, enumVolumeScales.SCALE_LINEAR);
 		}
 
 		///////////////////////////////////////////////////////////////////////////////
@@ -634,7 +634,7 @@ namespace MidiPlayer
 			// e lo fa ripartire al rilascio del mouse
 			m_bResumeOnMouseUp = false;
 			enumPlayerStatus nStatus = audioDjStudio1.GetPlayerStatus(0);
-			if (nStatus == enumPlayerStatus.PLAY_STATUS_PLAYING)
+			if (nStatus == enumPlayerStatus.PLAYER_PLAYING)
 			{
 				// Ferma il suono ma memorizza la posizione corrente
 				double nMilliseconds = 0.0F;
@@ -655,7 +655,7 @@ namespace MidiPlayer
 			enumPlayerStatus nStatus = audioDjStudio1.GetPlayerStatus(0);
 			// While playing, the player is stopped, moved and restarted. Otherwise only the
 			// position is moved and the current status is kept.
-			if (nStatus == enumPlayerStatus.PLAY_STATUS_PLAYING)
+			if (nStatus == enumPlayerStatus.PLAYER_PLAYING)
 			{
 				// Ferma
 				audioDjStudio1.StopSound(0);
@@ -684,7 +684,7 @@ namespace MidiPlayer
 		{
 			switch (e.nMarkerType)
 			{
-			case AudioDjStudio.enumMidiMarkerNotifications.TypeMidiLyricNotification:
+			case AudioDjStudio.enumMidiMarkerNotifications.MIDI_NOTIFICATION_LYRIC:
 				// The clear is deferred to the next lyric so the last line of a verse stays
 				// visible until the next verse begins.
 				if (m_bClearDisplayOnNext)
@@ -712,12 +712,12 @@ namespace MidiPlayer
 					textBoxMidiLyricNotif.Text = textBoxMidiLyricNotif.Text + strLyric;
 				break;
 
-			case AudioDjStudio.enumMidiMarkerNotifications.TypeMidiTextNotification:
+			case AudioDjStudio.enumMidiMarkerNotifications.MIDI_NOTIFICATION_TEXT:
 				textBoxMidiTextNotif.Text = textBoxMidiTextNotif.Text + 
 									e.strText + "\r\n";
 				break;
 
-			case AudioDjStudio.enumMidiMarkerNotifications.TypeMidiCopyrightNotification:
+			case AudioDjStudio.enumMidiMarkerNotifications.MIDI_NOTIFICATION_COPYRIGHT:
 				textBoxMidiTextNotif.Text = textBoxMidiTextNotif.Text + 
 									e.strText + "\r\n";
 				break;
@@ -769,9 +769,9 @@ namespace MidiPlayer
             m_bClearDisplayOnNext = false;
 
             // Abilita le notifiche sui Marker Text, Copyright e Lyric
-			audioDjStudio1.MIDI.MarkersEnableNotifications(0, enumMidiMarkerNotifications.TypeMidiCopyrightNotification, true);
-			audioDjStudio1.MIDI.MarkersEnableNotifications(0, enumMidiMarkerNotifications.TypeMidiLyricNotification, true);
-			audioDjStudio1.MIDI.MarkersEnableNotifications(0, enumMidiMarkerNotifications.TypeMidiTextNotification, true);
+			audioDjStudio1.MIDI.MarkersEnableNotifications(0, enumMidiMarkerNotifications.MIDI_NOTIFICATION_COPYRIGHT, true);
+			audioDjStudio1.MIDI.MarkersEnableNotifications(0, enumMidiMarkerNotifications.MIDI_NOTIFICATION_LYRIC, true);
+			audioDjStudio1.MIDI.MarkersEnableNotifications(0, enumMidiMarkerNotifications.MIDI_NOTIFICATION_TEXT, true);
 		}
 
 		///////////////////////////////////////////////////////////////////////////////
@@ -800,7 +800,7 @@ namespace MidiPlayer
 			enumPlayerStatus nStatus = audioDjStudio1.GetPlayerStatus(0);
 			// Nothing is updated while stopped, so the slider and labels keep the last values
 			// shown.
-			if (nStatus != enumPlayerStatus.PLAY_STATUS_STOPPED)
+			if (nStatus != enumPlayerStatus.PLAYER_STOPPED)
 			{
 				audioDjStudio1.MIDI.SoundPositionGet(0, ref nPercent, enumMidiPositionUnits.POSITION_TIME_IN_PERCENT);
 				// The TrackBar throws ArgumentOutOfRangeException for a value outside its

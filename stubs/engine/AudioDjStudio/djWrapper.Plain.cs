@@ -1487,15 +1487,8 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int MidiBpmGet(short nPlayerIndex, ref float fBpm)
-		{
-			fBpm = Kept("MidiBpm", 0, fBpm, nPlayerIndex);
-			return 0;
-		}
-
 		public int MidiBpmSet(short nPlayerIndex, float fBpm)
 		{
-			Keep("MidiBpm", new object[] { fBpm }, nPlayerIndex);
 			return 0;
 		}
 
@@ -1512,11 +1505,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int MidiDecayModeSet(short nPlayerIndex, bool bLetDecayOnEnd, bool bLetDecayOnSeek)
-		{
-			return 0;
-		}
-
-		public int MidiEnableNotification(short nPlayerIndex, short nMarkerType, bool bEnable)
 		{
 			return 0;
 		}
@@ -1670,11 +1658,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public short MidiMarkerGet(short nPlayerIndex, short nMarkerType, int nMarkerIndex, ref float fPositionInMs, int p4, ref int nTrack, char[] cText, int p7)
-		{
-			return 0;
-		}
-
 		public int MidiNotificationsEnum(short nPlayerIndex, short nMarkerType, ref int nCount)
 		{
 			return 0;
@@ -1685,24 +1668,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int MidiPositionInMsConvert(short nPlayerIndex, float fPositionInMs, out float fPositionInTicks, out float fPositionInPercentage)
-		{
-			fPositionInTicks = 0;
-			fPositionInPercentage = 0;
-			return 0;
-		}
-
 		public int MidiPulsesPerQuarterNoteGet(short nPlayerIndex, ref float fPPQN)
-		{
-			return 0;
-		}
-
-		public int MidiSeekToPosition(short nPlayerIndex, double fPosition, short nPositionUnit, bool bPerformDecay)
-		{
-			return 0;
-		}
-
-		public int MidiSoundDurationGet(short nPlayerIndex, ref double fDuration, short nPositionUnit)
 		{
 			return 0;
 		}
@@ -1717,33 +1683,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public short MidiSoundFontDefaultGet(char[] buf, int p1)
-		{
-			return (short)WriteString(buf, Kept("MidiSoundFontDefault", 0, "", p1));
-		}
-
-		public int MidiSoundFontDefaultSet(string strPathname)
-		{
-			Keep("MidiSoundFontDefault", new object[] { strPathname }, null);
-			return 0;
-		}
-
-		public int MidiSoundFontFree(int nUniqueId)
-		{
-			return 0;
-		}
-
 		public int MidiSoundFontInfoNumGet(int nUniqueId, short nInfo, ref int nValue)
-		{
-			return 0;
-		}
-
-		public short MidiSoundFontInfoStringGet(int nUniqueId, short nInfo, char[] buffer, int p3)
-		{
-			return 0;
-		}
-
-		public int MidiSoundFontInit(string strPathname)
 		{
 			return 0;
 		}
@@ -1821,11 +1761,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int MidiSoundFontsInStreamItemGet(short nPlayerIndex, int nFontIndex, ref int nUniqueId, ref short nPreset, ref short nBank)
-		{
-			return 0;
-		}
-
-		public int MidiSoundPositionGet(short nPlayerIndex, ref double fPosition, short nPositionUnit)
 		{
 			return 0;
 		}
@@ -1925,29 +1860,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int MidiTempoPercGet(short nPlayerIndex, ref float fPercentage)
-		{
-			fPercentage = Kept("MidiTempoPerc", 0, fPercentage, nPlayerIndex);
-			return 0;
-		}
-
-		public int MidiTempoPercSet(short nPlayerIndex, float fPercentage)
-		{
-			Keep("MidiTempoPerc", new object[] { fPercentage }, nPlayerIndex);
-			return 0;
-		}
-
 		public int MidiTrackCountGet(short nPlayerIndex, ref short nTracks)
-		{
-			return 0;
-		}
-
-		public int MidiTrackTagsEnum(short nPlayerIndex, short nTrack, ref short nCount)
-		{
-			return 0;
-		}
-
-		public short MidiTrackTagsItemGet(short nPlayerIndex, short nItemIndex, char[] buf, int p3)
 		{
 			return 0;
 		}

@@ -127,9 +127,10 @@ namespace AdjMmsEngWrapper
 			return action(player) ? 0 : (int)Errors.ERR_SOUND_NOT_AVAILABLE;
 		}
 
+		// A stopped player plays on from where it stands (the start, or where a seek put it).
 		public int PlaySound(short nPlayerIndex, bool bLoop)
 		{
-			return Act(nPlayerIndex, p => p.Play(0, 0, bLoop ? -1 : 0));
+			return Act(nPlayerIndex, p => p.Play(p.nStatus == Player.STOPPED ? (int)p.PositionMs : 0, 0, bLoop ? -1 : 0));
 		}
 
 		public int PlaySoundFromTo(short nPlayerIndex, int nFromPosition, int nToPosition, int nLoopCount)
@@ -298,6 +299,14 @@ namespace AdjMmsEngWrapper
 			if (player == null)
 				return unchecked((uint)Errors.ERR_VALUE_OUT_OF_RANGE);
 			return player.sound == null ? unchecked((uint)Errors.ERR_SOUND_NOT_AVAILABLE) : 0;
+		}
+
+		public int GetLoadedSoundFileDotNet(short nPlayerIndex, char[] buffer, int nBufferLength)
+		{
+			Player player = FindPlayer(nPlayerIndex);
+			if (player == null)
+				return (int)Errors.ERR_VALUE_OUT_OF_RANGE;
+			return player.sound == null ? (int)Errors.ERR_SOUND_NOT_AVAILABLE : WriteString(buffer, player.sound.strPathname);
 		}
 
 		public int GetFileType(short nPlayerIndex)

@@ -158,6 +158,25 @@ namespace EngineStandIn
 			return true;
 		}
 
+		// The sound lasts another time (a MIDI tempo change): the position keeps its share of it.
+		public void SetDuration(int nDurationMs)
+		{
+			lock (m_lock)
+			{
+				double fFactor = DurationMs > 0 ? (double)nDurationMs / DurationMs : 1;
+				m_fStartMs = PositionMsUnlocked() * fFactor;
+				m_fFromMs *= fFactor;
+				m_fEndMs *= fFactor;
+				sound.nDurationMs = nDurationMs;
+				if (nStatus == PLAYING)
+					m_watch.Restart();
+				else
+					m_watch.Reset();
+			}
+			if (nStatus == PLAYING)
+				ArmEnd();
+		}
+
 		private void Freeze(int nNewStatus)
 		{
 			lock (m_lock)

@@ -100,6 +100,10 @@ namespace AudioDjStudio
 
 	public enum enumDirectXEffects
 	{
+		DXFX_FX_CHORUS,
+		DXFX_FX_ECHO,
+		DXFX_FX_FLANGER,
+		DXFX_FX_WAVES_REVERB
 	}
 
 	public enum enumEaxEffects
@@ -276,6 +280,7 @@ namespace AudioDjStudio
 
 	public enum enumMidiKeyboardOrientations
 	{
+		MIDI_KEYBOARD_ORIENTATION_FLAT
 	}
 
 	public enum enumMidiMarkerNotifications
@@ -311,6 +316,9 @@ namespace AudioDjStudio
 
 	public enum enumMidiStreamEvents
 	{
+		MIDIEVENT_NOTE,
+		MIDIEVENT_PROGRAM,
+		MIDIEVENT_CHANORNOTE
 	}
 
 	public enum enumMouseActions

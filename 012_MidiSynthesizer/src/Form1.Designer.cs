@@ -145,7 +145,7 @@ namespace MidiSynthesizer
             // audioDjStudio1
             // 
             this.audioDjStudio1.FaderSettings = "AQEAAJg6AACIEwAAuAsAAIgTAAAAAAAA6AMAAAAAAAAAAAAAAAAAAAAAAAAAAAAA";
-            this.audioDjStudio1.LastError = AudioDjStudio.enumErrorCodes.AUDIO_DJ_STUDIO_ERROR_OK;
+            this.audioDjStudio1.LastError = AudioDjStudio.enumErrorCodes.ERR_NOERROR;
             this.audioDjStudio1.Location = new System.Drawing.Point(490, 294);
             this.audioDjStudio1.Name = "audioDjStudio1";
             this.audioDjStudio1.Size = new System.Drawing.Size(48, 48);

@@ -212,8 +212,8 @@ namespace MidiSynthesizer
             audioDjStudio1.MIDI.KeyboardGraphicalSettingsSet(m_hWndPianoKeyboard, tPianoSettings);
 
             audioDjStudio1.DisplayVUMeter.Create(0, IntPtr.Zero);
-            m_hWndVuMeterLeft = CreateVuMeter(labelLeft, AudioDjStudio.enumGraphicBarOrientations.GRAPHBAR_ORIENTATION_VERTICAL);
-            m_hWndVuMeterRight = CreateVuMeter(labelRight, AudioDjStudio.enumGraphicBarOrientations.GRAPHBAR_ORIENTATION_VERTICAL);
+            m_hWndVuMeterLeft = CreateVuMeter(labelLeft, AudioDjStudio.enumGraphicBarOrientations.GRAPHIC_BAR_VERTICAL);
+            m_hWndVuMeterRight = CreateVuMeter(labelRight, AudioDjStudio.enumGraphicBarOrientations.GRAPHIC_BAR_VERTICAL);
 
             audioDjStudio1.MIDI.StreamStart(0, 44100, 1, false, 16);
 
@@ -415,7 +415,7 @@ namespace MidiSynthesizer
             // events used with the mouse or keyboard are sent to the player
             // having 0 as a reference
             AudioDjStudio.enumErrorCodes nRes = audioDjStudio1.MIDI.InputDevicesStartOnPlayer(comboBoxMidiInputs.SelectedIndex, 0);
-            if (nRes != AudioDjStudio.enumErrorCodes.AUDIO_DJ_STUDIO_ERROR_OK)
+            if (nRes != AudioDjStudio.enumErrorCodes.ERR_NOERROR)
             {
                 // Nothing was started, so the next selection skips the stop.
                 m_nSelectedDevice = -1;
@@ -484,7 +484,7 @@ namespace MidiSynthesizer
         private void trackBarVolume1_Scroll(object sender, EventArgs e)
         {
             // The trackbar runs from 0 to 100 and starts at 100.
-            audioDjStudio1.StreamVolumeSet(0, (Int16)trackBarVolume1.Value, AudioDjStudio.enumVolumeScales.VOLUME_SCALE_LINEAR);
+            audioDjStudio1.StreamVolumeSet(0, (Int16)trackBarVolume1.Value, AudioDjStudio.enumVolumeScales.SCALE_LINEAR);
         }
 
         private void checkBoxEcho_CheckedChanged(object sender, EventArgs e)

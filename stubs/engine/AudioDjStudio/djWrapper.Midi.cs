@@ -287,7 +287,7 @@ namespace AdjMmsEngWrapper
 					double fPos = player.PositionMs;
 					double fElapsed = midi.lastCheck.Elapsed.TotalMilliseconds;
 					midi.lastCheck.Restart();
-					if (fPos < midi.fLastPos || fPos > midi.fLastPos + fElapsed + 50)
+					if (fPos < midi.fLastPos || fPos > midi.fLastPos + fElapsed + 200)
 					{
 						midi.nNextMarker = 0;
 						while (midi.nNextMarker < midi.markers.Count && TicksToMs(midi, midi.markers[midi.nNextMarker].nTick) < fPos)
@@ -389,6 +389,16 @@ namespace AdjMmsEngWrapper
 				return (short)Errors.ERR_VALUE_OUT_OF_RANGE;
 			string strInfo = nInfo == (short)AudioDjStudio.enumMidiSoundFontStringInfo.MIDI_FONT_STRINGINFO_NAME ? font.FileInfo.BankName : font.FileInfo.Copyright;
 			return (short)WriteString(buffer, strInfo ?? "");
+		}
+
+		public short MidiSoundFontPresetDescGet(int nUniqueId, int nPreset, int nBank, char[] buffer, int nBufferLength)
+		{
+			SoundFont font = FindSoundFont(nUniqueId);
+			if (font != null)
+				foreach (Preset preset in font.Presets)
+					if (preset.PatchNumber == nPreset && preset.Bank == nBank)
+						return (short)WriteString(buffer, preset.Name);
+			return (short)Errors.ERR_VALUE_OUT_OF_RANGE;
 		}
 	}
 }

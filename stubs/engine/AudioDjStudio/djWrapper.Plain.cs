@@ -1588,52 +1588,12 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int MidiInputDevicesCountGet(ref short count)
-		{
-			return 0;
-		}
-
-		public int MidiInputDevicesEnum(ref short count)
-		{
-			return 0;
-		}
-
-		public short MidiInputDevicesInfoGet(short nIndex, ref int nManufacturerId, ref int nProductId, ref int enabled, ref int started, char[] cname, int p6)
-		{
-			return 0;
-		}
-
 		public int MidiInputDevicesStart(short nIndex, AdjMmsEngWrapper.MidiCallbackFunction function, int nUserData)
 		{
 			return 0;
 		}
 
-		public int MidiInputDevicesStartOnPlayer(short nIndex, short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public int MidiInputDevicesStop(short nIndex)
-		{
-			return 0;
-		}
-
-		public System.IntPtr MidiKeyboardCreate(short nPlayerIndex, System.IntPtr hWndParent, System.IntPtr hWnd, int nLeft, int nTop, int nWidth, int nHeight, short nLowNote, short nHighNote, bool bSendEventNotif, short nOrientation)
-		{
-			return System.IntPtr.Zero;
-		}
-
 		public int MidiKeyboardGetSettings(System.IntPtr hWndKeyboard, ref AdjMmsEngWrapper.MIDI_KEYBOARD_SETTINGS_DLL nativeSettings)
-		{
-			return 0;
-		}
-
-		public int MidiKeyboardMove(System.IntPtr hWndKeyboard, int nLeft, int nTop, int nWidth, int nHeight)
-		{
-			return 0;
-		}
-
-		public int MidiKeyboardNote(System.IntPtr hWndKeyboard, short nNote, short nVelocity, bool bSimulated)
 		{
 			return 0;
 		}
@@ -1649,11 +1609,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int MidiKeyboardSetSettings(System.IntPtr hWndKeyboard, ref AdjMmsEngWrapper.MIDI_KEYBOARD_SETTINGS_DLL nativeSettings)
-		{
-			return 0;
-		}
-
-		public int MidiKeyboardShow(System.IntPtr hWndKeyboard, bool bShow)
 		{
 			return 0;
 		}
@@ -1733,11 +1688,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public short MidiSoundFontPresetDescGet(int nUniqueId, int nPreset, int nBank, char[] buffer, int p4)
-		{
-			return 0;
-		}
-
 		public int MidiSoundFontUnload(int nUniqueId, int nPreset, int nBank)
 		{
 			return 0;
@@ -1765,27 +1715,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int MidiStreamEventApply(short nPlayerIndex, short nMidiEvent, int nMidiParam1, int nMidiParam2, short nMidiChannel, bool bSendEventNotif)
-		{
-			return 0;
-		}
-
-		public int MidiStreamEventDataGet(short nPlayerIndex, int nFlag, out int nMidiEvent, out int nMidiParam1, out int nMidiParam2, out int nMidiChannel, out float fPositionInMs)
-		{
-			nMidiEvent = 0;
-			nMidiParam1 = 0;
-			nMidiParam2 = 0;
-			nMidiChannel = 0;
-			fPositionInMs = 0;
-			return 0;
-		}
-
 		public int MidiStreamEventValueGet(short nPlayerIndex, short nMidiEvent, short nOptionalKeyNoteValue, short nMidiChannel, ref int nCurrValue)
-		{
-			return 0;
-		}
-
-		public int MidiStreamEventsEnableNotification(short nPlayerIndex, short nMidiEvent, bool bEnable)
 		{
 			return 0;
 		}
@@ -1846,16 +1776,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int MidiStreamPreloadSamples(short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public int MidiStreamQueueCreate(short nPlayerIndex, int nFrequency, short nMidiChannels, bool bMono, short nBitsPerSample)
-		{
-			return 0;
-		}
-
-		public int MidiStreamQueueDestroy(short nPlayerIndex)
 		{
 			return 0;
 		}

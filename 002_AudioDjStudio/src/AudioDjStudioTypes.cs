@@ -120,6 +120,10 @@ namespace AudioDjStudio
 
 	public enum enumDirectXEffects
 	{
+		DXFX_FX_CHORUS,
+		DXFX_FX_ECHO,
+		DXFX_FX_FLANGER,
+		DXFX_FX_WAVES_REVERB
 	}
 
 	public enum enumEaxEffects
@@ -300,6 +304,7 @@ namespace AudioDjStudio
 
 	public enum enumMidiKeyboardOrientations
 	{
+		MIDI_KEYBOARD_ORIENTATION_FLAT
 	}
 
 	public enum enumMidiMarkerNotifications
@@ -317,6 +322,10 @@ namespace AudioDjStudio
 
 	public enum enumMidiPositionUnits
 	{
+		// GetMidiMarkerParams asks for marker positions in unit 1, milliseconds.
+		POSITION_TIME_IN_TICKS = 0,
+		POSITION_TIME_IN_MILLISECONDS = 1,
+		POSITION_TIME_IN_PERCENT = 2
 	}
 
 	public enum enumMidiSoundFontNumInfo
@@ -325,10 +334,15 @@ namespace AudioDjStudio
 
 	public enum enumMidiSoundFontStringInfo
 	{
+		MIDI_FONT_STRINGINFO_NAME,
+		MIDI_FONT_STRINGINFO_COPYRIGHT
 	}
 
 	public enum enumMidiStreamEvents
 	{
+		MIDIEVENT_NOTE,
+		MIDIEVENT_PROGRAM,
+		MIDIEVENT_CHANORNOTE
 	}
 
 	public enum enumMouseActions

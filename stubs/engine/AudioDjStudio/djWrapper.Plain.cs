@@ -1230,15 +1230,8 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int MidiBpmGet(short nPlayerIndex, ref float fBpm)
-		{
-			fBpm = Kept("MidiBpm", 0, fBpm, nPlayerIndex);
-			return 0;
-		}
-
 		public int MidiBpmSet(short nPlayerIndex, float fBpm)
 		{
-			Keep("MidiBpm", new object[] { fBpm }, nPlayerIndex);
 			return 0;
 		}
 
@@ -1255,11 +1248,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int MidiDecayModeSet(short nPlayerIndex, bool bLetDecayOnEnd, bool bLetDecayOnSeek)
-		{
-			return 0;
-		}
-
-		public int MidiEnableNotification(short nPlayerIndex, short nMarkerType, bool bEnable)
 		{
 			return 0;
 		}
@@ -1343,52 +1331,12 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int MidiInputDevicesCountGet(ref short count)
-		{
-			return 0;
-		}
-
-		public int MidiInputDevicesEnum(ref short count)
-		{
-			return 0;
-		}
-
-		public short MidiInputDevicesInfoGet(short nIndex, ref int nManufacturerId, ref int nProductId, ref int enabled, ref int started, char[] cname, int p6)
-		{
-			return 0;
-		}
-
 		public int MidiInputDevicesStart(short nIndex, AdjMmsEngWrapper.MidiCallbackFunction function, int nUserData)
 		{
 			return 0;
 		}
 
-		public int MidiInputDevicesStartOnPlayer(short nIndex, short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public int MidiInputDevicesStop(short nIndex)
-		{
-			return 0;
-		}
-
-		public System.IntPtr MidiKeyboardCreate(short nPlayerIndex, System.IntPtr hWndParent, System.IntPtr hWnd, int nLeft, int nTop, int nWidth, int nHeight, short nLowNote, short nHighNote, bool bSendEventNotif, short nOrientation)
-		{
-			return System.IntPtr.Zero;
-		}
-
 		public int MidiKeyboardGetSettings(System.IntPtr hWndKeyboard, ref AdjMmsEngWrapper.MIDI_KEYBOARD_SETTINGS_DLL nativeSettings)
-		{
-			return 0;
-		}
-
-		public int MidiKeyboardMove(System.IntPtr hWndKeyboard, int nLeft, int nTop, int nWidth, int nHeight)
-		{
-			return 0;
-		}
-
-		public int MidiKeyboardNote(System.IntPtr hWndKeyboard, short nNote, short nVelocity, bool bSimulated)
 		{
 			return 0;
 		}
@@ -1408,16 +1356,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int MidiKeyboardShow(System.IntPtr hWndKeyboard, bool bShow)
-		{
-			return 0;
-		}
-
-		public short MidiMarkerGet(short nPlayerIndex, short nMarkerType, int nMarkerIndex, ref float fPositionInMs, int p4, ref int nTrack, char[] cText, int p7)
-		{
-			return 0;
-		}
-
 		public int MidiNotificationsEnum(short nPlayerIndex, short nMarkerType, ref int nCount)
 		{
 			return 0;
@@ -1428,24 +1366,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int MidiPositionInMsConvert(short nPlayerIndex, float fPositionInMs, out float fPositionInTicks, out float fPositionInPercentage)
-		{
-			fPositionInTicks = 0;
-			fPositionInPercentage = 0;
-			return 0;
-		}
-
 		public int MidiPulsesPerQuarterNoteGet(short nPlayerIndex, ref float fPPQN)
-		{
-			return 0;
-		}
-
-		public int MidiSeekToPosition(short nPlayerIndex, double fPosition, short nPositionUnit, bool bPerformDecay)
-		{
-			return 0;
-		}
-
-		public int MidiSoundDurationGet(short nPlayerIndex, ref double fDuration, short nPositionUnit)
 		{
 			return 0;
 		}
@@ -1460,33 +1381,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public short MidiSoundFontDefaultGet(char[] buf, int p1)
-		{
-			return (short)WriteString(buf, Kept("MidiSoundFontDefault", 0, "", p1));
-		}
-
-		public int MidiSoundFontDefaultSet(string strPathname)
-		{
-			Keep("MidiSoundFontDefault", new object[] { strPathname }, null);
-			return 0;
-		}
-
-		public int MidiSoundFontFree(int nUniqueId)
-		{
-			return 0;
-		}
-
 		public int MidiSoundFontInfoNumGet(int nUniqueId, short nInfo, ref int nValue)
-		{
-			return 0;
-		}
-
-		public short MidiSoundFontInfoStringGet(int nUniqueId, short nInfo, char[] buffer, int p3)
-		{
-			return 0;
-		}
-
-		public int MidiSoundFontInit(string strPathname)
 		{
 			return 0;
 		}
@@ -1536,11 +1431,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public short MidiSoundFontPresetDescGet(int nUniqueId, int nPreset, int nBank, char[] buffer, int p4)
-		{
-			return 0;
-		}
-
 		public int MidiSoundFontUnload(int nUniqueId, int nPreset, int nBank)
 		{
 			return 0;
@@ -1568,32 +1458,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int MidiSoundPositionGet(short nPlayerIndex, ref double fPosition, short nPositionUnit)
-		{
-			return 0;
-		}
-
-		public int MidiStreamEventApply(short nPlayerIndex, short nMidiEvent, int nMidiParam1, int nMidiParam2, short nMidiChannel, bool bSendEventNotif)
-		{
-			return 0;
-		}
-
-		public int MidiStreamEventDataGet(short nPlayerIndex, int nFlag, out int nMidiEvent, out int nMidiParam1, out int nMidiParam2, out int nMidiChannel, out float fPositionInMs)
-		{
-			nMidiEvent = 0;
-			nMidiParam1 = 0;
-			nMidiParam2 = 0;
-			nMidiChannel = 0;
-			fPositionInMs = 0;
-			return 0;
-		}
-
 		public int MidiStreamEventValueGet(short nPlayerIndex, short nMidiEvent, short nOptionalKeyNoteValue, short nMidiChannel, ref int nCurrValue)
-		{
-			return 0;
-		}
-
-		public int MidiStreamEventsEnableNotification(short nPlayerIndex, short nMidiEvent, bool bEnable)
 		{
 			return 0;
 		}
@@ -1658,39 +1523,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int MidiStreamQueueCreate(short nPlayerIndex, int nFrequency, short nMidiChannels, bool bMono, short nBitsPerSample)
-		{
-			return 0;
-		}
-
-		public int MidiStreamQueueDestroy(short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public int MidiTempoPercGet(short nPlayerIndex, ref float fPercentage)
-		{
-			fPercentage = Kept("MidiTempoPerc", 0, fPercentage, nPlayerIndex);
-			return 0;
-		}
-
-		public int MidiTempoPercSet(short nPlayerIndex, float fPercentage)
-		{
-			Keep("MidiTempoPerc", new object[] { fPercentage }, nPlayerIndex);
-			return 0;
-		}
-
 		public int MidiTrackCountGet(short nPlayerIndex, ref short nTracks)
-		{
-			return 0;
-		}
-
-		public int MidiTrackTagsEnum(short nPlayerIndex, short nTrack, ref short nCount)
-		{
-			return 0;
-		}
-
-		public short MidiTrackTagsItemGet(short nPlayerIndex, short nItemIndex, char[] buf, int p3)
 		{
 			return 0;
 		}

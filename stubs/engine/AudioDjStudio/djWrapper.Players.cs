@@ -58,9 +58,10 @@ namespace AdjMmsEngWrapper
 		public int LoadSoundFastFromMemoryForMixing(short nPlayerIndex, byte[] pBuffer, int nBufferLength) { return Load(nPlayerIndex, pBuffer, nBufferLength); }
 		public int LoadSoundFromMemorySync(short nPlayerIndex, byte[] pBuffer, int nBufferLength, bool bForMixing) { return Load(nPlayerIndex, pBuffer, nBufferLength); }
 
+		// A stopped player plays on from where it stands (the start, or where a seek put it).
 		public int PlaySound(short nPlayerIndex, bool bLoop)
 		{
-			return Act(nPlayerIndex, p => p.Play(0, 0, bLoop ? -1 : 0));
+			return Act(nPlayerIndex, p => p.Play(p.nStatus == Player.STOPPED ? (int)p.PositionMs : 0, 0, bLoop ? -1 : 0));
 		}
 
 		public int PlaySoundFromTo(short nPlayerIndex, int nFromPosition, int nToPosition, int nLoopCount)
@@ -180,6 +181,14 @@ namespace AdjMmsEngWrapper
 		public uint GetFormattedSoundOriginalDuration(short nPlayerIndex, char[] buffer, int nBufferLength)
 		{
 			return GetFormattedSoundDurationForMix(nPlayerIndex, buffer, nBufferLength);
+		}
+
+		public int GetLoadedSoundFileDotNet(short nPlayerIndex, char[] buffer, int nBufferLength)
+		{
+			Player player = FindPlayer(nPlayerIndex);
+			if (player == null)
+				return (int)Errors.ERR_VALUE_OUT_OF_RANGE;
+			return player.sound == null ? (int)Errors.ERR_SOUND_NOT_AVAILABLE : WriteString(buffer, player.sound.strPathname);
 		}
 
 		public int GetFileType(short nPlayerIndex)

@@ -29,6 +29,19 @@ namespace AudioDjStudio
 			return this.m_errorLast;
 		}
 
+		public enumErrorCodes LoadSoundFromEditingSession(short nPlayerIndex, IntPtr hWndEditorCtrl)
+		{
+			this.m_errorLast = (enumErrorCodes)this.DJ.LoadSoundFromEditingSession(checked((short)((int)this.m_nFirstPlayerID + (int)nPlayerIndex)), hWndEditorCtrl.ToInt32());
+			return this.m_errorLast;
+		}
+
+		// The position of the player's sound in milliseconds.
+		public enumErrorCodes SoundPositionGet(short nPlayerIndex, ref double fPosition, bool bKeepCountOfRateChange)
+		{
+			this.m_errorLast = (enumErrorCodes)this.DJ.SoundPositionGet((short)(this.m_nFirstPlayerID + nPlayerIndex), ref fPosition, bKeepCountOfRateChange);
+			return this.m_errorLast;
+		}
+
 		#region PUBLIC PROPERTIES
 		[Browsable(false)]
 		public enumErrorCodes LastError

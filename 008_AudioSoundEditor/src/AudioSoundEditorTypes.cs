@@ -17,6 +17,11 @@ namespace AudioSoundEditor
 	{
 	}
 
+	public enum enumChannels
+	{
+		APPLY_TO_LEFT_AND_RIGHT_CHANNELS
+	}
+
 	public enum enumDriverTypes
 	{
 	}
@@ -75,7 +80,8 @@ namespace AudioSoundEditor
 	{
 		EDIT_CMD_REDUCE_TO_RANGE,
 		EDIT_CMD_DELETE_RANGE,
-		EDIT_CMD_INSERT_SILENCE
+		EDIT_CMD_INSERT_SILENCE,
+		EDIT_CMD_VOLUME_FLAT
 	}
 
 	// What SoundFileInfoGet and SoundLoadedInfoGet tell of a sound.
@@ -90,6 +96,35 @@ namespace AudioSoundEditor
 	{
 		SCALE_LINEAR = 0,
 		SCALE_LOG = 1
+	}
+
+	public enum enumWaveformLineDashStyles
+	{
+		WFA_DASHSTYLE_SMALL
+	}
+
+	public enum enumWaveformStereoModes
+	{
+		WFA_STEREO_MODE_OVERLAPPED_OUTER
+	}
+
+	// The graphical settings of the waveform analyzer (DisplayWaveformAnalyzer).
+	public struct WAVEFORM_ANALYZER_SETTINGS
+	{
+		public bool bRulerAmplitudeVisibleLeft;
+		public bool bRulerAmplitudeVisibleRight;
+		public bool bRulerTimeVisibleBottom;
+		public bool bScrollbarVisibleTop;
+		public bool bScrollbarVisibleBottom;
+		public enumWaveformStereoModes nStereoVisualizationMode;
+	}
+
+	// How a vertical line of the waveform analyzer looks.
+	public struct WANALYZER_VERTICAL_LINE
+	{
+		public System.Drawing.Color color;
+		public enumWaveformLineDashStyles nDashStyle;
+		public int nWidth;
 	}
 
 	public enum OnMsgCallBackFunctionMsgWrapper

@@ -5,6 +5,7 @@ namespace AudioSoundRecorder
 {
 	public enum enumAacEncodeModes
 	{
+		ENCODE_MODE_AAC_UNKNOWN = -1
 	}
 
 	public enum enumAacPlusEncodeModes
@@ -141,7 +142,8 @@ namespace AudioSoundRecorder
 	public enum enumFeedbacks
 	{
 		FBK_NONE = -1,
-		FBK_SPECTRUM
+		FBK_SPECTRUM,
+		FBK_VUMETER
 	}
 
 	public enum enumFilterNames
@@ -200,10 +202,12 @@ namespace AudioSoundRecorder
 
 	public enum enumMp3EncodeModes
 	{
+		ENCODE_MODE_MP3_UNKNOWN = -1
 	}
 
 	public enum enumMp3EncodePresets
 	{
+		ENCODE_PRESET_NONE = -1
 	}
 
 	public enum enumNISTEncodeModes
@@ -212,6 +216,7 @@ namespace AudioSoundRecorder
 
 	public enum enumOggEncodeModes
 	{
+		ENCODE_MODE_OGG_UNKNOWN = -1
 	}
 
 	public enum enumOpusEncodeModes
@@ -248,6 +253,7 @@ namespace AudioSoundRecorder
 
 	public enum enumRecordingModes
 	{
+		REC_MODE_APPEND_SOUND
 	}
 
 	public enum enumResampleModes
@@ -295,8 +301,19 @@ namespace AudioSoundRecorder
 	{
 	}
 
+	public enum enumWaveformLineDashStyles
+	{
+		WFA_DASHSTYLE_SMALL
+	}
+
+	public enum enumWaveformStereoModes
+	{
+		WFA_STEREO_MODE_OVERLAPPED_OUTER
+	}
+
 	public enum enumWmaEncodeModes
 	{
+		ENCODE_MODE_WMA_UNKNOWN = -1
 	}
 
 	public struct GRAPHIC_BAR_SETTINGS
@@ -309,5 +326,24 @@ namespace AudioSoundRecorder
 		public Color colorEnd;
 		public Color colorBackground;
 		public enumGraphicBarShapes nShape;
+	}
+
+	// The graphical settings of the waveform analyzer (DisplayWaveformAnalyzer).
+	public struct WAVEFORM_ANALYZER_SETTINGS
+	{
+		public bool bRulerAmplitudeVisibleLeft;
+		public bool bRulerAmplitudeVisibleRight;
+		public bool bRulerTimeVisibleBottom;
+		public bool bScrollbarVisibleTop;
+		public bool bScrollbarVisibleBottom;
+		public enumWaveformStereoModes nStereoVisualizationMode;
+	}
+
+	// How a vertical line of the waveform analyzer looks.
+	public struct WANALYZER_VERTICAL_LINE
+	{
+		public Color color;
+		public enumWaveformLineDashStyles nDashStyle;
+		public int nWidth;
 	}
 }

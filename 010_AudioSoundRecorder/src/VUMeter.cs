@@ -16,5 +16,13 @@ namespace AudioSoundRecorder
         {
             m_recorder = sender;
         }
+
+        /// <summary>
+        /// Creates the VU meter inside the window hWndTarget.
+        /// </summary>
+        public enumErrorCodes Create(IntPtr hWndTarget)
+        {
+            return m_recorder.CreateFeedback(enumFeedbacks.FBK_VUMETER, hWndTarget);
+        }
     }
 }

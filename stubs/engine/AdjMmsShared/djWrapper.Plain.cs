@@ -218,13 +218,5 @@ namespace AdjMmsEngWrapper
 			p2 = 0;
 			return 0;
 		}
-
-		public int WaveformAnalyzerGetSelection(short p0, out bool p1, out int p2, out int p3)
-		{
-			p1 = false;
-			p2 = 0;
-			p3 = 0;
-			return 0;
-		}
 	}
 }

@@ -1030,11 +1030,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int LoadSoundFromRecordingSession(short nPlayerIndex, int hWndRecorderCtrl)
-		{
-			return 0;
-		}
-
 		public int LoadSoundFromUrl(short nPlayerIndex, string strURL, short nFormat, int nOffsetInSizePerc)
 		{
 			return 0;
@@ -3875,6 +3870,14 @@ namespace AdjMmsEngWrapper
 
 		public int WMAPictureFrameTypeGet(short nIndex, ref int picType)
 		{
+			return 0;
+		}
+
+		public int WaveformAnalyzerGetSelection(short p0, out bool p1, out int p2, out int p3)
+		{
+			p1 = false;
+			p2 = 0;
+			p3 = 0;
 			return 0;
 		}
 

@@ -78,12 +78,16 @@ namespace EngineStandIn
 			Changed();
 		}
 
-		// The player plays the sound as it now stands.
+		// The player plays the sound as it now stands, and so do the controls that load the
+		// editing session: its engine hands it over as a file.
 		public void Changed()
 		{
 			sound.nDurationMs = DurationMs;
 			if (player != null)
 				player.Load(sound, 0);
+			string strPathname = Engine.HandFile(hWnd);
+			Write(strPathname, 0, 0, 0, 0);
+			Engine.Hand(hWnd, strPathname);
 		}
 
 		public void Analyse()

@@ -108,6 +108,15 @@ namespace AdjRenvatecEngWrapper
 			return Load(nEditorIndex, SoundFile.Read(pBuffer, nBufferLength), () => new MemoryStream(pBuffer, 0, nBufferLength), true);
 		}
 
+		// The recording of the recorder control of that window: the file its engine handed over.
+		public int EditorLoadSoundFromRecordingSession(short nEditorIndex, int hWndRecorderCtrl)
+		{
+			string strPathname = Engine.Handed((IntPtr)hWndRecorderCtrl);
+			if (strPathname == null)
+				return (int)Errors.ERR_SOUND_NOT_AVAILABLE;
+			return EditorLoadFileFromDisk(nEditorIndex, strPathname);
+		}
+
 		public int EditorAutoWaveAnalysisOnLoadEnable(short nEditorIndex, bool bEnable)
 		{
 			EditSession session = FindEditor(nEditorIndex);
@@ -247,6 +256,19 @@ namespace AdjRenvatecEngWrapper
 		public int EditorRequestInsertSilence(short nEditorIndex, int nStartPosition, int nSilenceLength)
 		{
 			return Edit(nEditorIndex, Commands.EDIT_CMD_INSERT_SILENCE, s => s.Replace(s.FrameAt(nStartPosition), s.FrameAt(nStartPosition), (int)((long)nSilenceLength * s.nRate / 1000)));
+		}
+
+		// Flat volume: the samples of the range (-1: to the end) of every channel times the volume,
+		// a percentage (the stand-in knows the linear scale only), kept within full scale.
+		public int EditorRequestVolumeFlat(short nEditorIndex, int nStartPosition, int nEndPosition, short nChannel, float fVolume, short nScaleType)
+		{
+			return Edit(nEditorIndex, Commands.EDIT_CMD_VOLUME_FLAT, s =>
+			{
+				int nLast = nEndPosition == -1 ? s.Frames : s.FrameAt(nEndPosition);
+				for (int i = s.FrameAt(nStartPosition) * s.nChannels; i < nLast * s.nChannels; i++)
+					s.samples[i] = Math.Max(-1f, Math.Min(1f, s.samples[i] * fVolume / 100));
+				s.Changed();
+			});
 		}
 
 		// Saving: the range goes out as a 16-bit PCM WAV file, whatever encoding format is set.

@@ -327,11 +327,6 @@ namespace AdjRenvatecEngWrapper
 			return 0;
 		}
 
-		public int EditorLoadSoundFromRecordingSession(short nEditorIndex, int hWndRecorderCtrl)
-		{
-			return 0;
-		}
-
 		public int EditorMultiChannelLoadingModeGet(short nEditorIndex, ref int nTmp)
 		{
 			nTmp = Kept("EditorMultiChannelLoadingMode", 0, nTmp, nEditorIndex);
@@ -635,11 +630,6 @@ namespace AdjRenvatecEngWrapper
 		}
 
 		public int WaveformAnalyzerGetDisplayWidth(short nIdGraph, ref int nWidthInMs, ref int nWidthInPixels)
-		{
-			return 0;
-		}
-
-		public int WaveformAnalyzerGetSelection(short nIdGraph, ref bool bSelectionAvailable, ref int nBeginPosInMs, ref int nEndPosInMs)
 		{
 			return 0;
 		}

@@ -480,35 +480,9 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public uint GetSoundDuration(short nParam1)
-		{
-			return 0;
-		}
-
 		public string GetVersion()
 		{
 			return "";
-		}
-
-		public System.IntPtr GraphicBarCreateDotNet(int hWndParent, int hWnd, int nLeft, int nTop, int nWidth, int nHeight, int colorParentBackColor)
-		{
-			return System.IntPtr.Zero;
-		}
-
-		public int GraphicBarGetValue(int hWndGraphicBar, out int nValue)
-		{
-			nValue = 0;
-			return 0;
-		}
-
-		public int GraphicBarMove(int hWndGraphicBar, int nLeft, int nTop, int nWidth, int nHeight)
-		{
-			return 0;
-		}
-
-		public int GraphicBarSetValue(int hWndGraphicBar, int nValue)
-		{
-			return 0;
 		}
 
 		public int InitDriverType(short nDriverType)

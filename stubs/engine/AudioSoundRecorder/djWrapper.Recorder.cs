@@ -206,6 +206,11 @@ namespace AdjMmsEngWrapper
 				SoundFile sound = r.recorded != null ? SoundFile.Read(r.recorded, r.recorded.Length) : SoundFile.Read(r.strPathname);
 				if (player != null && sound != null)
 					player.Load(sound, 0);
+				// The controls that load the recording session get the recording as a file.
+				string strPathname = r.strPathname;
+				if (r.recorded != null)
+					File.WriteAllBytes(strPathname = Engine.HandFile(r.hWnd), r.recorded);
+				Engine.Hand(r.hWnd, strPathname);
 			});
 		}
 

@@ -3,6 +3,8 @@
 // files, and tells the control what happened by posting window messages to it.
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -110,6 +112,26 @@ namespace EngineStandIn
 			Control ctrl = Control.FromHandle(hWnd);
 			if (ctrl != null)
 				ctrl.Dispose();
+		}
+
+		// What one control's engine hands another's (each control's stand-in sits in its own
+		// assembly): a sound goes over as a WAV file, named in the process's data by the window of
+		// the control that holds it (a recorder's recording, an editor's session).
+		internal static void Hand(IntPtr hWnd, string strPathname)
+		{
+			AppDomain.CurrentDomain.SetData("EngineStandIn.Sound." + hWnd, strPathname);
+		}
+
+		// The file that the control of the window handed over; null when it handed none.
+		internal static string Handed(IntPtr hWnd)
+		{
+			return AppDomain.CurrentDomain.GetData("EngineStandIn.Sound." + hWnd) as string;
+		}
+
+		// A file of this process, in the temp folder, for the sound that the control of a window hands over.
+		internal static string HandFile(IntPtr hWnd)
+		{
+			return Path.Combine(Path.GetTempPath(), "standin_" + Process.GetCurrentProcess().Id + "_" + hWnd + ".wav");
 		}
 
 		// The Windows API stand-in (stubs/winapi) hands PostMessage and IsWindow over to these.

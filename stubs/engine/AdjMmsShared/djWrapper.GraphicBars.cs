@@ -1,6 +1,8 @@
-// Stand-in for the native engine (see README): graphic bars. A bar is a blank child window at the
-// asked place that moves when asked and keeps the value it is given; nothing is drawn into it.
+// Stand-in for the native engine (see README): graphic bars. A bar is a blank black child window at
+// the asked place that moves when asked and keeps the value it is given; nothing is drawn into it.
 using System;
+using System.Drawing;
+using System.Windows.Forms;
 using EngineStandIn;
 
 namespace AdjMmsEngWrapper
@@ -9,7 +11,10 @@ namespace AdjMmsEngWrapper
 	{
 		public IntPtr GraphicBarCreateDotNet(int hWndParent, int hWnd, int nLeft, int nTop, int nWidth, int nHeight, int colorParentBackColor)
 		{
-			return Engine.CreateWindow((IntPtr)hWndParent, nLeft, nTop, nWidth, nHeight);
+			IntPtr hWndGraphicBar = Engine.CreateWindow((IntPtr)hWndParent, nLeft, nTop, nWidth, nHeight);
+			if (hWndGraphicBar != IntPtr.Zero)
+				Control.FromHandle(hWndGraphicBar).BackColor = Color.Black;
+			return hWndGraphicBar;
 		}
 
 		public int GraphicBarMove(int hWndGraphicBar, int nLeft, int nTop, int nWidth, int nHeight)

@@ -136,7 +136,7 @@ namespace ControlsIntegration
 			// audioDjStudio1
 			// 
 			this.audioDjStudio1.FaderSettings = "AQEAAJg6AACIEwAAuAsAAIgTAAAAAAAA6AMAAAAAAAAAAAAAAAAAAAAAAAAAAAAA";
-			this.audioDjStudio1.LastError = AudioDjStudio.enumErrorCodes.ERROR_NONE;
+			this.audioDjStudio1.LastError = AudioDjStudio.enumErrorCodes.ERR_NOERROR;
 			this.audioDjStudio1.Location = new System.Drawing.Point(280, 339);
 			this.audioDjStudio1.Name = "audioDjStudio1";
 			this.audioDjStudio1.Size = new System.Drawing.Size(48, 48);
@@ -151,9 +151,9 @@ namespace ControlsIntegration
 			this.audioSoundRecorder1.EncodeAacMode = AudioSoundRecorder.enumAacEncodeModes.ENCODE_MODE_AAC_UNKNOWN;
 			this.audioSoundRecorder1.EncodeAacQuality = 0F;
 			this.audioSoundRecorder1.EncodeAacWrapInMP4 = false;
-			this.audioSoundRecorder1.EncodeFormatForCdRipping = AudioSoundRecorder.enumEncodingFormats.ENCODE_FORMAT_WAV;
-			this.audioSoundRecorder1.EncodeFormatForExporting = AudioSoundRecorder.enumEncodingFormats.ENCODE_FORMAT_WAV;
-			this.audioSoundRecorder1.EncodeFormatForRecording = AudioSoundRecorder.enumEncodingFormats.ENCODE_FORMAT_WAV;
+			this.audioSoundRecorder1.EncodeFormatForCdRipping = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_WAV;
+			this.audioSoundRecorder1.EncodeFormatForExporting = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_WAV;
+			this.audioSoundRecorder1.EncodeFormatForRecording = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_WAV;
 			this.audioSoundRecorder1.EncodeMp3ABR = 0;
 			this.audioSoundRecorder1.EncodeMp3CBR = 0;
 			this.audioSoundRecorder1.EncodeMp3CustomString = null;
@@ -535,7 +535,7 @@ namespace ControlsIntegration
 			this.audioSoundRecorder1.InitRecordingSystem();
 			this.audioSoundEditor1.InitEditor();
 
-			this.audioSoundRecorder1.EncodeFormatForRecording = AudioSoundRecorder.enumEncodingFormats.ENCODE_FORMAT_WAV;
+			this.audioSoundRecorder1.EncodeFormatForRecording = AudioSoundRecorder.enumEncodingFormats.ENCODING_FORMAT_WAV;
 
 			// Initialize VUMeters frame (there is none in this sample customzed version so we
 			// simply indicate a NULL handle)
@@ -669,7 +669,7 @@ namespace ControlsIntegration
 				nSelectionEnd = -1;
 			}
 
-			this.audioSoundEditor1.Effects.VolumeFlatApply(nSelectionBegin, nSelectionEnd, AudioSoundEditor.enumChannels.APPLY_TO_LEFT_AND_RIGHT_CHANNELS, 200.0f, AudioSoundEditor.enumVolumeScales.LINEAR_SCALE); 
+			this.audioSoundEditor1.Effects.VolumeFlatApply(nSelectionBegin, nSelectionEnd, AudioSoundEditor.enumChannels.APPLY_TO_LEFT_AND_RIGHT_CHANNELS, 200.0f, AudioSoundEditor.enumVolumeScales.SCALE_LINEAR); 
 		}
 
 		/// <summary>
@@ -689,7 +689,7 @@ namespace ControlsIntegration
 				nSelectionEnd = -1;
 			}
 
-			this.audioSoundEditor1.Effects.VolumeFlatApply(nSelectionBegin, nSelectionEnd, AudioSoundEditor.enumChannels.APPLY_TO_LEFT_AND_RIGHT_CHANNELS, 50.0f, AudioSoundEditor.enumVolumeScales.LINEAR_SCALE); 
+			this.audioSoundEditor1.Effects.VolumeFlatApply(nSelectionBegin, nSelectionEnd, AudioSoundEditor.enumChannels.APPLY_TO_LEFT_AND_RIGHT_CHANNELS, 50.0f, AudioSoundEditor.enumVolumeScales.SCALE_LINEAR); 
 		}
 
 		private void buttonPlaySoundEdit_Click(object sender, System.EventArgs e)

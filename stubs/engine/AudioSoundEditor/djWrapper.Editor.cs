@@ -50,6 +50,9 @@ namespace AdjRenvatecEngWrapper
 
 		public int RemoveEditor(short nEditorIndex)
 		{
+			EditSession session = FindEditor(nEditorIndex);
+			if (session != null)
+				Engine.Unhand(session.hWnd);
 			RemoveAllocatedPlayers((short)(nEditorIndex + ENGINE_ID), 1);
 			lock (s_editors)
 				s_editors.Remove(nEditorIndex);

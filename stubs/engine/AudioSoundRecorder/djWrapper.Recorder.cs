@@ -57,6 +57,7 @@ namespace AdjMmsEngWrapper
 				return (int)Errors.ERR_VALUE_OUT_OF_RANGE;
 			recorder.Stop(false);
 			RecordedSoundFreeMemory(nRecorderIndex);
+			Engine.Unhand(recorder.hWnd);
 			lock (s_recorders)
 				s_recorders.Remove(nRecorderIndex);
 			return 0;

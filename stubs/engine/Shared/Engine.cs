@@ -134,6 +134,13 @@ namespace EngineStandIn
 			return Path.Combine(Path.GetTempPath(), "standin_" + Process.GetCurrentProcess().Id + "_" + hWnd + ".wav");
 		}
 
+		// The control of the window goes away: what it handed over goes with it.
+		internal static void Unhand(IntPtr hWnd)
+		{
+			Hand(hWnd, null);
+			File.Delete(HandFile(hWnd));
+		}
+
 		// The Windows API stand-in (stubs/winapi) hands PostMessage and IsWindow over to these.
 		private delegate int PostHandler(IntPtr hWnd, int nMsg, IntPtr wParam, IntPtr lParam);
 		private delegate int IsWindowHandler(IntPtr hWnd);

@@ -325,6 +325,8 @@ namespace AudioDjStudio
 
 	public enum enumOSDAutoMoveDirection
 	{
+		OSDAutoMoveNone = 0,
+		OSDAutoMoveRight = 1
 	}
 
 	public enum enumOggEncodeModes
@@ -381,6 +383,16 @@ namespace AudioDjStudio
 
 	public enum enumRectAlignment
 	{
+		RECTALIGN_NONE = -1,
+		RECTALIGN_LEFT_TOP = 0,
+		RECTALIGN_CENTER_TOP = 1,
+		RECTALIGN_RIGHT_TOP = 2,
+		RECTALIGN_LEFT_MIDDLE = 3,
+		RECTALIGN_CENTER_MIDDLE = 4,
+		RECTALIGN_RIGHT_MIDDLE = 5,
+		RECTALIGN_LEFT_BOTTOM = 6,
+		RECTALIGN_CENTER_BOTTOM = 7,
+		RECTALIGN_RIGHT_BOTTOM = 8
 	}
 
 	public enum enumRemapChannels
@@ -462,6 +474,9 @@ namespace AudioDjStudio
 
 	public enum enumTextAlignment
 	{
+		TEXTALIGN_LEFT = 0,
+		TEXTALIGN_CENTER = 1,
+		TEXTALIGN_RIGHT = 2
 	}
 
 	public enum enumVideoGrabberStopTypes

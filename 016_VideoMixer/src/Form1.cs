@@ -194,7 +194,7 @@ namespace VideoMixer
 			// audioDjStudio1
 			// 
 			this.audioDjStudio1.FaderSettings = "AQEAAJg6AACIEwAAuAsAAIgTAAAAAAAA6AMAAAAAAAAAAAAAAAAAAAAAAAAAAAAA";
-			this.audioDjStudio1.LastError = AudioDjStudio.enumErrorCodes.AUDIODJ_OK;
+			this.audioDjStudio1.LastError = AudioDjStudio.enumErrorCodes.ERR_NOERROR;
 			this.audioDjStudio1.Location = new System.Drawing.Point(736, 48);
 			this.audioDjStudio1.Name = "audioDjStudio1";
 			this.audioDjStudio1.Size = new System.Drawing.Size(48, 48);
@@ -1037,7 +1037,7 @@ namespace VideoMixer
 					labelPlayPosition2.Text = "Position: 00:00:00.000";
 				}
 
-                if ( hyErr != AudioDjStudio.enumErrorCodes.AUDIODJ_OK)
+                if ( hyErr != AudioDjStudio.enumErrorCodes.ERR_NOERROR)
                 {
                     System.Windows.Forms.MessageBox.Show( "Cannot load file "+openFileDialog1.FileName+".\r\nThe related codec is probably missing inside the system", "Video player sample");
                 }
@@ -1058,13 +1058,13 @@ namespace VideoMixer
             //Create VUMeter
 			audioDjStudio1.DisplayVUMeter.Create( Player_A, System.IntPtr.Zero);
             //Create Graphic bars
-			m_hWndVuMeterLeft1 = CreateVuMeter( groupBoxVideo1, labelMeterLeft1, AudioDjStudio.enumGraphicBarOrientations.GRBOR_VERTICAL);
-			m_hWndVuMeterRight1 = CreateVuMeter( groupBoxVideo1, labelMeterRight1, AudioDjStudio.enumGraphicBarOrientations.GRBOR_VERTICAL);
+			m_hWndVuMeterLeft1 = CreateVuMeter( groupBoxVideo1, labelMeterLeft1, AudioDjStudio.enumGraphicBarOrientations.GRAPHIC_BAR_VERTICAL);
+			m_hWndVuMeterRight1 = CreateVuMeter( groupBoxVideo1, labelMeterRight1, AudioDjStudio.enumGraphicBarOrientations.GRAPHIC_BAR_VERTICAL);
 
 			audioDjStudio1.DisplayVideoPlayer.VideoWindowAdd( (short)Player_B, 0, labelVideoPosition2.Handle, 0, 0, labelVideoPosition2.Width, labelVideoPosition2.Height);
 			audioDjStudio1.DisplayVUMeter.Create( (short)Player_B, System.IntPtr.Zero);
-			m_hWndVuMeterLeft2 = CreateVuMeter( groupBoxVideo2, labelMeterLeft2, AudioDjStudio.enumGraphicBarOrientations.GRBOR_VERTICAL);
-			m_hWndVuMeterRight2 = CreateVuMeter( groupBoxVideo2, labelMeterRight2, AudioDjStudio.enumGraphicBarOrientations.GRBOR_VERTICAL);
+			m_hWndVuMeterLeft2 = CreateVuMeter( groupBoxVideo2, labelMeterLeft2, AudioDjStudio.enumGraphicBarOrientations.GRAPHIC_BAR_VERTICAL);
+			m_hWndVuMeterRight2 = CreateVuMeter( groupBoxVideo2, labelMeterRight2, AudioDjStudio.enumGraphicBarOrientations.GRAPHIC_BAR_VERTICAL);
 			
 			//Create Video mixer
 			m_nMixerUniqueID = audioDjStudio1.DisplayVideoMixer.Create( frmMixer.Handle, 0, 0, frmMixer.ClientSize.Width, frmMixer.ClientSize.Height, Color.Black);
@@ -1088,7 +1088,7 @@ namespace VideoMixer
 		{
 			m_bIsSliding1 = true;
 			m_nPlayerStatusA = audioDjStudio1.GetPlayerStatus( Player_A);
-			if ( m_nPlayerStatusA == AudioDjStudio.enumPlayerStatus.PL_STATUS_STOPPED)
+			if ( m_nPlayerStatusA == AudioDjStudio.enumPlayerStatus.PLAYER_STOPPED)
 				audioDjStudio1.DisplayVideoPlayer.Play( Player_A, 0, -1);
 			audioDjStudio1.DisplayVideoPlayer.Pause( Player_A);
 		}
@@ -1099,7 +1099,7 @@ namespace VideoMixer
 		{
 			m_bIsSliding2 = true;
 			m_nPlayerStatusB = audioDjStudio1.GetPlayerStatus( Player_B);
-			if ( m_nPlayerStatusB == AudioDjStudio.enumPlayerStatus.PL_STATUS_STOPPED)
+			if ( m_nPlayerStatusB == AudioDjStudio.enumPlayerStatus.PLAYER_STOPPED)
 				audioDjStudio1.DisplayVideoPlayer.Play( Player_B, 0, -1);
 			audioDjStudio1.DisplayVideoPlayer.Pause( Player_B);
 		}
@@ -1109,14 +1109,14 @@ namespace VideoMixer
 		{
 			// Uses the status saved at MouseDown, not the current one, which is always paused at
 			// this point.
-			if ( m_nPlayerStatusA == AudioDjStudio.enumPlayerStatus.PL_STATUS_PLAYING)
+			if ( m_nPlayerStatusA == AudioDjStudio.enumPlayerStatus.PLAYER_PLAYING)
 				audioDjStudio1.DisplayVideoPlayer.Resume( Player_A);
 			m_bIsSliding1 = false;
 		}
 
 		private void trackBarPosition2_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			if ( m_nPlayerStatusB == AudioDjStudio.enumPlayerStatus.PL_STATUS_PLAYING)
+			if ( m_nPlayerStatusB == AudioDjStudio.enumPlayerStatus.PLAYER_PLAYING)
 				audioDjStudio1.DisplayVideoPlayer.Resume( Player_B);
 			m_bIsSliding2 = false;
 		}
@@ -1127,17 +1127,17 @@ namespace VideoMixer
 			switch(nStatus)
 			{
 				// With no stream loaded the labels and thumb stay as they are.
-				case AudioDjStudio.enumPlayerStatus.PL_STATUS_NONE:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_IDLE:
 					return;
-				case AudioDjStudio.enumPlayerStatus.PL_STATUS_PLAYING:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_PLAYING:
 					// The button text is the state that buttonPauseVideo1_Click reads, so this
 					// switch decides whether the next click pauses or resumes.
 					buttonPauseVideo1.Text = "Pause";
 					break;
-				case AudioDjStudio.enumPlayerStatus.PL_STATUS_PAUSED:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_PAUSED:
 					buttonPauseVideo1.Text = "Resume";
 					break;
-				case AudioDjStudio.enumPlayerStatus.PL_STATUS_STOPPED:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_STOPPED:
 					buttonPauseVideo1.Text = "Pause";
 					break;
 			}
@@ -1159,15 +1159,15 @@ namespace VideoMixer
 			AudioDjStudio.enumPlayerStatus nStatus = audioDjStudio1.GetPlayerStatus( Player_B);
 			switch(nStatus)
 			{
-				case AudioDjStudio.enumPlayerStatus.PL_STATUS_NONE:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_IDLE:
 					return;
-				case AudioDjStudio.enumPlayerStatus.PL_STATUS_PLAYING:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_PLAYING:
 					buttonPauseVideo2.Text = "Pause";
 					break;
-				case AudioDjStudio.enumPlayerStatus.PL_STATUS_PAUSED:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_PAUSED:
 					buttonPauseVideo2.Text = "Resume";
 					break;
-				case AudioDjStudio.enumPlayerStatus.PL_STATUS_STOPPED:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_STOPPED:
 					buttonPauseVideo2.Text = "Pause";
 					break;
 			}
@@ -1211,7 +1211,7 @@ namespace VideoMixer
 		/// </summary>
 		private void audioDjStudio1_SoundSyncLoaded(object sender, AudioDjStudio.SoundSyncLoadedEventArgs e)
 		{
-			if ( e.nResult != AudioDjStudio.enumErrorCodes.AUDIODJ_OK)
+			if ( e.nResult != AudioDjStudio.enumErrorCodes.ERR_NOERROR)
             {
 				string strFilename;
 				if(e.nPlayerIndex == Player_A)
@@ -1362,11 +1362,11 @@ namespace VideoMixer
 		private void trackBarVolume1_Scroll(object sender, System.EventArgs e)
 		{
 			// The linear volume runs 0..100 and starts at 100, matching the trackbar.
-			audioDjStudio1.StreamVolumeSet( Player_A, trackBarVolume1.Value, AudioDjStudio.enumVolumeScales.VOLSCA_LINEAR);
+			audioDjStudio1.StreamVolumeSet( Player_A, trackBarVolume1.Value, AudioDjStudio.enumVolumeScales.SCALE_LINEAR);
 		}
 		private void trackBarVolume2_Scroll(object sender, System.EventArgs e)
 		{
-			audioDjStudio1.StreamVolumeSet( Player_B, trackBarVolume2.Value, AudioDjStudio.enumVolumeScales.VOLSCA_LINEAR);
+			audioDjStudio1.StreamVolumeSet( Player_B, trackBarVolume2.Value, AudioDjStudio.enumVolumeScales.SCALE_LINEAR);
 		}
 
 		private void trackBarPosition1_Scroll(object sender, System.EventArgs e)
@@ -1379,7 +1379,7 @@ namespace VideoMixer
 			AudioDjStudio.enumPlayerStatus nStatus = audioDjStudio1.GetPlayerStatus( Player_A);
 			// A playing deck is paused around the seek and resumed afterwards. A paused or stopped
 			// deck is only seeked.
-			if ( nStatus == AudioDjStudio.enumPlayerStatus.PL_STATUS_PLAYING)
+			if ( nStatus == AudioDjStudio.enumPlayerStatus.PLAYER_PLAYING)
 			{
 				audioDjStudio1.DisplayVideoPlayer.Pause( Player_A);
 				audioDjStudio1.DisplayVideoPlayer.Seek( Player_A, (int)dbPosition);
@@ -1394,7 +1394,7 @@ namespace VideoMixer
 			audioDjStudio1.DisplayVideoPlayer.DurationGet( Player_B, ref dbDuration, false);
 			double dbPosition = dbDuration*trackBarPosition2.Value/100;
 			AudioDjStudio.enumPlayerStatus nStatus = audioDjStudio1.GetPlayerStatus( Player_B);
-			if ( nStatus == AudioDjStudio.enumPlayerStatus.PL_STATUS_PLAYING)
+			if ( nStatus == AudioDjStudio.enumPlayerStatus.PLAYER_PLAYING)
 			{
 				audioDjStudio1.DisplayVideoPlayer.Pause( Player_B);
 				audioDjStudio1.DisplayVideoPlayer.Seek( Player_B, (int)dbPosition);

@@ -46,7 +46,7 @@ namespace VideoMixer
 		/// and in buttonChangeFont_Click are ever filled.
 		/// </summary>
 		ADJ_LOGFONT      m_logfontText = new ADJ_LOGFONT();
-		enumRectAlignment m_nPictureAlignment = enumRectAlignment.RectAlignmentNone;
+		enumRectAlignment m_nPictureAlignment = enumRectAlignment.RECTALIGN_NONE;
 
 		/// <summary>
 		/// Must be assigned before the form is shown. Load and every mixer handler dereference it,
@@ -828,7 +828,7 @@ namespace VideoMixer
 			// memory and must be removed.
 			m_bPictureFromFile = false;
 
-			if (enumRectAlignment.RectAlignmentNone != m_nPictureAlignment)
+			if (enumRectAlignment.RECTALIGN_NONE != m_nPictureAlignment)
 			{
 				formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																				 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
@@ -871,7 +871,7 @@ namespace VideoMixer
 			// from memory.
 			m_bPictureFromFile = true;
 
-			if (enumRectAlignment.RectAlignmentNone != m_nPictureAlignment)
+			if (enumRectAlignment.RECTALIGN_NONE != m_nPictureAlignment)
 			{
 				formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																				 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
@@ -982,7 +982,7 @@ namespace VideoMixer
 			m_logfontText.lfWeight = 700;			// Text bold.
 			m_strFacename          = "Arial";
 			m_colorText            = Color.Red;
-			m_nTextAlignment       = enumTextAlignment.TextAlignmentLeft;
+			m_nTextAlignment       = enumTextAlignment.TEXTALIGN_LEFT;
 
 			// The text item starts at the left edge, 10% from the top, with 0% alpha blending,
 			// which matches the text transparency trackbar's initial 0.
@@ -1069,7 +1069,7 @@ namespace VideoMixer
 		/// </summary>
 		private void radioButtonLeft_CheckedChanged(object sender, System.EventArgs e)
 		{
-			m_nTextAlignment = enumTextAlignment.TextAlignmentLeft;
+			m_nTextAlignment = enumTextAlignment.TEXTALIGN_LEFT;
 
 			if (null != formMain)
 			{
@@ -1091,7 +1091,7 @@ namespace VideoMixer
 		/// </summary>
 		private void radioButtonCenter_CheckedChanged(object sender, System.EventArgs e)
 		{
-			m_nTextAlignment = enumTextAlignment.TextAlignmentCenter;
+			m_nTextAlignment = enumTextAlignment.TEXTALIGN_CENTER;
 				formMain.audioDjStudio1.DisplayVideoMixer.OSDItemOutlineTextChange(formMain.m_nMixerUniqueID,          // IN:  Mixer unique identifier
 																					m_TextUniqueId,                     // IN:  Outline text if previously allocated by 'OSDItemOutlineTextAdd'
 																					textBox1.Text,                      // IN:  null or '\0' terminated Unicode string
@@ -1105,7 +1105,7 @@ namespace VideoMixer
 
 		private void radioButtonRight_CheckedChanged(object sender, System.EventArgs e)
 		{
-			m_nTextAlignment = enumTextAlignment.TextAlignmentRight;
+			m_nTextAlignment = enumTextAlignment.TEXTALIGN_RIGHT;
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemOutlineTextChange(formMain.m_nMixerUniqueID,          // IN:  Mixer unique identifier
 																				m_TextUniqueId,                     // IN:  Outline text if previously allocated by 'OSDItemOutlineTextAdd'
 																				textBox1.Text,                      // IN:  null or '\0' terminated Unicode string
@@ -1274,63 +1274,63 @@ namespace VideoMixer
 		{
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
-																			 enumRectAlignment.RectAlignmentLeftTop);      // IN:  Alignment, see's allowed
+																			 enumRectAlignment.RECTALIGN_LEFT_TOP);      // IN:  Alignment, see's allowed
 		}
 
 		private void radioButtonCT_CheckedChanged(object sender, System.EventArgs e)
 		{
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
-																			 enumRectAlignment.RectAlignmentCenterTop);      // IN:  Alignment, see's allowed
+																			 enumRectAlignment.RECTALIGN_CENTER_TOP);      // IN:  Alignment, see's allowed
 		}
 
 		private void radioButtonRT_CheckedChanged(object sender, System.EventArgs e)
 		{
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
-																			 enumRectAlignment.RectAlignmentRightTop);      // IN:  Alignment, see's allowed
+																			 enumRectAlignment.RECTALIGN_RIGHT_TOP);      // IN:  Alignment, see's allowed
 		}
 
 		private void radioButtonLM_CheckedChanged(object sender, System.EventArgs e)
 		{
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
-																			 enumRectAlignment.RectAlignmentLeftMiddle);      // IN:  Alignment, see's allowed
+																			 enumRectAlignment.RECTALIGN_LEFT_MIDDLE);      // IN:  Alignment, see's allowed
 		}
 
 		private void radioButtonCM_CheckedChanged(object sender, System.EventArgs e)
 		{
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
-																			 enumRectAlignment.RectAlignmentCenterMiddle);      // IN:  Alignment, see's allowed
+																			 enumRectAlignment.RECTALIGN_CENTER_MIDDLE);      // IN:  Alignment, see's allowed
 		}
 
 		private void radioButtonRM_CheckedChanged(object sender, System.EventArgs e)
 		{
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
-																			 enumRectAlignment.RectAlignmentRightMiddle);      // IN:  Alignment, see's allowed
+																			 enumRectAlignment.RECTALIGN_RIGHT_MIDDLE);      // IN:  Alignment, see's allowed
 		}
 
 		private void radioButtonLB_CheckedChanged(object sender, System.EventArgs e)
 		{
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
-																			 enumRectAlignment.RectAlignmentLeftBottom);      // IN:  Alignment, see's allowed
+																			 enumRectAlignment.RECTALIGN_LEFT_BOTTOM);      // IN:  Alignment, see's allowed
 		}
 
 		private void radioButtonCB_CheckedChanged(object sender, System.EventArgs e)
 		{
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
-																			 enumRectAlignment.RectAlignmentCenterBottom);      // IN:  Alignment, see's allowed
+																			 enumRectAlignment.RECTALIGN_CENTER_BOTTOM);      // IN:  Alignment, see's allowed
 		}
 
 		private void radioButtonRB_CheckedChanged(object sender, System.EventArgs e)
 		{
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
-																			 enumRectAlignment.RectAlignmentRightBottom);      // IN:  Alignment, see's allowed
+																			 enumRectAlignment.RECTALIGN_RIGHT_BOTTOM);      // IN:  Alignment, see's allowed
 		}
 
 		private void buttonPrevPicture_Click(object sender, EventArgs e)

@@ -147,11 +147,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int CloseVideo(short nPlayerIndex)
-		{
-			return 0;
-		}
-
 		public int CopyMemoryExportedWav(short nPlayerIndex, byte[] pBuffer, int nBufferLength)
 		{
 			return 0;
@@ -1307,21 +1302,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int LoadVideo(short nPlayerIndex, string strFilename, bool p2)
-		{
-			return 0;
-		}
-
-		public int LoadVideoForMixing(short nPlayerIndex, string strFilename, bool p2)
-		{
-			return 0;
-		}
-
-		public int LoadVideoForMixingSync(short nPlayerIndex, string strFilename, bool p2)
-		{
-			return 0;
-		}
-
 		public int LoadVideoFromMemory(short nPlayerIndex, byte[] pBuffer, int nBufferLength, bool p3, short nMediaFormat)
 		{
 			return 0;
@@ -1338,11 +1318,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int LoadVideoFromMemorySync(short nPlayerIndex, byte[] pBuffer, int nBufferLength, bool p3, short nMediaFormat)
-		{
-			return 0;
-		}
-
-		public int LoadVideoSync(short nPlayerIndex, string strFilename, bool p2)
 		{
 			return 0;
 		}
@@ -2018,11 +1993,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int PauseVideo(short nPlayerIndex)
-		{
-			return 0;
-		}
-
 		public int PerformActionOnCd(short nDriveIndex, short nAction)
 		{
 			return 0;
@@ -2213,21 +2183,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int PlayVideo(short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public int PlayVideoRange(short nPlayerIndex, int nFromPosition, int nToPosition)
-		{
-			return 0;
-		}
-
-		public int PlayVideoRangeLoop(short nPlayerIndex, int nFromPosition, int nToPosition, int nLoopCount)
-		{
-			return 0;
-		}
-
 		public int PlaybackRateRatioGet(short nPlayerIndex, ref float fRatio)
 		{
 			return 0;
@@ -2413,11 +2368,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int ResumeVideo(short nPlayerIndex)
-		{
-			return 0;
-		}
-
 		public int RewindVideo(short nPlayerIndex)
 		{
 			return 0;
@@ -2434,11 +2384,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int SeekSoundDouble(short nPlayerIndex, double fOffset)
-		{
-			return 0;
-		}
-
-		public int SeekVideo(short nPlayerIndex, int nPosition)
 		{
 			return 0;
 		}
@@ -3017,11 +2962,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int StopVideo(short nPlayerIndex)
-		{
-			return 0;
-		}
-
 		public int StreamCloneOutputSpeakerSet(short nPlayerIndex, int nUniqueId, short nSpeaker)
 		{
 			return 0;
@@ -3432,11 +3372,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int VideoGetDurationEx(short nPlayerIndex, bool bKeepCountOfRateChange, ref double fDuration)
-		{
-			return 0;
-		}
-
 		public int VideoGetFilterClsid(short nPlayerIndex, short nFilterIndex, char[] lpNewName, int p3)
 		{
 			return 0;
@@ -3463,11 +3398,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int VideoGetPosition(short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public int VideoGetPositionEx(short nPlayerIndex, bool bKeepCountOfRateChange, ref double fPosition)
 		{
 			return 0;
 		}
@@ -3529,16 +3459,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int VideoMixerCreate(System.IntPtr Instance, int hWnd, int hWndParent, int nLeft, int nTop, int nWidth, int nHeight, int colorBackground)
-		{
-			return 0;
-		}
-
-		public int VideoMixerDestroy(int nMixerUniqueId)
-		{
-			return 0;
-		}
-
 		public int VideoMixerGetHWND(int nMixerUniqueId, ref int nHWND)
 		{
 			return 0;
@@ -3549,32 +3469,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int VideoMixerGraphicItemAddPicture(int nMixerUniqueId, string strPathname, float fLeftPos, float fTopPos, short nAlpha, int nZOrder, bool bShow)
-		{
-			return 0;
-		}
-
-		public int VideoMixerGraphicItemAddPictureMemory(int nMixerUniqueId, byte[] pBuffer, int nBufferLength, float fLeftPos, float fTopPos, short nAlpha, int nZOrder, bool bShow)
-		{
-			return 0;
-		}
-
-		public int VideoMixerGraphicItemAddRect(int nMixerUniqueId, float fLeftPos, float fTopPos, float fWidth, float fHeight, short nAlpha, int nZOrder, bool bShow, int nColor)
-		{
-			return 0;
-		}
-
 		public int VideoMixerGraphicItemAddText(int nMixerUniqueId, string strText, int nColor, float fLeftPos, float fTopPos, short nAlpha, int nZOrder, bool bShow, ref AdjMmsEngWrapper.ADJ_LOGFONT_DLL logfont, string strFacename, short nAlignment)
-		{
-			return 0;
-		}
-
-		public int VideoMixerGraphicItemAlignRect(int nMixerUniqueId, int nItemUniqueId, short nAlignment)
-		{
-			return 0;
-		}
-
-		public int VideoMixerGraphicItemBitmapGet(int nMixerUniqueId, int nItemUniqueId, ref int nHBitmap, ref int nOriginalWidth, ref int nOriginalHeight, int nResizeWidth, int nResizeHeight)
 		{
 			return 0;
 		}
@@ -3584,42 +3479,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int VideoMixerGraphicItemChangeOutlineText(int nMixerUniqueId, int nItemUniqueId, string strText, int nColorText, int nColorOutline, ref AdjMmsEngWrapper.ADJ_LOGFONT_DLL logfont, string strFacename, short nAlignment, short nOutlineWidth)
-		{
-			return 0;
-		}
-
-		public int VideoMixerGraphicItemChangePicture(int nMixerUniqueId, int nItemUniqueId, string strPathname)
-		{
-			return 0;
-		}
-
-		public int VideoMixerGraphicItemChangePictureMemory(int nMixerUniqueId, int nItemUniqueId, byte[] pBuffer, int nBufferLength)
-		{
-			return 0;
-		}
-
-		public int VideoMixerGraphicItemChangeRect(int nMixerUniqueId, int nItemUniqueId, float fLeftPos, float fTopPos, float fWidth, float fHeight, int nColor)
-		{
-			return 0;
-		}
-
 		public int VideoMixerGraphicItemChangeText(int nMixerUniqueId, int nItemUniqueId, string strText, int nColor, ref AdjMmsEngWrapper.ADJ_LOGFONT_DLL logfont, string strFacename, short nAlignment)
-		{
-			return 0;
-		}
-
-		public int VideoMixerGraphicItemGetNormRect(int nMixerUniqueId, int nItemUniqueId, ref float fLeft, ref float fTop, ref float fRight, ref float fBottom)
-		{
-			return 0;
-		}
-
-		public int VideoMixerGraphicItemGetSettings(int nMixerUniqueId, int nItemUniqueId, ref short nAlpha, ref int nZOrder)
-		{
-			return 0;
-		}
-
-		public int VideoMixerGraphicItemIsOnVisibleArea(int nMixerUniqueId, int nItemUniqueId, ref int nIsVisible)
 		{
 			return 0;
 		}
@@ -3629,49 +3489,9 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int VideoMixerGraphicItemMovementSet(int nMixerUniqueId, int nItemUniqueId, short nDirection, short nSpeedInPixPerSec)
-		{
-			return 0;
-		}
-
-		public int VideoMixerGraphicItemOutlineTextAdd(int nMixerUniqueId, string strText, int nColorText, int nColorOutline, float fLeftPos, float fTopPos, short nAlpha, int nZOrder, bool bShow, ref AdjMmsEngWrapper.ADJ_LOGFONT_DLL logfont, string strFacename, short nAlignment, short nOutlineWidth)
-		{
-			return 0;
-		}
-
-		public int VideoMixerGraphicItemRemove(int nMixerUniqueId, int nItemUniqueId)
-		{
-			return 0;
-		}
-
 		public int VideoMixerGraphicItemScrollByPixels(int nMixerUniqueId, int nItemUniqueId, int xOffset, int yOffset)
 		{
 			return 0;
-		}
-
-		public int VideoMixerGraphicItemSetSettings(int nMixerUniqueId, int nItemUniqueId, short nAlpha, int nZOrder)
-		{
-			return 0;
-		}
-
-		public int VideoMixerGraphicItemShow(int nMixerUniqueId, int nItemUniqueId, bool bShow)
-		{
-			return 0;
-		}
-
-		public int VideoMixerGraphicOverlayEnable(int nMixerUniqueId, bool bEnable, bool bZoomContentsOnResize)
-		{
-			return 0;
-		}
-
-		public int VideoMixerGraphicOverlayGetKeyColor(int nMixerUniqueId)
-		{
-			return 0;
-		}
-
-		public bool VideoMixerGraphicOverlayIsEnabled(int nMixerUniqueId)
-		{
-			return false;
 		}
 
 		public int VideoMixerGraphicOverlaySetBackBitmap(int nMixerUniqueId, int hBitmap, bool bKeepAspectRatio)
@@ -3681,28 +3501,6 @@ namespace AdjMmsEngWrapper
 
 		public int VideoMixerGraphicOverlaySetBackPictureFile(int nMixerUniqueId, string strPathname, bool bKeepAspectRatio)
 		{
-			return 0;
-		}
-
-		public int VideoMixerGraphicOverlaySetKeyColor(int nMixerUniqueId, int colorKey)
-		{
-			return 0;
-		}
-
-		public int VideoMixerMove(int nMixerUniqueId, int nLeft, int nTop, int nWidth, int nHeight)
-		{
-			return 0;
-		}
-
-		public int VideoMixerPlayerAlphaGet(int nMixerUniqueId, short nPlayerIndex, ref int nAlpha)
-		{
-			nAlpha = Kept("VideoMixerPlayerAlpha", 0, nAlpha, nMixerUniqueId, nPlayerIndex);
-			return 0;
-		}
-
-		public int VideoMixerPlayerAlphaSet(int nMixerUniqueId, short nPlayerIndex, int nAlpha)
-		{
-			Keep("VideoMixerPlayerAlpha", new object[] { nAlpha }, nMixerUniqueId, nPlayerIndex);
 			return 0;
 		}
 
@@ -3716,54 +3514,12 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int VideoMixerPlayerNormalizedRectGet(int nMixerUniqueId, int nPlayerIndex, ref float fLeft, ref float fTop, ref float fRight, ref float fBottom)
-		{
-			fLeft = Kept("VideoMixerPlayerNormalizedRect", 0, fLeft, nMixerUniqueId, nPlayerIndex);
-			fTop = Kept("VideoMixerPlayerNormalizedRect", 1, fTop, nMixerUniqueId, nPlayerIndex);
-			fRight = Kept("VideoMixerPlayerNormalizedRect", 2, fRight, nMixerUniqueId, nPlayerIndex);
-			fBottom = Kept("VideoMixerPlayerNormalizedRect", 3, fBottom, nMixerUniqueId, nPlayerIndex);
-			return 0;
-		}
-
-		public int VideoMixerPlayerNormalizedRectSet(int nMixerUniqueId, int nPlayerIndex, float fLeft, float fTop, float fRight, float fBottom)
-		{
-			Keep("VideoMixerPlayerNormalizedRect", new object[] { fLeft, fTop, fRight, fBottom }, nMixerUniqueId, nPlayerIndex);
-			return 0;
-		}
-
-		public int VideoMixerPlayerNormalizedRectSetIdeal(int nMixerUniqueId, short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public int VideoMixerPlayerZOrderGet(int nMixerUniqueId, short nPlayerIndex, ref int nZOrder)
-		{
-			nZOrder = Kept("VideoMixerPlayerZOrder", 0, nZOrder, nMixerUniqueId, nPlayerIndex);
-			return 0;
-		}
-
-		public int VideoMixerPlayerZOrderSet(int nMixerUniqueId, short nPlayerIndex, int nZOrder)
-		{
-			Keep("VideoMixerPlayerZOrder", new object[] { nZOrder }, nMixerUniqueId, nPlayerIndex);
-			return 0;
-		}
-
 		public int VideoMixerReset(int nMixerUniqueId)
 		{
 			return 0;
 		}
 
 		public int VideoMixerScreenshotTake(int nMixerUniqueId, string strPathname, short nFormat, int nFormatParameter)
-		{
-			return 0;
-		}
-
-		public int VideoMixerSetBackColor(int nMixerUniqueId, int colorBackground)
-		{
-			return 0;
-		}
-
-		public int VideoMixerShow(int nMixerUniqueId, bool bShow)
 		{
 			return 0;
 		}
@@ -3958,11 +3714,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int VideoWindowCreateEx(short nPlayerIndex, int nUniqueID, int hWndTarget, int nLeft, int nTop, int nWidth, int nHeight)
-		{
-			return 0;
-		}
-
 		public int VideoWindowGetHWND(short nPlayerIndex, int nUniqueID, ref int iTmp)
 		{
 			return 0;
@@ -3973,17 +3724,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int VideoWindowMoveEx(short nPlayerIndex, int nUniqueID, int nLeft, int nTop, int nWidth, int nHeight)
-		{
-			return 0;
-		}
-
 		public int VideoWindowShow(short nPlayerIndex, bool bShow)
-		{
-			return 0;
-		}
-
-		public int VideoWindowShowEx(short nPlayerIndex, int nUniqueID, bool bShow)
 		{
 			return 0;
 		}

@@ -63,11 +63,17 @@ namespace EngineStandIn
 
 		public void Load(SoundFile soundLoaded, int lParam)
 		{
+			Load(soundLoaded, notices.nLoaded, lParam);
+		}
+
+		// Loads as above and posts the given notice instead of the loaded one (0 posts nothing).
+		public void Load(SoundFile soundLoaded, int nNotice, int lParam)
+		{
 			Halt();
 			sound = soundLoaded;
 			nStatus = STOPPED;
 			m_fStartMs = 0;
-			Notify(notices.nLoaded, lParam);
+			Notify(nNotice, lParam);
 		}
 
 		// The player is removed: it stops without a notice.

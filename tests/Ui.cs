@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -78,6 +79,52 @@ static class Ui
 	public static object Call(object owner, string strName, params object[] args)
 	{
 		return owner.GetType().GetMethod(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+	}
+
+	// Answers the modal dialogs (file, colour, font dialogs, message boxes) that show next, in
+	// order: each action gets one dialog's form, and closes it.
+	public static void Answer(params Action<Form>[] acts)
+	{
+		Queue<Action<Form>> queue = new Queue<Action<Form>>(acts);
+		Form answered = null;
+		System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+		timer.Interval = 50;
+		timer.Tick += delegate
+		{
+			Form dialog = null;
+			foreach (Form form in Application.OpenForms)
+				if (form.Modal && form.Visible && form != answered)
+					dialog = form;
+			if (dialog == null)
+				return;
+			answered = dialog;
+			Action<Form> act = queue.Dequeue();
+			if (queue.Count == 0)
+				timer.Stop();
+			act(dialog);
+		};
+		timer.Start();
+	}
+
+	// Answers a file dialog with the given file, as a person types it and presses the dialog's
+	// button. Mono's dialog draws picture thumbnails on a thread that a close while it draws
+	// deadlocks: a dialog that lists pictures should start in a folder with few of them.
+	public static Action<Form> OpenFile(string strPathname)
+	{
+		return dialog =>
+		{
+			foreach (Control ctrl in dialog.Controls)
+				if (ctrl is ComboBox && ((ComboBox)ctrl).DropDownStyle == ComboBoxStyle.DropDown)
+					ctrl.Text = strPathname;
+			Pump(300);
+			((Button)dialog.AcceptButton).PerformClick();
+		};
+	}
+
+	// Answers a dialog with OK.
+	public static void Ok(Form dialog)
+	{
+		dialog.DialogResult = DialogResult.OK;
 	}
 
 	// A silent PCM WAV file of the given length.

@@ -5,10 +5,12 @@ namespace AudioDjStudio
 {
 	public enum enumAacEncodeModes
 	{
+		eAacQuality = 0
 	}
 
 	public enum enumAacPlusEncodeModes
 	{
+		eAacPlusCbr = 0
 	}
 
 	public enum enumAudioRendererModes
@@ -117,6 +119,14 @@ namespace AudioDjStudio
 
 	public enum enumEncodingFormatsTracksBoard
 	{
+		eNoCompressionWav = 0,
+		eMp3 = 1,
+		eWma = 2,
+		eOgg = 3,
+		eOpus = 4,
+		eFlac = 5,
+		eMp4 = 6,
+		eAacPlus = 7
 	}
 
 	public enum enumEqualizerPresets
@@ -154,6 +164,7 @@ namespace AudioDjStudio
 
 	public enum enumFLACEncodeModes
 	{
+		eQualityLevel5 = 5
 	}
 
 	public enum enumFadeOutModes
@@ -256,10 +267,20 @@ namespace AudioDjStudio
 
 	public enum enumLineCaps
 	{
+		LINE_CAP_SQUARE = 0,
+		LINE_CAP_ROUND = 1,
+		LINE_CAP_TRIANGLE = 2,
+		LINE_CAP_SQUARE_ANCHOR = 3,
+		LINE_CAP_ROUND_ANCHOR = 4,
+		LINE_CAP_DIAMOND_ANCHOR = 5,
+		LINE_CAP_ARROW_ANCHOR = 6
 	}
 
 	public enum enumLineDashCaps
 	{
+		LINE_DASH_CAP_FLAT = 0,
+		LINE_DASH_CAP_ROUND = 1,
+		LINE_DASH_CAP_TRIANGLE = 2
 	}
 
 	public enum enumMediaTypes
@@ -324,10 +345,12 @@ namespace AudioDjStudio
 
 	public enum enumMp3EncodeModes
 	{
+		eSpecifiedBitrateMp3EncodeMode = 0
 	}
 
 	public enum enumMp3EncodePresets
 	{
+		eLowQuality = 0
 	}
 
 	public enum enumMp4Frames
@@ -340,6 +363,7 @@ namespace AudioDjStudio
 
 	public enum enumOggEncodeModes
 	{
+		eOggQuality = 0
 	}
 
 	public enum enumOggFrames
@@ -348,6 +372,7 @@ namespace AudioDjStudio
 
 	public enum enumOpusEncodeModes
 	{
+		eOpusBitrate = 0
 	}
 
 	public enum enumPlayListFormats
@@ -380,6 +405,16 @@ namespace AudioDjStudio
 
 	public enum enumRAWEncodeModes
 	{
+		RAW_ENCODE_PCM_U8 = 0,
+		RAW_ENCODE_PCM_S8 = 1,
+		RAW_ENCODE_PCM_S16 = 2,
+		RAW_ENCODE_PCM_S24 = 3,
+		RAW_ENCODE_PCM_S32 = 4,
+		RAW_ENCODE_FLOAT32 = 5,
+		RAW_ENCODE_G711_ULAW = 6,
+		RAW_ENCODE_G711_ALAW = 7,
+		RAW_ENCODE_GSM_6_10 = 8,
+		RAW_ENCODE_DIALOGIC_VOX = 9
 	}
 
 	public enum enumRecognizeSoundArtistInfo
@@ -400,6 +435,10 @@ namespace AudioDjStudio
 
 	public enum enumSapiVoiceAttributes
 	{
+		SAPIVOICEATTRIBUTES_NAME = 0,
+		SAPIVOICEATTRIBUTES_GENDER = 1,
+		SAPIVOICEATTRIBUTES_LANGUAGE = 2,
+		SAPIVOICEATTRIBUTES_MORETINFOS = 3
 	}
 
 	public enum enumScaleUnits
@@ -430,6 +469,18 @@ namespace AudioDjStudio
 
 	public enum enumSpeakers
 	{
+		enumSpeakerFront = 0,
+		enumSpeakerRear = 1,
+		enumSpeakerLFE = 2,
+		enumSpeakerRearCenter = 3,
+		enumSpeakerFrontLeft = 4,
+		enumSpeakerFrontRight = 5,
+		enumSpeakerRearLeft = 6,
+		enumSpeakerRearRight = 7,
+		enumSpeakerCenter = 8,
+		enumSpeakerSubwoofer = 9,
+		enumSpeakerRearCenterLeft = 10,
+		enumSpeakerRearCenterRight = 11
 	}
 
 	public enum enumSpeakersConfig
@@ -473,6 +524,19 @@ namespace AudioDjStudio
 
 	public enum enumTextAlignment
 	{
+	}
+
+	public enum enumTracksBoardTitleModes
+	{
+		TRACKSBOARD_TITLE_HIDDEN = 0,
+		TRACKSBOARD_TITLE_OVER_RECT = 1,
+		TRACKSBOARD_TITLE_UNDER_RECT = 2
+	}
+
+	public enum enumTracksBoardViewModes
+	{
+		TRACKSBOARD_VIEW_NORMAL = 0,
+		TRACKSBOARD_VIEW_ABSOLUTE = 1
 	}
 
 	public enum enumVideoGrabberStopTypes
@@ -520,6 +584,7 @@ namespace AudioDjStudio
 
 	public enum enumWavEncodeModes
 	{
+		eUncompressedPcmWavEncodeMode = 0
 	}
 
 	public enum enumWaveScrollerAutoUpdate
@@ -528,6 +593,11 @@ namespace AudioDjStudio
 
 	public enum enumWaveformLineDashStyles
 	{
+		WFA_DASHSTYLE_SOLID = 0,
+		WFA_DASHSTYLE_DASH = 1,
+		WFA_DASHSTYLE_DOT = 2,
+		WFA_DASHSTYLE_DASHDOT = 3,
+		WFA_DASHSTYLE_DASHDOTDOT = 4
 	}
 
 	public enum enumWaveformLineModes
@@ -540,6 +610,7 @@ namespace AudioDjStudio
 
 	public enum enumWmaEncodeModes
 	{
+		eSpecifiedCOnstantWmaEncodeMode = 0
 	}
 
 	public enum enumYoutubeChannelItemsSearchInfo
@@ -804,6 +875,85 @@ namespace AudioDjStudio
 		public string strMP3Tag1Track;
 		public string strMP3Tag1Year;
 		public string strWMACodecString;
+	}
+
+	public struct TRACKSBOARD_GENERAL_SETTINGS
+	{
+		public bool bAppearance3d;
+		public float fHorizontalZoomFactor;
+		public Color colorPlayHeadLine;
+		public enumWaveformLineDashStyles nPlayHeadLineDashStyle;
+		public enumLineCaps nPlayHeadLineHighCap;
+		public enumLineCaps nPlayHeadLineLowCap;
+		public enumLineDashCaps nPlayHeadLineDashCap;
+		public int nPlayHeadLineWidth;
+		public int nPlayHeadLineTranspFactor;
+		public bool bItemAutoRefresh;
+	}
+
+	public struct TRACKSBOARD_ITEM_SETTINGS
+	{
+		public enumTracksBoardTitleModes nShowTitleText;
+		public Color colorRect;
+		public Color colorRectBorder;
+		public Color colorRectSelected;
+		public Color colorRectSelectedBorder;
+		public Color colorVolumePoints;
+		public Color colorVolumePointsLine;
+		public Color colorVolumePointsSelected;
+		public Color colorAmplitudeLine;
+		public Color colorTrackerPosition;
+		public Color colorTrackerVolumePointPos;
+		public Color colorTitleText;
+		public Color colorTitleTextSel;
+		public Color colorTitleTextBackground;
+		public Color colorTitleTextBackgroundSel;
+		public bool bDisplayVolumePoints;
+		public bool bDisplayAmplitudeLine;
+	}
+
+	public struct TRACKSBOARD_RULERS_SETTINGS
+	{
+		public Color colorBackground;
+		public Color colorTicks;
+		public Color colorText;
+		public enumVolumeScales nAmplitudeScale;
+		public bool bVisibleLeft;
+		public bool bVisibleRight;
+		public bool bVisibleTop;
+		public bool bVisibleBottom;
+		public bool bTicksLeft;
+		public bool bTicksRight;
+		public bool bTicksTop;
+		public bool bTicksBottom;
+		public int nVertRulerWidthInPix;
+		public int nTopRulerHeightInPix;
+		public int nBottomRulerHeightInPix;
+	}
+
+	public struct TRACKSBOARD_SCROLLBARS_SETTINGS
+	{
+		public Color colorBackground;
+		public Color colorThumb;
+		public bool bVisibleTop;
+		public bool bVisibleBottom;
+		public int nSizeInPixels;
+	}
+
+	public struct TRACKSBOARD_WAVEFORM_SETTINGS
+	{
+		public enumTracksBoardViewModes nViewMode;
+		public Color colorWaveBackground;
+		public Color colorWaveLineCenter;
+		public Color colorWaveLinePeak;
+		public Color colorWaveMuted;
+		public Color colorVolumeLine;
+		public Color colorTimeLine;
+		public Color colorLockedTrackBackground;
+		public Color colorLockedTrackForeground;
+		public bool bUseHalfColorsForPeaks;
+		public int nWaveLineIntensityFactor;
+		public bool bDrawLinesOverWave;
 	}
 
 	public struct VstEditorInfo

@@ -179,7 +179,7 @@ namespace TracksBoard
 			}
 			// The export always goes to a file named TracksBoard in the documents folder, with the
 			// extension added by the format case, for example TracksBoard.mp3.
-			m_strExportPathname = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\TracksBoard";
+			m_strExportPathname = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TracksBoard");
 			switch (nFormatToUse) {
 				case AudioDjStudio.enumEncodingFormatsTracksBoard.eNoCompressionWav:
 					audioDjStudio1.EncodeFormats.FormatToUse = nFormatToUse;

@@ -238,7 +238,7 @@ namespace TracksBoard
                     return;
                 }
 
-                if (result == AudioDjStudio.enumErrorCodes.ERROR_NOERROR)
+                if (result == AudioDjStudio.enumErrorCodes.ERR_NOERROR)
                 {
                     // The add calls take no amplitude, mute or speaker, so these are set
                     // afterwards on the new id, and only when the add succeeded.

@@ -1,7 +1,8 @@
 /*
  * Stand-in for the few Windows API functions that the parts call and that Mono does not
- * provide (user32 PostMessage and IsWindow, kernel32 Sleep, SleepEx and GetShortPathName,
- * gdi32 DeleteObject). Each calling assembly maps them here with a <dllmap> in its .config.
+ * provide (user32 PostMessage, IsWindow, GetWindowLong and SetWindowLong, kernel32 Sleep,
+ * SleepEx and GetShortPathName, gdi32 DeleteObject). Each calling assembly maps them here with
+ * a <dllmap> in its .config.
  * PostMessage and IsWindow hand over to managed handlers that the engine stand-in registers
  * (stubs/engine/WinApiHandlers.cs): they reach the window through Control.FromHandle.
  */
@@ -29,6 +30,23 @@ intptr_t PostMessage(intptr_t hwnd, int msg, intptr_t wparam, intptr_t lparam)
 int IsWindow(intptr_t hwnd)
 {
     return on_is_window ? on_is_window(hwnd) : 0;
+}
+
+/* Mono's windows keep no Win32 style bits: they read as 0, and a new style (such as an edit
+ * box's digits-only ES_NUMBER) is not applied. */
+int GetWindowLong(intptr_t hwnd, int index)
+{
+    (void)hwnd;
+    (void)index;
+    return 0;
+}
+
+int SetWindowLong(intptr_t hwnd, int index, int value)
+{
+    (void)hwnd;
+    (void)index;
+    (void)value;
+    return 0;
 }
 
 void Sleep(int milliseconds)

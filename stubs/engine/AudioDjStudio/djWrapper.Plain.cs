@@ -2342,16 +2342,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int SapiVoiceGetAttribute(int nVoice, short nAttribute, char[] buffer, ref int nTextLength)
-		{
-			return 0;
-		}
-
-		public int SapiVoicesGetNum(ref int nVoices)
-		{
-			return 0;
-		}
-
 		public int SeekSoundDouble(short nPlayerIndex, double fOffset)
 		{
 			return 0;

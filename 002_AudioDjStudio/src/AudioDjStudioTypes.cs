@@ -5,10 +5,12 @@ namespace AudioDjStudio
 {
 	public enum enumAacEncodeModes
 	{
+		eAacQuality = 0
 	}
 
 	public enum enumAacPlusEncodeModes
 	{
+		eAacPlusCbr = 0
 	}
 
 	public enum enumAudioRendererModes
@@ -132,6 +134,14 @@ namespace AudioDjStudio
 
 	public enum enumEncodingFormatsTracksBoard
 	{
+		eNoCompressionWav = 0,
+		eMp3 = 1,
+		eWma = 2,
+		eOgg = 3,
+		eOpus = 4,
+		eFlac = 5,
+		eMp4 = 6,
+		eAacPlus = 7
 	}
 
 	public enum enumEqualizerPresets
@@ -171,6 +181,7 @@ namespace AudioDjStudio
 
 	public enum enumFLACEncodeModes
 	{
+		eQualityLevel5 = 5
 	}
 
 	public enum enumFadeOutModes
@@ -273,10 +284,20 @@ namespace AudioDjStudio
 
 	public enum enumLineCaps
 	{
+		LINE_CAP_SQUARE = 0,
+		LINE_CAP_ROUND = 1,
+		LINE_CAP_TRIANGLE = 2,
+		LINE_CAP_SQUARE_ANCHOR = 3,
+		LINE_CAP_ROUND_ANCHOR = 4,
+		LINE_CAP_DIAMOND_ANCHOR = 5,
+		LINE_CAP_ARROW_ANCHOR = 6
 	}
 
 	public enum enumLineDashCaps
 	{
+		LINE_DASH_CAP_FLAT = 0,
+		LINE_DASH_CAP_ROUND = 1,
+		LINE_DASH_CAP_TRIANGLE = 2
 	}
 
 	public enum enumMediaTypes
@@ -351,10 +372,12 @@ namespace AudioDjStudio
 
 	public enum enumMp3EncodeModes
 	{
+		eSpecifiedBitrateMp3EncodeMode = 0
 	}
 
 	public enum enumMp3EncodePresets
 	{
+		eLowQuality = 0
 	}
 
 	public enum enumMp4Frames
@@ -369,6 +392,7 @@ namespace AudioDjStudio
 
 	public enum enumOggEncodeModes
 	{
+		eOggQuality = 0
 	}
 
 	public enum enumOggFrames
@@ -377,6 +401,7 @@ namespace AudioDjStudio
 
 	public enum enumOpusEncodeModes
 	{
+		eOpusBitrate = 0
 	}
 
 	public enum enumPlayListFormats
@@ -411,6 +436,16 @@ namespace AudioDjStudio
 
 	public enum enumRAWEncodeModes
 	{
+		RAW_ENCODE_PCM_U8 = 0,
+		RAW_ENCODE_PCM_S8 = 1,
+		RAW_ENCODE_PCM_S16 = 2,
+		RAW_ENCODE_PCM_S24 = 3,
+		RAW_ENCODE_PCM_S32 = 4,
+		RAW_ENCODE_FLOAT32 = 5,
+		RAW_ENCODE_G711_ULAW = 6,
+		RAW_ENCODE_G711_ALAW = 7,
+		RAW_ENCODE_GSM_6_10 = 8,
+		RAW_ENCODE_DIALOGIC_VOX = 9
 	}
 
 	public enum enumRecognizeSoundArtistInfo
@@ -476,6 +511,18 @@ namespace AudioDjStudio
 
 	public enum enumSpeakers
 	{
+		enumSpeakerFront = 0,
+		enumSpeakerRear = 1,
+		enumSpeakerLFE = 2,
+		enumSpeakerRearCenter = 3,
+		enumSpeakerFrontLeft = 4,
+		enumSpeakerFrontRight = 5,
+		enumSpeakerRearLeft = 6,
+		enumSpeakerRearRight = 7,
+		enumSpeakerCenter = 8,
+		enumSpeakerSubwoofer = 9,
+		enumSpeakerRearCenterLeft = 10,
+		enumSpeakerRearCenterRight = 11
 	}
 
 	public enum enumSpeakersConfig
@@ -531,6 +578,19 @@ namespace AudioDjStudio
 		TEXTALIGN_RIGHT = 2
 	}
 
+	public enum enumTracksBoardTitleModes
+	{
+		TRACKSBOARD_TITLE_HIDDEN = 0,
+		TRACKSBOARD_TITLE_OVER_RECT = 1,
+		TRACKSBOARD_TITLE_UNDER_RECT = 2
+	}
+
+	public enum enumTracksBoardViewModes
+	{
+		TRACKSBOARD_VIEW_NORMAL = 0,
+		TRACKSBOARD_VIEW_ABSOLUTE = 1
+	}
+
 	public enum enumVideoGrabberStopTypes
 	{
 	}
@@ -576,6 +636,7 @@ namespace AudioDjStudio
 
 	public enum enumWavEncodeModes
 	{
+		eUncompressedPcmWavEncodeMode = 0
 	}
 
 	public enum enumWaveScrollerAutoUpdate
@@ -584,6 +645,11 @@ namespace AudioDjStudio
 
 	public enum enumWaveformLineDashStyles
 	{
+		WFA_DASHSTYLE_SOLID = 0,
+		WFA_DASHSTYLE_DASH = 1,
+		WFA_DASHSTYLE_DOT = 2,
+		WFA_DASHSTYLE_DASHDOT = 3,
+		WFA_DASHSTYLE_DASHDOTDOT = 4
 	}
 
 	public enum enumWaveformLineModes
@@ -596,6 +662,7 @@ namespace AudioDjStudio
 
 	public enum enumWmaEncodeModes
 	{
+		eSpecifiedCOnstantWmaEncodeMode = 0
 	}
 
 	public enum enumYoutubeChannelItemsSearchInfo
@@ -907,6 +974,85 @@ namespace AudioDjStudio
 		public string strMP3Tag1Track;
 		public string strMP3Tag1Year;
 		public string strWMACodecString;
+	}
+
+	public struct TRACKSBOARD_GENERAL_SETTINGS
+	{
+		public bool bAppearance3d;
+		public float fHorizontalZoomFactor;
+		public Color colorPlayHeadLine;
+		public enumWaveformLineDashStyles nPlayHeadLineDashStyle;
+		public enumLineCaps nPlayHeadLineHighCap;
+		public enumLineCaps nPlayHeadLineLowCap;
+		public enumLineDashCaps nPlayHeadLineDashCap;
+		public int nPlayHeadLineWidth;
+		public int nPlayHeadLineTranspFactor;
+		public bool bItemAutoRefresh;
+	}
+
+	public struct TRACKSBOARD_ITEM_SETTINGS
+	{
+		public enumTracksBoardTitleModes nShowTitleText;
+		public Color colorRect;
+		public Color colorRectBorder;
+		public Color colorRectSelected;
+		public Color colorRectSelectedBorder;
+		public Color colorVolumePoints;
+		public Color colorVolumePointsLine;
+		public Color colorVolumePointsSelected;
+		public Color colorAmplitudeLine;
+		public Color colorTrackerPosition;
+		public Color colorTrackerVolumePointPos;
+		public Color colorTitleText;
+		public Color colorTitleTextSel;
+		public Color colorTitleTextBackground;
+		public Color colorTitleTextBackgroundSel;
+		public bool bDisplayVolumePoints;
+		public bool bDisplayAmplitudeLine;
+	}
+
+	public struct TRACKSBOARD_RULERS_SETTINGS
+	{
+		public Color colorBackground;
+		public Color colorTicks;
+		public Color colorText;
+		public enumVolumeScales nAmplitudeScale;
+		public bool bVisibleLeft;
+		public bool bVisibleRight;
+		public bool bVisibleTop;
+		public bool bVisibleBottom;
+		public bool bTicksLeft;
+		public bool bTicksRight;
+		public bool bTicksTop;
+		public bool bTicksBottom;
+		public int nVertRulerWidthInPix;
+		public int nTopRulerHeightInPix;
+		public int nBottomRulerHeightInPix;
+	}
+
+	public struct TRACKSBOARD_SCROLLBARS_SETTINGS
+	{
+		public Color colorBackground;
+		public Color colorThumb;
+		public bool bVisibleTop;
+		public bool bVisibleBottom;
+		public int nSizeInPixels;
+	}
+
+	public struct TRACKSBOARD_WAVEFORM_SETTINGS
+	{
+		public enumTracksBoardViewModes nViewMode;
+		public Color colorWaveBackground;
+		public Color colorWaveLineCenter;
+		public Color colorWaveLinePeak;
+		public Color colorWaveMuted;
+		public Color colorVolumeLine;
+		public Color colorTimeLine;
+		public Color colorLockedTrackBackground;
+		public Color colorLockedTrackForeground;
+		public bool bUseHalfColorsForPeaks;
+		public int nWaveLineIntensityFactor;
+		public bool bDrawLinesOverWave;
 	}
 
 	public struct VstEditorInfo

@@ -13,6 +13,7 @@ namespace AudioDjStudio
 
 	public enum enumAudioRendererModes
 	{
+		AUDIOMODE_VMR9 = 0
 	}
 
 	public enum enumBextChunkBinaryField
@@ -180,6 +181,7 @@ namespace AudioDjStudio
 
 	public enum enumFadeTypes
 	{
+		FADER_STANDARD_OVERLAP = 0
 	}
 
 	public enum enumFeedbacks
@@ -187,7 +189,8 @@ namespace AudioDjStudio
 		FBK_FADERDISPLAY,
 		FBK_SPECTR_ENH,
 		FBK_SPECTRUM,
-		FBK_VUMETER
+		FBK_VUMETER,
+		FBK_WAVEFORM
 	}
 
 	public enum enumFileTypes
@@ -389,10 +392,15 @@ namespace AudioDjStudio
 
 	public enum enumPlayListModes
 	{
+		PLAYLIST_MODE_STANDARD = 0,
+		PLAYLIST_MODE_IGNOREINFO = 1
 	}
 
 	public enum enumPlayListStrings
 	{
+		PLAYLIST_STRING_FILENAME = 0,
+		PLAYLIST_STRING_ID3_TITLE = 1,
+		PLAYLIST_STRING_SONGLENGTH = 2
 	}
 
 	public enum enumPlayerSoundComposerTypes
@@ -545,6 +553,11 @@ namespace AudioDjStudio
 
 	public enum enumVolumeCurves
 	{
+		VOLUME_CURVE_LINEAR = 0,
+		VOLUME_CURVE_EXP = 1,
+		VOLUME_CURVE_COSINE = 2,
+		VOLUME_CURVE_SMOOTH = 3,
+		VOLUME_CURVE_CUSTOM = 4
 	}
 
 	public enum enumVolumeScales

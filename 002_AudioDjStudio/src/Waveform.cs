@@ -16,5 +16,15 @@ namespace AudioDjStudio
         {
             m_djStudio = sender;
         }
+
+        public enumErrorCodes Create(short nPlayerIndex, IntPtr hWndTarget)
+        {
+            return m_djStudio.CreateFeedback(m_djStudio.GetInternalPlayerIndex(nPlayerIndex), enumFeedbacks.FBK_WAVEFORM, hWndTarget);
+        }
+
+        public enumErrorCodes Show(short nPlayerIndex, bool bShow)
+        {
+            return m_djStudio.ShowFeedback(m_djStudio.GetInternalPlayerIndex(nPlayerIndex), enumFeedbacks.FBK_WAVEFORM, bShow);
+        }
     }
 }

@@ -463,14 +463,14 @@ namespace VideoMixerWithFader
 
 				// The song length string holds whole seconds. For example, "215" becomes 215000 ms
 				// and is then formatted. Convert.ToInt32 throws if the string is not numeric.
-				oFileInfo = audioDjStudio1.PlayListGetItemStringUnicode(Player_1, i, enumPlayListStrings.ADJ_PLAYLIST_STRING_SONGLENGTH);
+				oFileInfo = audioDjStudio1.PlayListGetItemStringUnicode(Player_1, i, enumPlayListStrings.PLAYLIST_STRING_SONGLENGTH);
 				Int32 lengthInSec = (Int32)Convert.ToInt32(oFileInfo);
 				oFileInfo = audioDjStudio1.FromMsToFormattedTime((Int64)(lengthInSec*1000), true, false, ":", ".", 3);
 
-				String t = audioDjStudio1.PlayListGetItemStringUnicode(Player_1, i, enumPlayListStrings.ADJ_PLAYLIST_STRING_ID3_TITLE);
+				String t = audioDjStudio1.PlayListGetItemStringUnicode(Player_1, i, enumPlayListStrings.PLAYLIST_STRING_ID3_TITLE);
 				// An item with no ID3 title shows its file name instead.
 				if (t.Length == 0)
-					t = audioDjStudio1.PlayListGetItemStringUnicode(Player_1, i, enumPlayListStrings.ADJ_PLAYLIST_STRING_FILENAME);
+					t = audioDjStudio1.PlayListGetItemStringUnicode(Player_1, i, enumPlayListStrings.PLAYLIST_STRING_FILENAME);
 
 				String[] aListItems = new String[]{oStringFormatted, oFileInfo, t}; 
 				System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem(aListItems, -1); 
@@ -593,14 +593,14 @@ namespace VideoMixerWithFader
 			//	fader will use the playlist from a specific player, so when we create the InteractiveFader
 			//	DLL in the SetupFader..., we must call PlayListUseSingle...
 
-			audioDjStudio1.Fader.Init(enumFadeTypes.ADJ_FADER_STANDARD_OVERLAP, Player_1, Player_2);
+			audioDjStudio1.Fader.Init(enumFadeTypes.FADER_STANDARD_OVERLAP, Player_1, Player_2);
 			//	init the fader with the standard overlap-FX and the two players it will be using...
 
 			audioDjStudio1.PlayListSetLoop(Player_1, true);
 
 			// Both players use the VMR9 renderer before they are attached to the mixer below.
-			audioDjStudio1.DisplayVideoPlayer.AudioRendererModeSet	(Player_1, enumAudioRendererModes.ADJ_AUDIOMODE_VMR9);
-			audioDjStudio1.DisplayVideoPlayer.AudioRendererModeSet	(Player_2, enumAudioRendererModes.ADJ_AUDIOMODE_VMR9);
+			audioDjStudio1.DisplayVideoPlayer.AudioRendererModeSet	(Player_1, enumAudioRendererModes.AUDIOMODE_VMR9);
+			audioDjStudio1.DisplayVideoPlayer.AudioRendererModeSet	(Player_2, enumAudioRendererModes.AUDIOMODE_VMR9);
 
 			//
 			// Now create a mixer running in this application
@@ -673,7 +673,7 @@ namespace VideoMixerWithFader
 		private void buttonStart_Click(object sender, System.EventArgs e)
 		{
 			enumErrorCodes res = audioDjStudio1.Fader.StartManualFading();
-			if (res != enumErrorCodes.ADJERR_SUCCESS)
+			if (res != enumErrorCodes.ERR_NOERROR)
 			{
 				MessageBox.Show("Cannot start manual fading due to error " + res.ToString());
 				return;
@@ -695,7 +695,7 @@ namespace VideoMixerWithFader
 			enumErrorCodes nRes;
 			// Without automation the item info is ignored on load, so the fader timings stay
 			// configurable.
-			if ((nRes = audioDjStudio1.PlayListLoadSync(Player_1, openFileDialog1.FileName, enumPlayListModes.ADJ_PLAYLIST_MODE_IGNOREINFO)) != enumErrorCodes.ADJERR_SUCCESS)
+			if ((nRes = audioDjStudio1.PlayListLoadSync(Player_1, openFileDialog1.FileName, enumPlayListModes.PLAYLIST_MODE_IGNOREINFO)) != enumErrorCodes.ERR_NOERROR)
 			{
 				MessageBox.Show("Error loading playlist");
 				return;
@@ -716,7 +716,7 @@ namespace VideoMixerWithFader
 			enumErrorCodes nRes;
 			// A PDJ playlist loaded in standard mode brings its own automation, so manual fader
 			// configuration is disabled afterwards.
-			if ((nRes = audioDjStudio1.PlayListLoadSync(Player_1, openFileDialog1.FileName, enumPlayListModes.ADJ_PLAYLIST_MODE_STANDARD)) != enumErrorCodes.ADJERR_SUCCESS)
+			if ((nRes = audioDjStudio1.PlayListLoadSync(Player_1, openFileDialog1.FileName, enumPlayListModes.PLAYLIST_MODE_STANDARD)) != enumErrorCodes.ERR_NOERROR)
 			{
 				MessageBox.Show("Error loading playlist");
 				return;
@@ -747,12 +747,12 @@ namespace VideoMixerWithFader
 
 		private void trackBarVolume1_Scroll(object sender, System.EventArgs e)
 		{
-			audioDjStudio1.StreamVolumeSet(Player_1, trackBarVolume1.Value, enumVolumeScales.ADJ_VOLUME_SCALE_PERCENTAGE);
+			audioDjStudio1.StreamVolumeSet(Player_1, trackBarVolume1.Value, enumVolumeScales.SCALE_LINEAR);
 		}
 
 		private void trackBarVolume2_Scroll(object sender, System.EventArgs e)
 		{
-			audioDjStudio1.StreamVolumeSet(Player_2, trackBarVolume2.Value, enumVolumeScales.ADJ_VOLUME_SCALE_PERCENTAGE);
+			audioDjStudio1.StreamVolumeSet(Player_2, trackBarVolume2.Value, enumVolumeScales.SCALE_LINEAR);
 		}
 
 		/// <summary>
@@ -783,13 +783,13 @@ namespace VideoMixerWithFader
 			enumPlayerStatus nStatus = audioDjStudio1.GetPlayerStatus(Player_1);
 			switch(nStatus)
 			{
-				case AudioDjStudio.enumPlayerStatus.ADJ_PLAYER_PLAYING:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_PLAYING:
 					labelPlayer1.Text = "Player 1: Playing " + audioDjStudio1.GetCurrentPosString(Player_1, false, true);
 					break;
-				case AudioDjStudio.enumPlayerStatus.ADJ_PLAYER_STOPPED:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_STOPPED:
 					labelPlayer1.Text = "Player 1: Stopped";
 					break;
-				case AudioDjStudio.enumPlayerStatus.ADJ_PLAYER_NOSOUND:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_IDLE:
 					labelPlayer1.Text = "Player 1: No sound";
 					break;
 			}
@@ -797,13 +797,13 @@ namespace VideoMixerWithFader
 			nStatus = audioDjStudio1.GetPlayerStatus(Player_2);
 			switch(nStatus)
 			{
-				case AudioDjStudio.enumPlayerStatus.ADJ_PLAYER_PLAYING:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_PLAYING:
 					labelPlayer2.Text = "Player 2: Playing " + audioDjStudio1.GetCurrentPosString(Player_2, false, true);
 					break;
-				case AudioDjStudio.enumPlayerStatus.ADJ_PLAYER_STOPPED:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_STOPPED:
 					labelPlayer2.Text = "Player 2: Stopped";
 					break;
-				case AudioDjStudio.enumPlayerStatus.ADJ_PLAYER_NOSOUND:
+				case AudioDjStudio.enumPlayerStatus.PLAYER_IDLE:
 					labelPlayer2.Text = "Player 2: No sound";
 					break;
 			}
@@ -828,7 +828,7 @@ namespace VideoMixerWithFader
 
 			// m_nPlayerFadingOut is set by FadeOutStarted and cleared by FadeOutCompleted, so the
 			// fade-in player's volume changes never alter its alpha here.
-			if (audioDjStudio1.GetPlayerStatus(e.nPlayerIndex) == enumPlayerStatus.ADJ_PLAYER_PLAYING && m_nPlayerFadingOut == e.nPlayerIndex)
+			if (audioDjStudio1.GetPlayerStatus(e.nPlayerIndex) == enumPlayerStatus.PLAYER_PLAYING && m_nPlayerFadingOut == e.nPlayerIndex)
 			{
 				// The player fading out gets an alpha of 100 minus its fading volume, so its
 				// picture tracks the audio fade: at volume 70 the alpha is 30, at volume 0 it is
@@ -884,7 +884,7 @@ namespace VideoMixerWithFader
 			// The title comes from Player_1's playlist for either player, because the fader uses
 			// that single playlist. An empty ID3 title leaves the on-screen text empty, with no
 			// file name fallback as in the list view.
-			String title = audioDjStudio1.PlayListGetItemStringUnicode(Player_1, e.nItemIndex, enumPlayListStrings.ADJ_PLAYLIST_STRING_ID3_TITLE);
+			String title = audioDjStudio1.PlayListGetItemStringUnicode(Player_1, e.nItemIndex, enumPlayListStrings.PLAYLIST_STRING_ID3_TITLE);
 		    audioDjStudio1.DisplayVideoMixer.OSDItemOutlineTextChange(m_nMixerUniqueID, m_TextUniqueId, title, m_logfontText, m_strFacename, Color.Red, Color.Black, m_nTextAlignment, 2);
 
 			// Convert sound duration to a formatted string and update sound duration on playlist item

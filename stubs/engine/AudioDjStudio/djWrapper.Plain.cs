@@ -27,11 +27,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int AddFader(short nFaderID, short p1)
-		{
-			return 0;
-		}
-
 		public int AddTrigger(short nPlayerIndex, short nTriggerID, int nTriggerPos)
 		{
 			return 0;
@@ -349,26 +344,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int FaderExit(short nFaderID)
-		{
-			return 0;
-		}
-
-		public int FaderInit(short nFaderID, short nFadeType, short nIndexPlayerA, short nIndexPlayerB)
-		{
-			return 0;
-		}
-
-		public int FaderPlayListUseSingle(short nFaderID, short nPlayer)
-		{
-			return 0;
-		}
-
-		public int FaderStop(short nFaderID)
-		{
-			return 0;
-		}
-
 		public int FilterApply(short nPlayerIndex, short nFilterName, short nFilterType, float fFrequency1, float fFrequency2, float fGain, float fTransitionTime)
 		{
 			return 0;
@@ -535,20 +510,9 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int GetFaderConfig(short nFaderID, ref AdjMmsEngWrapper.FADER_DESC config)
-		{
-			config = Kept("FaderConfig", 0, config, nFaderID);
-			return 0;
-		}
-
 		public float GetFaderTargetVolume(short nFaderID, short nScaleType)
 		{
 			return Kept("FaderTargetVolume", 0, default(float), nFaderID, nScaleType);
-		}
-
-		public short GetFadersCount()
-		{
-			return 0;
 		}
 
 		public int GetInternetStreamFromPlaylist(short nPlayerIndex, short nHiCount, char[] buffer, int nBufferLength)
@@ -648,11 +612,6 @@ namespace AdjMmsEngWrapper
 		public float GetTempoPerc(short nPlayerIndex)
 		{
 			return Kept("TempoPerc", 0, default(float), nPlayerIndex);
-		}
-
-		public int GetTotalMixingTime(short nFaderID)
-		{
-			return 0;
 		}
 
 		public int ID3V1GetTextFrame(short nField, char[] buffer, ref int nBufferLength)
@@ -1564,11 +1523,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int PlayListAddItem(short nPlayerIndex, string strPathname, short nIndex)
-		{
-			return 0;
-		}
-
 		public int PlayListAddItemEx(short nPlayerIndex, string strPathname, short nIndex, short nItemType)
 		{
 			return 0;
@@ -1599,17 +1553,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public short PlayListGetCount(short nPlayerIndex)
-		{
-			return 0;
-		}
-
 		public uint PlayListGetItemStringDotNet(short nPlayerIndex, short nItemIndex, short nString, char[] buffer, int p4)
-		{
-			return 0;
-		}
-
-		public short PlayListGetItemStringDotNetW(short nPlayerIndex, short nItemIndex, short nString, char[] buffer, int p4)
 		{
 			return 0;
 		}
@@ -1684,21 +1628,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int PlayListLoadSync(short nPlayerIndex, string strPathname, short nMode)
-		{
-			return 0;
-		}
-
-		public int PlayListMoveItem(short nPlayerIndex, short nOldIndex, short nNewIndex)
-		{
-			return 0;
-		}
-
-		public int PlayListRemoveItem(short nPlayerIndex, short nIndex)
-		{
-			return 0;
-		}
-
 		public int PlayListSave(short nPlayerIndex, string strPathname, short nFormat)
 		{
 			return 0;
@@ -1714,22 +1643,12 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int PlayListSetLoop(short nPlayerIndex, bool bLoop)
-		{
-			return 0;
-		}
-
 		public int PlayListSetMode(short nPlayerIndex, short p1)
 		{
 			return 0;
 		}
 
 		public int PlayListSetShuffle(short nPlayerIndex, bool bShuffle)
-		{
-			return 0;
-		}
-
-		public int PlayListStop(short nPlayerIndex, short bStopCurrSound)
 		{
 			return 0;
 		}
@@ -2097,12 +2016,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int SetFaderConfig(short nFaderID, ref AdjMmsEngWrapper.FADER_DESC config)
-		{
-			Keep("FaderConfig", new object[] { config }, nFaderID);
-			return 0;
-		}
-
 		public int SetFaderTargetVolume(short nFaderID, float fTargetVolume, short nScaleType)
 		{
 			Keep("FaderTargetVolume", new object[] { fTargetVolume }, nFaderID, nScaleType);
@@ -2417,11 +2330,6 @@ namespace AdjMmsEngWrapper
 		public int SpectrumUseLogarithmicSet(short nPlayerIndex, bool bUseUseLogarithmic)
 		{
 			Keep("SpectrumUseLogarithmic", new object[] { bUseUseLogarithmic }, nPlayerIndex);
-			return 0;
-		}
-
-		public int StartManualFading(short nFaderID)
-		{
 			return 0;
 		}
 
@@ -3267,27 +3175,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int VolumeCurveDesignerCreateDotNet(int hWndParent, int hWnd, int nLeft, int nTop, int nWidth, int nHeight, int nParentBackColor)
-		{
-			return 0;
-		}
-
 		public int VolumeCurveDesignerDestroy(int nDesignerUniqueId)
-		{
-			return 0;
-		}
-
-		public int VolumeCurveDesignerDisplayCurveType(int nDesignerUniqueId, short nCurveType)
-		{
-			return 0;
-		}
-
-		public int VolumeCurveDesignerDisplayCurveTypeGet(int nDesignerUniqueId, ref short nCurveTypeTmp, ref bool bPointsModified)
-		{
-			return 0;
-		}
-
-		public int VolumeCurveDesignerGetBezierPoints(int nDesignerUniqueId, ref short nLeftXAux, ref short nLeftYAux, ref short nRightXAux, ref short nRightYAux)
 		{
 			return 0;
 		}
@@ -3318,11 +3206,6 @@ namespace AdjMmsEngWrapper
 		}
 
 		public int VolumeCurveDesignerSetBackPictureFromHandle(int nDesignerUniqueId, int hBitmap, short nMode)
-		{
-			return 0;
-		}
-
-		public int VolumeCurveDesignerSetBezierPoints(int nDesignerUniqueId, short nLeftX, short nLeftY, short nRightX, short nRightY)
 		{
 			return 0;
 		}

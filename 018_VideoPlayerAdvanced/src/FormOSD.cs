@@ -273,7 +273,7 @@ namespace VideoPlayerAdvanced
       // Unchecking the box on failure raises this handler again with Checked false, which sends
       // OSDEnable(false). If that also fails, no further event follows, because the value no
       // longer changes.
-      if (audioDjStudio1.DisplayVideoPlayer.OSDEnable((short)0, checkBoxEnableOSD.Checked) != AudioDjStudio.enumErrorCodes.ERRCODE_SUCCESS)
+      if (audioDjStudio1.DisplayVideoPlayer.OSDEnable((short)0, checkBoxEnableOSD.Checked) != AudioDjStudio.enumErrorCodes.ERR_NOERROR)
       {
         checkBoxEnableOSD.Checked = false;
         MessageBox.Show("The decoder for the loaded video may be incompatible with this feature");
@@ -460,7 +460,7 @@ namespace VideoPlayerAdvanced
                                                                     m_logfontText, m_strFacename, 
                                                                     m_colorText, Color.Black, 
                                                                     m_nTextAlignment, (short)2);
-        if (eec != AudioDjStudio.enumErrorCodes.ERRCODE_SUCCESS)
+        if (eec != AudioDjStudio.enumErrorCodes.ERR_NOERROR)
           MessageBox.Show("Cannot change font due to error " + eec.ToString());
       }
     }

@@ -2987,47 +2987,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int VideoOverlayEnable(short nPlayerIndex, bool bEnable)
-		{
-			return 0;
-		}
-
-		public int VideoOverlayGetKeyColor(short nPlayerIndex)
-		{
-			return 0;
-		}
-
-		public int VideoOverlayIsEnabled(short nPlayerIndex, ref bool bEnable)
-		{
-			return 0;
-		}
-
 		public int VideoOverlayItemAddBitmap(short nPlayerIndex, int hBitmap, float fLeftPos, float fTopPos, short nAlpha, int nZOrder, bool bShow)
-		{
-			return 0;
-		}
-
-		public int VideoOverlayItemAddPicture(short nPlayerIndex, string strPathname, float fLeftPos, float fTopPos, short nAlpha, int nZOrder, bool bShow)
-		{
-			return 0;
-		}
-
-		public int VideoOverlayItemAddPictureMemory(short nPlayerIndex, byte[] pBuffer, int nBufferLength, float fLeftPos, float fTopPos, short nAlpha, int nZOrder, bool bShow)
-		{
-			return 0;
-		}
-
-		public int VideoOverlayItemAddRect(short nPlayerIndex, float fLeftPos, float fTopPos, float fWidth, float fHeight, short nAlpha, int nZOrder, bool bShow, int intColor)
-		{
-			return 0;
-		}
-
-		public int VideoOverlayItemAlignRect(short nPlayerIndex, int nItemUniqueId, short nAlignment)
-		{
-			return 0;
-		}
-
-		public int VideoOverlayItemBitmapGet(short nPlayerIndex, int nItemUniqueId, ref int nBitmap, ref int nOriginalWidth, ref int nOriginalHeight, int nResizeWidth, int nResizeHeight)
 		{
 			return 0;
 		}
@@ -3037,42 +2997,7 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int VideoOverlayItemChangeOutlineText(short nPlayerIndex, int nItemUniqueId, string strText, int nColorText, int nColorOutline, ref AdjRenvatecEngWrapper.ADJ_LOGFONT_DLL lfont, string strFacename, short nAlignment, short nOutlineWidth)
-		{
-			return 0;
-		}
-
-		public int VideoOverlayItemChangePicture(short nPlayerIndex, int nItemUniqueId, string strPathname)
-		{
-			return 0;
-		}
-
-		public int VideoOverlayItemChangePictureMemory(short nPlayerIndex, int nItemUniqueId, byte[] pBuffer, int nBufferLength)
-		{
-			return 0;
-		}
-
-		public int VideoOverlayItemChangeRect(short nPlayerIndex, int nItemUniqueId, float fLeftPos, float fTopPos, float fWidth, float fHeight, int intColor)
-		{
-			return 0;
-		}
-
 		public int VideoOverlayItemChangeText(short nPlayerIndex, int nItemUniqueId, string strText, int intColor, ref AdjRenvatecEngWrapper.ADJ_LOGFONT_DLL lfont, string strFacename, short nAlignment)
-		{
-			return 0;
-		}
-
-		public int VideoOverlayItemGetNormRect(short nPlayerIndex, int nItemUniqueId, ref float fLeftPos, ref float fTopPos, ref float fRightPos, ref float fBottomPos)
-		{
-			return 0;
-		}
-
-		public int VideoOverlayItemGetSettings(short nPlayerIndex, int nItemUniqueId, ref short nAlpha, ref int nZOrder)
-		{
-			return 0;
-		}
-
-		public int VideoOverlayItemIsOnVisibleArea(short nPlayerIndex, int nItemUniqueId, ref int bIsOnVisibleArea)
 		{
 			return 0;
 		}
@@ -3087,37 +3012,12 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int VideoOverlayItemOutlineTextAdd(short p0, string p1, int p2, int p3, float p4, float p5, short p6, int p7, bool p8, ref AdjRenvatecEngWrapper.ADJ_LOGFONT_DLL p9, string p10, short p11, short p12)
-		{
-			return 0;
-		}
-
-		public int VideoOverlayItemRemove(short nPlayerIndex, int nItemUniqueId)
-		{
-			return 0;
-		}
-
 		public int VideoOverlayItemScrollByPixels(short nPlayerIndex, int nItemUniqueId, int xOffset, int yOffset)
 		{
 			return 0;
 		}
 
-		public int VideoOverlayItemSetSettings(short nPlayerIndex, int nItemUniqueId, short nAlpha, int nZOrder)
-		{
-			return 0;
-		}
-
-		public int VideoOverlayItemShow(short nPlayerIndex, int nItemUniqueId, bool bShow)
-		{
-			return 0;
-		}
-
 		public int VideoOverlayItemTextAdd(short nPlayerIndex, string strText, int intColor, float fLeftPos, float fTopPos, short nAlpha, int nZOrder, bool bShow, ref AdjRenvatecEngWrapper.ADJ_LOGFONT_DLL lfont, string strFacename, short nAlignment)
-		{
-			return 0;
-		}
-
-		public int VideoOverlaySetKeyColor(short nPlayerIndex, int colorKey)
 		{
 			return 0;
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using AsioStreamMixer;
 using AudioSoundRecorder;
@@ -17,25 +18,7 @@ public class AsioStreamMixerTests
 		Ui.Run(() =>
 		{
 			using (FormMain main = new FormMain())
-			{
-				main.Show();
-				FormSaveMixing dialog = Ui.Field<FormSaveMixing>(main, "m_formSaveMixing");
-				EncodeFormatsMan formats = Ui.Field<Rec>(main, "audioSoundRecorder2").EncodeFormats;
-				for (int i = 0; i < s_extensions.Length; i++)
-				{
-					Ui.Call(main, "buttonOutputFormat_Click", null, EventArgs.Empty);
-					dialog.comboOutputFormats.SelectedIndex = i;
-					int nMode = dialog.comboEncodeModes.Items.Count - 1;
-					dialog.comboEncodeModes.SelectedIndex = nMode;
-					Ui.Call(dialog, "CommandClose_Click", null, EventArgs.Empty);
-
-					enumEncodingFormats format = (enumEncodingFormats)i;
-					Assert.Equal(format, formats.ForRecording);
-					object settings = typeof(EncodeFormatsMan).GetField(format.ToString().Substring("ENCODING_FORMAT_".Length)).GetValue(formats);
-					Assert.Equal(nMode, Convert.ToInt32(settings.GetType().GetProperty("EncodeMode").GetValue(settings)));
-					Assert.EndsWith("MixedStream" + s_extensions[i], Ui.Field<Label>(main, "LabelPathname").Text);
-				}
-			}
+				FormatsAndModesReachTheRecorder(main);
 		});
 	}
 
@@ -45,26 +28,54 @@ public class AsioStreamMixerTests
 		Ui.Run(() =>
 		{
 			using (FormMain main = new FormMain())
-			{
-				main.Show();
-				Assert.False(Ui.Field<Button>(main, "buttonRecord").Enabled);
-				FormSaveMixing dialog = Ui.Field<FormSaveMixing>(main, "m_formSaveMixing");
-				Ui.Call(main, "buttonOutputFormat_Click", null, EventArgs.Empty);
-				dialog.comboOutputFormats.SelectedIndex = 0;
-				Ui.Call(dialog, "CommandClose_Click", null, EventArgs.Empty);
-				// Recorded into a temporary file rather than into the user's Documents folder.
-				string strPath = Path.Combine(Path.GetTempPath(), "mix_" + Guid.NewGuid().ToString("N") + ".wav");
-				dialog.m_strOutputPathname = strPath;
-
-				Ui.Call(main, "buttonRecord_Click", null, EventArgs.Empty);
-				Ui.Pump(300);
-				Ui.Call(main, "buttonStop_Click", null, EventArgs.Empty);
-				Rec rec = Ui.Field<Rec>(main, "audioSoundRecorder2");
-				Assert.True(Ui.WaitFor(() => rec.Status == enumRecorderStates.RECORDER_STATE_STOPPED));
-				Assert.True(new FileInfo(strPath).Length > 44);
-				File.Delete(strPath);
-			}
+				RecordsIntoTheChosenPath(main);
 		});
+	}
+
+	// The format dialog of a stream mixer (001 or 014): each format and mode chosen reaches the
+	// recorder, and the path shown has the format's extension.
+	internal static void FormatsAndModesReachTheRecorder(Form main)
+	{
+		main.Show();
+		Form dialog = Ui.Field<Form>(main, "m_formSaveMixing");
+		ComboBox comboFormats = Ui.Field<ComboBox>(dialog, "comboOutputFormats"), comboModes = Ui.Field<ComboBox>(dialog, "comboEncodeModes");
+		EncodeFormatsMan formats = Ui.Field<Rec>(main, "audioSoundRecorder2").EncodeFormats;
+		for (int i = 0; i < s_extensions.Length; i++)
+		{
+			Ui.Call(main, "buttonOutputFormat_Click", null, EventArgs.Empty);
+			comboFormats.SelectedIndex = i;
+			int nMode = comboModes.Items.Count - 1;
+			comboModes.SelectedIndex = nMode;
+			Ui.Call(dialog, "CommandClose_Click", null, EventArgs.Empty);
+
+			enumEncodingFormats format = (enumEncodingFormats)i;
+			Assert.Equal(format, formats.ForRecording);
+			object settings = typeof(EncodeFormatsMan).GetField(format.ToString().Substring("ENCODING_FORMAT_".Length)).GetValue(formats);
+			Assert.Equal(nMode, Convert.ToInt32(settings.GetType().GetProperty("EncodeMode").GetValue(settings)));
+			Assert.EndsWith("MixedStream" + s_extensions[i], Ui.Field<Label>(main, "LabelPathname").Text);
+		}
+	}
+
+	// Record and Stop of a stream mixer (001 or 014) write the file at the dialog's path.
+	internal static void RecordsIntoTheChosenPath(Form main)
+	{
+		main.Show();
+		Assert.False(Ui.Field<Button>(main, "buttonRecord").Enabled);
+		Form dialog = Ui.Field<Form>(main, "m_formSaveMixing");
+		Ui.Call(main, "buttonOutputFormat_Click", null, EventArgs.Empty);
+		Ui.Field<ComboBox>(dialog, "comboOutputFormats").SelectedIndex = 0;
+		Ui.Call(dialog, "CommandClose_Click", null, EventArgs.Empty);
+		// Recorded into a temporary file rather than into the user's Documents folder.
+		string strPath = Path.Combine(Path.GetTempPath(), "mix_" + Guid.NewGuid().ToString("N") + ".wav");
+		dialog.GetType().GetField("m_strOutputPathname", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(dialog, strPath);
+
+		Ui.Call(main, "buttonRecord_Click", null, EventArgs.Empty);
+		Ui.Pump(300);
+		Ui.Call(main, "buttonStop_Click", null, EventArgs.Empty);
+		Rec rec = Ui.Field<Rec>(main, "audioSoundRecorder2");
+		Assert.True(Ui.WaitFor(() => rec.Status == enumRecorderStates.RECORDER_STATE_STOPPED));
+		Assert.True(new FileInfo(strPath).Length > 44);
+		File.Delete(strPath);
 	}
 
 	[Fact]

@@ -170,6 +170,24 @@ public class ControlsIntegrationTests
 	}
 
 	[Fact]
+	public void ASecondRecordingIsAppendedToTheFirst()
+	{
+		Started(form =>
+		{
+			Record(form, 600);
+			Record(form, 400);
+
+			Assert.InRange(Ui.Field<Editor>(form, "audioSoundEditor1").GetSoundDuration(), 990, 3000);
+			Dj dj = Ui.Field<Dj>(form, "audioDjStudio1");
+			DateTime start = DateTime.Now;
+			Click(form, "buttonPlaySoundRec_Click");
+			Assert.InRange(dj.GetSoundDuration(0), 990, 3000);
+			Assert.True(Ui.WaitFor(() => dj.GetPlayerStatus(0) == AudioDjStudio.enumPlayerStatus.PLAYER_STOPPED));
+			Assert.True((DateTime.Now - start).TotalMilliseconds >= 950);
+		});
+	}
+
+	[Fact]
 	public void TheRecordingPlaysWholeAndItsSelectionOnPlayer0()
 	{
 		Started(form =>

@@ -33,12 +33,12 @@ public class SoundComposerTests
 		return form;
 	}
 
-	private static void NewSession(FormMain form, bool bAutoStop)
+	private static void NewSession(FormMain form, bool bAutoStop, bool bMono = false)
 	{
 		OnDialog<FormSession>(d =>
 		{
 			d.Option22050.Checked = true;
-			d.OptionSurround51.Checked = true;
+			(bMono ? d.OptionMono : d.OptionSurround51).Checked = true;
 			Ui.Field<CheckBox>(d, "checkBoxAutoStop").Checked = bAutoStop;
 			d.CommandOK.PerformClick();
 		});
@@ -95,7 +95,7 @@ public class SoundComposerTests
 	}
 
 	[Fact]
-	public void SpeechItemsFromAStringAndAFileAreAddedAndEmptyTextIsRefused()
+	public void SpeechItemsFromAStringAndAFileAreAddedToAMonoSessionAndEmptyTextIsRefused()
 	{
 		string strPathname = Path.GetTempFileName();
 		File.WriteAllText(strPathname, "Hey");
@@ -104,7 +104,7 @@ public class SoundComposerTests
 			using (FormMain form = Start())
 			{
 				Dj dj = Ui.Field<Dj>(form, "audioDjStudio1");
-				NewSession(form, true);
+				NewSession(form, true, true);
 				AddSpeech(form, "Typed", "Hi", "", 0);
 				AddSpeech(form, "Read", "", strPathname, 300);
 
@@ -135,6 +135,11 @@ public class SoundComposerTests
 				Assert.Equal(enumPlayerSoundComposerTypes.TextPathnameToSpeech, nType);
 				dj.SoundComposer.ItemOffsetGet(0, nRead, ref nOffset);
 				Assert.Equal(300, nOffset);
+				// The one channel of the session, downmixed.
+				int nChannel = -1;
+				bool bDownmix = false;
+				dj.SoundComposer.ItemChannelGet(0, nTyped, ref nChannel, ref bDownmix);
+				Assert.Equal(new object[] { 0, true }, new object[] { nChannel, bDownmix });
 			}
 		});
 	}

@@ -96,11 +96,13 @@ public class VideoMixerWithFaderTests
 			List<string> seen = new List<string>();
 			dj.PlayListLoadPerc += (s, e) => seen.Add(progress.Visible + " " + progress.Value);
 
-			Assert.Empty(Load(form, PlayList(3000, 2000, 1000)));
+			string strPlayList = PlayList(3000, 2000, 1000);
+			Assert.Empty(Load(form, strPlayList));
 			Assert.True(Ui.WaitFor(() => Rows(form).Length == 3));
 			Assert.Equal(new[] { "True 33", "True 66", "True 100" }, seen);
 			Assert.False(progress.Visible);
-			Assert.Equal(new[] { "0|00:00:03|Title 0", "1|00:00:02|Title 1", "2|00:00:01|" }, Rows(form));
+			// An item without a title shows its file name.
+			Assert.Equal(new[] { "0|00:00:03|Title 0", "1|00:00:02|Title 1", "2|00:00:01|" + Path.Combine(Path.GetDirectoryName(strPlayList), "item2.wav") }, Rows(form));
 			Assert.True(Ui.WaitFor(() => Ui.Field<Button>(form, "buttonStart").Enabled));
 
 			// The mixer output follows its window.
@@ -136,19 +138,18 @@ public class VideoMixerWithFaderTests
 			// A file added goes after the selected row.
 			list.Items[0].Selected = true;
 			Ui.Answering(() => Ui.Call(form, "buttonAddFile1_Click", null, EventArgs.Empty), strAdded);
-			Assert.Equal(new[] { "0|00:00:03|Title 0", "1|00:00:01|", "2|00:00:02|Title 1" }, Rows(form));
-			Assert.Equal(strAdded, dj.PlayListGetItemStringUnicode(0, 1, enumPlayListStrings.PLAYLIST_STRING_FILENAME).Trim('\0'));
+			Assert.Equal(new[] { "0|00:00:03|Title 0", "1|00:00:01|" + strAdded, "2|00:00:02|Title 1" }, Rows(form));
 
 			list.Items[2].Selected = true;
 			Ui.Call(form, "buttonMoveUp1_Click", null, EventArgs.Empty);
-			Assert.Equal(new[] { "0|00:00:03|Title 0", "1|00:00:02|Title 1", "2|00:00:01|" }, Rows(form));
+			Assert.Equal(new[] { "0|00:00:03|Title 0", "1|00:00:02|Title 1", "2|00:00:01|" + strAdded }, Rows(form));
 			Assert.True(list.Items[1].Selected);
 			Ui.Call(form, "buttonMoveDown1_Click", null, EventArgs.Empty);
-			Assert.Equal(new[] { "0|00:00:03|Title 0", "1|00:00:01|", "2|00:00:02|Title 1" }, Rows(form));
+			Assert.Equal(new[] { "0|00:00:03|Title 0", "1|00:00:01|" + strAdded, "2|00:00:02|Title 1" }, Rows(form));
 
 			list.Items[0].Selected = true;
 			Ui.Call(form, "buttonRemove1_Click", null, EventArgs.Empty);
-			Assert.Equal(new[] { "0|00:00:01|", "1|00:00:02|Title 1" }, Rows(form));
+			Assert.Equal(new[] { "0|00:00:01|" + strAdded, "1|00:00:02|Title 1" }, Rows(form));
 		});
 	}
 

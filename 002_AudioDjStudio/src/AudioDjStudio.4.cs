@@ -468,10 +468,10 @@ namespace AudioDjStudio
             if (hr == 0)
             {
                 this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                // The whole buffer is turned into a string, and Trim removes the surrounding
-                // whitespace.
+                // The string ends at its terminating null character, and Trim removes the
+                // surrounding whitespace.
                 string strRet = new string(this.szBuffer);
-                strRet = strRet.Trim();
+                strRet = strRet.Split('\0')[0].Trim();
                 return strRet;
             }
             else
@@ -493,9 +493,10 @@ namespace AudioDjStudio
             if (nRet == 0)
             {
                 this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                // The string is built from the entire buffer, then trimmed.
+                // The string ends at its terminating null character, and Trim removes the
+                // surrounding whitespace.
                 string strRet = new string(this.szBuffer);
-                strRet = strRet.Trim();
+                strRet = strRet.Split('\0')[0].Trim();
                 return strRet;
             }
             else

@@ -237,6 +237,11 @@ namespace SoundComposer
 		{
 			// The list holds channels when downmixing and stereo pairs when not, so the selected
 			// index means a channel or a pair number.
+			// A mono session has no stereo pair: its items are downmixed to its one channel.
+			if (m_nSessionChannels == 1 && CheckDownmix.Checked == false) {
+				CheckDownmix.Checked = true;
+				return;
+			}
 			ComboChannel.Items.Clear();
 			if (m_bResetChannel) {
 				m_nChannel = 0;

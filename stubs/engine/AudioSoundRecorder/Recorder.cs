@@ -2,7 +2,8 @@
 // a timer adds silence in the session's format for the time that went by, to a PCM WAV file (or to
 // memory when no file is given), and posts the recording's size and duration to the control's
 // window. Pause, resume and stop change its state and post the control's notices; a finished
-// recording is loaded into the recorder's player for playback.
+// recording is loaded into the recorder's player for playback. In append mode a new recording
+// starts with the last one, when that is in the same format.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -22,12 +23,14 @@ namespace EngineStandIn
 		public int nStatus = IDLE;
 		public string strPathname = "";
 		public byte[] recorded;
+		public bool bAppend;
 
 		private readonly object m_lock = new object();
 		private readonly Stopwatch m_watch = new Stopwatch();
 		private WaveFileWriter m_writer;
 		private MemoryStream m_memory;
 		private long m_nBytes;
+		private long m_nBytesBefore;
 		private Timer m_timer;
 
 		public Recorder(IntPtr hWnd, short nId, short nInputDevice)
@@ -52,9 +55,30 @@ namespace EngineStandIn
 			}
 		}
 
-		// Starts a recording to strPathname, or to memory when it is empty; false when the file
-		// cannot be created.
-		public bool Start(string strPathname, WaveFormat format)
+		// The sound data of the finished recording when it is in the given format, else null.
+		public byte[] LastRecording(WaveFormat format)
+		{
+			if (nStatus != STOPPED)
+				return null;
+			try
+			{
+				using (WaveFileReader reader = recorded != null ? new WaveFileReader(new MemoryStream(recorded)) : new WaveFileReader(strPathname))
+				{
+					if (!reader.WaveFormat.Equals(format))
+						return null;
+					byte[] data = new byte[reader.Length];
+					return reader.Read(data, 0, data.Length) == data.Length ? data : null;
+				}
+			}
+			catch (Exception)
+			{
+				return null;
+			}
+		}
+
+		// Starts a recording to strPathname, or to memory when it is empty, that begins with the
+		// given sound data; false when the file cannot be created.
+		public bool Start(string strPathname, WaveFormat format, byte[] before)
 		{
 			lock (m_lock)
 			{
@@ -71,7 +95,9 @@ namespace EngineStandIn
 				}
 				this.strPathname = strPathname ?? "";
 				recorded = null;
-				m_nBytes = 0;
+				m_nBytes = m_nBytesBefore = before == null ? 0 : before.Length;
+				if (before != null)
+					m_writer.Write(before, 0, before.Length);
 				nStatus = RECORDING;
 				m_watch.Restart();
 				m_timer = new Timer(delegate { Tick(); }, null, 100, 100);
@@ -151,7 +177,7 @@ namespace EngineStandIn
 		{
 			WaveFormat format = m_writer.WaveFormat;
 			long nTarget = (long)(m_watch.Elapsed.TotalMilliseconds * format.AverageBytesPerSecond / 1000);
-			nTarget -= nTarget % format.BlockAlign;
+			nTarget = m_nBytesBefore + nTarget - nTarget % format.BlockAlign;
 			byte[] silence = new byte[format.AverageBytesPerSecond];
 			if (format.BitsPerSample == 8)
 				for (int i = 0; i < silence.Length; i++)

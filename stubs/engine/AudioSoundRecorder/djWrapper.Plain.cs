@@ -1092,11 +1092,6 @@ namespace AdjMmsEngWrapper
 			return 0;
 		}
 
-		public int SetRecordingMode(short nRecorderIndex, short nMode)
-		{
-			return 0;
-		}
-
 		public int SetRecordingParameters(short nRecorderIndex, JalteBex.RECORDING_DESC recDesc)
 		{
 			return 0;

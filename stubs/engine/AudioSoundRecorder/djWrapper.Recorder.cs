@@ -167,6 +167,7 @@ namespace AdjMmsEngWrapper
 		}
 
 		// Recording in the given format (bits -1: 16). The file is PCM WAV whatever the encoding.
+		// In append mode it begins with the last recording, when that is in the same format.
 		public int RecorderStartParam(short nRecorderIndex, int nFrequency, int nChannels, int nBits, string strOutputPath)
 		{
 			Recorder recorder = FindRecorder(nRecorderIndex);
@@ -178,8 +179,20 @@ namespace AdjMmsEngWrapper
 				nBits = 16;
 			if (nFrequency <= 0 || nChannels < 1 || nChannels > 2 || (nBits != 8 && nBits != 16))
 				return (int)Errors.ERR_INVALID_FORMAT;
+			WaveFormat format = new WaveFormat(nFrequency, nBits, nChannels);
+			byte[] before = recorder.bAppend ? recorder.LastRecording(format) : null;
 			RecordedSoundFreeMemory(nRecorderIndex);
-			return recorder.Start(strOutputPath, new WaveFormat(nFrequency, nBits, nChannels)) ? 0 : (int)Errors.ERR_FILE_NOT_FOUND;
+			return recorder.Start(strOutputPath, format, before) ? 0 : (int)Errors.ERR_FILE_NOT_FOUND;
+		}
+
+		// Mode 0 appends each new recording to the last one; any other mode replaces it.
+		public int SetRecordingMode(short nRecorderIndex, short nMode)
+		{
+			Recorder recorder = FindRecorder(nRecorderIndex);
+			if (recorder == null)
+				return (int)Errors.ERR_VALUE_OUT_OF_RANGE;
+			recorder.bAppend = nMode == 0;
+			return 0;
 		}
 
 		// A recording in progress, or why there is none to act on.

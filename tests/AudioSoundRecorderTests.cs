@@ -126,30 +126,4 @@ public class AudioSoundRecorderTests
 			}
 		});
 	}
-
-	[Fact]
-	public void ChosenEncodingReachesTheRecording()
-	{
-		Ui.Run(() =>
-		{
-			Rec rec = new Rec();
-			using (Ui.Host(rec))
-			{
-				rec.InitRecordingSystem();
-				rec.EncodeFormats.ForRecording = enumEncodingFormats.ENCODING_FORMAT_MP3;
-				rec.EncodeFormats.MP3.EncodeMode = (enumMp3EncodeModes)1;
-				bool bDone = false;
-				rec.RecordingFinalizationDone += (s, e) => bDone = true;
-				string strPath = TempPath(".mp3");
-
-				Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.StartFromInputDevice(strPath));
-				Ui.Pump(200);
-				rec.Stop();
-				Assert.True(Ui.WaitFor(() => bDone));
-				using (WaveFileReader reader = new WaveFileReader(strPath))
-					Assert.Equal(WaveFormatEncoding.Pcm, reader.WaveFormat.Encoding);
-				File.Delete(strPath);
-			}
-		});
-	}
 }

@@ -45,28 +45,6 @@ public class CdPlayerWithCddbTests
 		return strText.TrimEnd('\0');
 	}
 
-	// Calls a handler and answers the message box that it shows meanwhile; the box's text.
-	private static string Answer(Form1 form, string strHandler)
-	{
-		string strText = null;
-		using (Timer timer = new Timer { Interval = 50 })
-		{
-			timer.Tick += (s, e) =>
-			{
-				foreach (Form box in new List<Form>(Application.OpenForms.Cast<Form>()))
-					if (box.Modal)
-					{
-						strText = Ui.Field<string>(box, "msgbox_text");
-						box.Close();
-					}
-			};
-			timer.Start();
-			Ui.Call(form, strHandler, null, EventArgs.Empty);
-			Ui.WaitFor(() => strText != null, 2000);
-		}
-		return strText;
-	}
-
 	[Fact]
 	public void AtStartTheDriveAndItsTracksShow()
 	{
@@ -168,8 +146,11 @@ public class CdPlayerWithCddbTests
 		{
 			using (Form1 form = Open(Disc(false)))
 			{
-				Assert.Equal("Cannot actually retrieve CDDB info or CDDB info not available for this specific CD",
-					Answer(form, "buttonGetCddbInfo_Click"));
+				// The form tells of the failure when the engine's notice arrives.
+				bool bNotified = false;
+				Ui.Field<Dj>(form, "audioDjStudio1").CddbAlbumInfoAvailable += (s, e) => bNotified = true;
+				Assert.Equal(new[] { "Cannot actually retrieve CDDB info or CDDB info not available for this specific CD" },
+					Ui.Answering(() => { Ui.Call(form, "buttonGetCddbInfo_Click", null, EventArgs.Empty); Assert.True(Ui.WaitFor(() => bNotified)); }));
 				Assert.Equal("Author: -", Ui.Field<Label>(form, "labelAuthor").Text);
 				Ui.Call(form, "buttonPlay_Click", null, EventArgs.Empty);
 				Assert.Equal(enumPlayerStatus.PLAYER_PLAYING, Ui.Field<Dj>(form, "audioDjStudio1").GetPlayerStatus(0));

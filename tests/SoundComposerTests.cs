@@ -10,21 +10,6 @@ using Dj = AudioDjStudio.AudioDjStudio;
 
 public class SoundComposerTests
 {
-	// Runs the action on the first shown form that matches once it is open (a modal dialog).
-	private static void OnDialog<T>(Action<T> action, Func<Form, bool> match = null) where T : Form
-	{
-		Timer timer = new Timer { Interval = 20 };
-		timer.Tick += (s, e) =>
-		{
-			T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)));
-			if (dialog == null)
-				return;
-			timer.Dispose();
-			action(dialog);
-		};
-		timer.Start();
-	}
-
 	private static FormMain Start()
 	{
 		FormMain form = new FormMain();
@@ -35,7 +20,7 @@ public class SoundComposerTests
 
 	private static void NewSession(FormMain form, bool bAutoStop, bool bMono = false)
 	{
-		OnDialog<FormSession>(d =>
+		Ui.OnDialog<FormSession>(d =>
 		{
 			d.Option22050.Checked = true;
 			(bMono ? d.OptionMono : d.OptionSurround51).Checked = true;
@@ -47,7 +32,7 @@ public class SoundComposerTests
 
 	private static void AddSpeech(FormMain form, string strName, string strText, string strPathname, int nOffsetMs)
 	{
-		OnDialog<FormSpeech>(d =>
+		Ui.OnDialog<FormSpeech>(d =>
 		{
 			d.TextFriendlyName.Text = strName;
 			d.TextSpeechString.Text = strText;
@@ -110,16 +95,16 @@ public class SoundComposerTests
 
 				// No text and no file: FormSpeech says so and stays open, and Cancel adds nothing.
 				bool bStayedOpen = false;
-				OnDialog<FormSpeech>(d =>
+				List<string> messages = null;
+				Ui.OnDialog<FormSpeech>(d =>
 				{
-					OnDialog<Form>(m => m.Close(), f => f.GetType().Name == "MessageBoxForm");
 					d.TextSpeechString.Text = "";
-					d.CommandOK.PerformClick();
-					Ui.Pump(100);
+					messages = Ui.Answering(() => d.CommandOK.PerformClick());
 					bStayedOpen = d.Visible;
 					d.CommandCancel.PerformClick();
 				});
 				form.CommandAddSpeech.PerformClick();
+				Assert.Equal(new[] { "Please enter a string of text to speech or a pathname" }, messages);
 				Assert.True(bStayedOpen);
 
 				List<string> notices = Play(form, n => n.Contains("end"));
@@ -159,7 +144,7 @@ public class SoundComposerTests
 				int nUniqueId = Ui.Field<int>(form, "m_nUniqueId");
 
 				string strShown = null;
-				OnDialog<FormSpeech>(d =>
+				Ui.OnDialog<FormSpeech>(d =>
 				{
 					strShown = d.TextFriendlyName.Text + "|" + d.TextSpeechString.Text + "|" + d.textBoxOffset.Text + "|" + d.TextAmplitude.Text;
 					d.TextFriendlyName.Text = "New";

@@ -51,23 +51,8 @@ public class SpectrumEnhancedTests
 	// it is shown; the action ends by clicking OK or Cancel.
 	private static void OnDialog<T>(FormMain form, string strButton, Action<T> action) where T : Form
 	{
-		Exception failure = null;
-		form.BeginInvoke((MethodInvoker)delegate
-		{
-			T dialog = Application.OpenForms.OfType<T>().Single();
-			try
-			{
-				action(dialog);
-			}
-			catch (Exception e)
-			{
-				failure = e;
-				dialog.Close();
-			}
-		});
+		Ui.OnDialog(action);
 		Ui.Call(form, strButton, null, EventArgs.Empty);
-		if (failure != null)
-			throw failure;
 	}
 
 	private static void Click(Form dialog, string strHandler)

@@ -1,11 +1,12 @@
 using System;
 using System.Drawing;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using NAudio.Wave;
 using TracksBoard;
 using Xunit;
-using Timer = System.Windows.Forms.Timer;
 using Board = AudioDjStudio.TracksBoard;
 
 public class TracksBoardTests
@@ -27,34 +28,6 @@ public class TracksBoardTests
 		});
 		Ui.Call(main, "menuAddSpeech_Click", null, EventArgs.Empty);
 		return Ui.Field<int>(main, "m_nSelectedItem");
-	}
-
-	// Answers the message box that a dialog shows, once it is open, by its button's text; gives
-	// its caption.
-	private static Func<string> AnswerMessageBox(DialogResult answer)
-	{
-		string strCaption = null;
-		Timer timer = new Timer();
-		timer.Interval = 20;
-		timer.Tick += (s, e) =>
-		{
-			foreach (Form form in Application.OpenForms)
-				if (form.GetType().Name == "MessageBoxForm" && form.Visible)
-				{
-					timer.Dispose();
-					strCaption = form.Text;
-					// Mono's message box buttons close it from their click handlers.
-					foreach (Control control in form.Controls)
-						if (control.Text == answer.ToString())
-						{
-							Ui.Call(control, "OnClick", EventArgs.Empty);
-							return;
-						}
-					return;
-				}
-		};
-		timer.Start();
-		return () => strCaption;
 	}
 
 	[Fact]
@@ -304,24 +277,21 @@ public class TracksBoardTests
 
 					DisplayTracksBoard(main).SpeakersNumSet(6);
 					File.Delete(strMp3);
-					Func<string> caption = AnswerMessageBox(DialogResult.No);
 					Ui.OnDialog<FormExport>(dialog =>
 					{
 						dialog.ComboFormats.SelectedIndex = 1;
 						dialog.CommandOK.PerformClick();
 					});
-					Ui.Call(main, "menuExport_Click", null, EventArgs.Empty);
-					Ui.Pump(200);
-					Assert.Equal("Export", caption());
+					List<string> messages = Ui.Answering(() => Ui.Call(main, "menuExport_Click", null, EventArgs.Empty), null, DialogResult.No);
+					Assert.StartsWith("MP3 format doesn't come with multichannel support", messages.Single());
 					Assert.False(File.Exists(strMp3));
 
-					AnswerMessageBox(DialogResult.Yes);
 					Ui.OnDialog<FormExport>(dialog =>
 					{
 						dialog.ComboFormats.SelectedIndex = 1;
 						dialog.CommandOK.PerformClick();
 					});
-					Ui.Call(main, "menuExport_Click", null, EventArgs.Empty);
+					Ui.Answering(() => Ui.Call(main, "menuExport_Click", null, EventArgs.Empty), null, DialogResult.Yes);
 					Assert.True(Ui.WaitFor(() => File.Exists(strMp3)));
 					using (WaveFileReader reader = new WaveFileReader(strMp3))
 						Assert.Equal(2, reader.WaveFormat.Channels);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -17,6 +18,7 @@ using Xunit;
 static class Ui
 {
 	private static readonly BlockingCollection<Action> s_work = new BlockingCollection<Action>();
+	private static Exception s_dialogFailure;
 
 	static Ui()
 	{
@@ -39,6 +41,8 @@ static class Ui
 			});
 			done.WaitOne();
 		}
+		failure = failure ?? s_dialogFailure;
+		s_dialogFailure = null;
 		if (failure != null)
 			throw new Exception(failure.Message, failure);
 	}
@@ -84,7 +88,8 @@ static class Ui
 		return owner.GetType().GetMethod(strName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
 	}
 
-	// Runs the action on the dialog of type T once ShowDialog has it open.
+	// Runs the action on the dialog of type T once ShowDialog has it open. A failure closes the
+	// dialog and fails the test when Run ends.
 	public static void OnDialog<T>(Action<T> action) where T : Form
 	{
 		Timer timer = new Timer();
@@ -95,57 +100,19 @@ static class Ui
 				if (form is T && form.Visible)
 				{
 					timer.Dispose();
-					action((T)form);
+					try
+					{
+						action((T)form);
+					}
+					catch (Exception failure)
+					{
+						s_dialogFailure = s_dialogFailure ?? failure;
+						form.Close();
+					}
 					return;
 				}
 		};
 		timer.Start();
-	}
-
-	// Answers the modal dialogs (file, colour, font dialogs, message boxes) that show next, in
-	// order: each action gets one dialog's form, and closes it.
-	public static void Answer(params Action<Form>[] acts)
-	{
-		Queue<Action<Form>> queue = new Queue<Action<Form>>(acts);
-		Form answered = null;
-		System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-		timer.Interval = 50;
-		timer.Tick += delegate
-		{
-			Form dialog = null;
-			foreach (Form form in Application.OpenForms)
-				if (form.Modal && form.Visible && form != answered)
-					dialog = form;
-			if (dialog == null)
-				return;
-			answered = dialog;
-			Action<Form> act = queue.Dequeue();
-			if (queue.Count == 0)
-				timer.Stop();
-			act(dialog);
-		};
-		timer.Start();
-	}
-
-	// Answers a file dialog with the given file, as a person types it and presses the dialog's
-	// button. Mono's dialog draws picture thumbnails on a thread that a close while it draws
-	// deadlocks: a dialog that lists pictures should start in a folder with few of them.
-	public static Action<Form> OpenFile(string strPathname)
-	{
-		return dialog =>
-		{
-			foreach (Control ctrl in dialog.Controls)
-				if (ctrl is ComboBox && ((ComboBox)ctrl).DropDownStyle == ComboBoxStyle.DropDown)
-					ctrl.Text = strPathname;
-			Pump(300);
-			((Button)dialog.AcceptButton).PerformClick();
-		};
-	}
-
-	// Answers a dialog with OK.
-	public static void Ok(Form dialog)
-	{
-		dialog.DialogResult = DialogResult.OK;
 	}
 
 	// A silent PCM WAV file of the given length.
@@ -161,29 +128,47 @@ static class Ui
 	}
 
 	// Runs an action that opens modal windows and answers them as a user would: a file dialog
-	// with the given file, a message box with its button. Returns the message boxes' texts.
-	public static List<string> Answering(Action action, string strFile = null)
+	// with the given file, a colour dialog with the given colour, a font dialog with OK, a message
+	// box with the given button.
+	// Returns the message boxes' texts. Mono's file dialog draws picture thumbnails on a thread
+	// that a close while it draws deadlocks: a dialog that lists pictures should start in a
+	// folder with few of them.
+	public static List<string> Answering(Action action, object choice = null, DialogResult answer = DialogResult.OK)
 	{
 		List<string> messages = new List<string>();
-		using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 })
+		using (Timer timer = new Timer { Interval = 50 })
 		{
 			timer.Tick += delegate
 			{
-				foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+				timer.Stop();
+				foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
 				{
 					FieldInfo owner = form.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-					if (owner != null && owner.GetValue(form) is FileDialog)
+					object dialog = owner == null ? null : owner.GetValue(form);
+					if (dialog is FileDialog)
 					{
-						FileDialog dialog = (FileDialog)owner.GetValue(form);
-						((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = strFile;
+						((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = (string)choice;
+						Pump(300);
 						((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+					}
+					else if (dialog is CommonDialog)
+					{
+						if (dialog is ColorDialog)
+							((ColorDialog)dialog).Color = (Color)choice;
+						form.DialogResult = DialogResult.OK;
 					}
 					else if (form.GetType().Name == "MessageBoxForm")
 					{
 						messages.Add(Field<string>(form, "msgbox_text"));
-						form.Close();
+						// Its buttons close it from their click handlers.
+						Button button = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == answer.ToString());
+						if (button == null)
+							form.Close();
+						else
+							Call(button, "OnClick", EventArgs.Empty);
 					}
 				}
+				timer.Start();
 			};
 			timer.Start();
 			action();

@@ -35,8 +35,7 @@ public class VideoMixerTests
 	// Loads a file in a deck as a person does: Load video..., the file in the dialog, Open.
 	private static void Load(Form form, int nDeck, string strPathname)
 	{
-		Ui.Answer(Ui.OpenFile(strPathname));
-		Ui.Call(form, "buttonLoadVideo" + nDeck + "_Click", null, EventArgs.Empty);
+		Ui.Answering(() => Ui.Call(form, "buttonLoadVideo" + nDeck + "_Click", null, EventArgs.Empty), strPathname);
 		Assert.True(Ui.WaitFor(() => Ui.Field<Button>(form, "buttonPlayVideo" + nDeck).Enabled));
 	}
 
@@ -202,7 +201,6 @@ public class VideoMixerTests
 			FormOSD dialog = Ui.Field<FormOSD>(form, "frmOSD");
 			Assert.True(dialog.Visible);
 			int nText = Ui.Field<int>(dialog, "m_TextUniqueId"), nRect = Ui.Field<int>(dialog, "m_RectUniqueId");
-			ColorDialog colors = Ui.Field<ColorDialog>(dialog, "colorDialog1");
 
 			Ui.Field<CheckBox>(dialog, "checkBoxEnable").Checked = true;
 			Assert.True(osd.OSDIsEnabled(nMixer));
@@ -212,8 +210,7 @@ public class VideoMixerTests
 			Click(dialog, "buttonNextPicture");
 			Assert.Equal(nPicture, Ui.Field<int>(dialog, "m_BitmapUniqueId"));
 			Ui.Field<OpenFileDialog>(dialog, "openFileDialog1").InitialDirectory = Path.GetDirectoryName(strPicture);
-			Ui.Answer(Ui.OpenFile(strPicture));
-			Click(dialog, "buttonLoadPicture");
+			Ui.Answering(() => Click(dialog, "buttonLoadPicture"), strPicture);
 			nPicture = Ui.Field<int>(dialog, "m_BitmapUniqueId");
 			IntPtr hBitmap = IntPtr.Zero;
 			int nWidth = 0, nHeight = 0;
@@ -227,12 +224,10 @@ public class VideoMixerTests
 			// Text: the font sets its size, colour and alignment are taken, scrolling moves it.
 			rect = ItemRect(dj, nMixer, nText);
 			float fHeight = rect[3] - rect[1];
-			Ui.Answer(Ui.Ok);
-			Click(dialog, "buttonChangeFont");
+			Ui.Answering(() => Click(dialog, "buttonChangeFont"));
 			rect = ItemRect(dj, nMixer, nText);
 			Assert.NotEqual(fHeight, rect[3] - rect[1]);
-			Ui.Answer(f => { colors.Color = Color.Blue; Ui.Ok(f); });
-			Click(dialog, "buttonChangeColor");
+			Ui.Answering(() => Click(dialog, "buttonChangeColor"), Color.Blue);
 			Assert.Equal(Color.Blue, Ui.Field<Color>(dialog, "m_colorText"));
 			Assert.Equal(enumErrorCodes.ERR_NOERROR, dj.LastError);
 			Ui.Field<RadioButton>(dialog, "radioButtonRight").Checked = true;
@@ -248,16 +243,14 @@ public class VideoMixerTests
 			Assert.Equal(fLeft, ItemRect(dj, nMixer, nText)[0]);
 
 			// The rectangle keeps its place through a colour change; its transparency is kept.
-			Ui.Answer(f => { colors.Color = Color.Red; Ui.Ok(f); });
-			Click(dialog, "buttonChangeRectColor");
+			Ui.Answering(() => Click(dialog, "buttonChangeRectColor"), Color.Red);
 			Assert.Equal(new float[] { 0, 80, 100, 95 }, ItemRect(dj, nMixer, nRect));
 			Scroll(dialog, "trackBarRectTransparency", 25);
 			short nAlpha = 0;
 			osd.OSDItemAlphaGet(nMixer, nRect, ref nAlpha);
 			Assert.Equal(25, nAlpha);
 
-			Ui.Answer(f => { colors.Color = Color.Lime; Ui.Ok(f); });
-			Click(dialog, "buttonKeyColor");
+			Ui.Answering(() => Click(dialog, "buttonKeyColor"), Color.Lime);
 			Assert.Equal(Color.Lime.ToArgb(), osd.OSDKeyColorGet(nMixer).ToArgb());
 			Scroll(dialog, "trackBarRight1", 60);
 			osd.OSDNormalizedRectGet(nMixer, ref rect[0], ref rect[1], ref rect[2], ref rect[3]);

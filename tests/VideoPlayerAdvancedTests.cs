@@ -181,8 +181,7 @@ public class VideoPlayerAdvancedTests
 
 			// A file replaces the item with one of the file's size, at the alignment chosen.
 			Ui.Field<OpenFileDialog>(dialog, "openFileDialog1").InitialDirectory = Path.GetDirectoryName(strPicture);
-			Ui.Answer(Ui.OpenFile(strPicture));
-			Click(dialog, "buttonLoadPicture");
+			Ui.Answering(() => Click(dialog, "buttonLoadPicture"), strPicture);
 			int nFilePicture = Ui.Field<int>(dialog, "m_nOsdPictureUniqueId");
 			Assert.NotEqual(nPicture, nFilePicture);
 			short nAlpha = 0;
@@ -222,9 +221,7 @@ public class VideoPlayerAdvancedTests
 		WithOsd((dialog, dj) =>
 		{
 			int nRect = Ui.Field<int>(dialog, "m_nOsdRectUniqueId");
-			ColorDialog colors = Ui.Field<ColorDialog>(dialog, "colorDialog1");
-			Ui.Answer(f => { colors.Color = Color.Red; Ui.Ok(f); });
-			Click(dialog, "buttonChangeRectColor");
+			Ui.Answering(() => Click(dialog, "buttonChangeRectColor"), Color.Red);
 			Assert.Equal(Color.Red, Ui.Field<Color>(dialog, "m_colorRect"));
 			Assert.Equal(enumErrorCodes.ERR_NOERROR, dj.LastError);
 			Assert.Equal(new float[] { 0, 69, 100, 94 }, ItemRect(dj, nRect));

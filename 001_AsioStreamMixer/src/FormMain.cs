@@ -2,13 +2,15 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace AsioStreamMixer {
+namespace AsioStreamMixer
+{
 	/// <summary>
 	/// Main window: holds the two controls, the ASIO device and the output path label that the
 	/// dialogs use. It chooses the output format, records from the recorder's input device into
 	/// the chosen path and opens the ASIO control panel dialog.
 	/// </summary>
-	public class FormMain : Form {
+	public class FormMain : Form
+	{
 		internal AudioDjStudio.AudioDjStudio audioDjStudio1;
 		internal AudioSoundRecorder.AudioSoundRecorder audioSoundRecorder2;
 		internal Label LabelPathname;
@@ -28,13 +30,15 @@ namespace AsioStreamMixer {
 		/// </summary>
 		private FormSaveMixing m_formSaveMixing = new FormSaveMixing();
 
-		public FormMain() {
+		public FormMain()
+		{
 			InitializeComponent();
 			m_formSaveMixing.frmMain = this;
 			m_formSaveMixing.VisibleChanged += new System.EventHandler(this.formSaveMixing_VisibleChanged);
 		}
 
-		protected override void Dispose(bool disposing) {
+		protected override void Dispose(bool disposing)
+		{
 			if (disposing)
 				m_formSaveMixing.Dispose();
 			base.Dispose(disposing);
@@ -42,7 +46,8 @@ namespace AsioStreamMixer {
 
 		#region Windows Form Designer generated code
 
-		private void InitializeComponent() {
+		private void InitializeComponent()
+		{
 			this.audioDjStudio1 = new AudioDjStudio.AudioDjStudio();
 			this.audioSoundRecorder2 = new AudioSoundRecorder.AudioSoundRecorder();
 			this.LabelPathname = new Label();
@@ -106,17 +111,20 @@ namespace AsioStreamMixer {
 		}
 		#endregion
 
-		private void FormMain_Load(object sender, System.EventArgs e) {
+		private void FormMain_Load(object sender, System.EventArgs e)
+		{
 			audioDjStudio1.InitSoundSystem(1, 0, 0, 0, 0);
 			audioSoundRecorder2.InitRecordingSystem();
 		}
 
-		private void buttonOutputFormat_Click(object sender, System.EventArgs e) {
+		private void buttonOutputFormat_Click(object sender, System.EventArgs e)
+		{
 			m_formSaveMixing.Show(this);
 		}
 
 		// The dialog's Close only hides it: then its choice is applied.
-		private void formSaveMixing_VisibleChanged(object sender, System.EventArgs e) {
+		private void formSaveMixing_VisibleChanged(object sender, System.EventArgs e)
+		{
 			if (m_formSaveMixing.Visible)
 				return;
 			m_formSaveMixing.SetOutputFormatAndEncodeMode();
@@ -125,20 +133,23 @@ namespace AsioStreamMixer {
 		}
 
 		// The code holds no stream mixer to record from: the recorder records its input device.
-		private void buttonRecord_Click(object sender, System.EventArgs e) {
+		private void buttonRecord_Click(object sender, System.EventArgs e)
+		{
 			if (audioSoundRecorder2.StartFromInputDevice(m_formSaveMixing.m_strOutputPathname) != AudioSoundRecorder.enumErrorCodes.ERR_NOERROR)
 				return;
 			buttonRecord.Enabled = false;
 			buttonStop.Enabled = true;
 		}
 
-		private void buttonStop_Click(object sender, System.EventArgs e) {
+		private void buttonStop_Click(object sender, System.EventArgs e)
+		{
 			audioSoundRecorder2.Stop();
 			buttonStop.Enabled = false;
 			buttonRecord.Enabled = true;
 		}
 
-		private void buttonAsioPanel_Click(object sender, System.EventArgs e) {
+		private void buttonAsioPanel_Click(object sender, System.EventArgs e)
+		{
 			FormASIOControlPanel form = new FormASIOControlPanel();
 			form.frmMain = this;
 			form.ShowDialog(this);

@@ -471,7 +471,7 @@ namespace AudioDjStudio
                 // The string ends at its terminating null character, and Trim removes the
                 // surrounding whitespace.
                 string strRet = new string(this.szBuffer);
-                strRet = strRet.Split('\0')[0].Trim();
+                strRet = strRet.Split(new char[] { '\0' }, 2)[0].Trim();
                 return strRet;
             }
             else
@@ -496,7 +496,7 @@ namespace AudioDjStudio
                 // The string ends at its terminating null character, and Trim removes the
                 // surrounding whitespace.
                 string strRet = new string(this.szBuffer);
-                strRet = strRet.Split('\0')[0].Trim();
+                strRet = strRet.Split(new char[] { '\0' }, 2)[0].Trim();
                 return strRet;
             }
             else

@@ -99,7 +99,7 @@ namespace AudioDjStudio
 				// ones already made are kept. If the very first one fails, the method returns 0,
 				// m_errorLast holds the engine's negative code and the control stays
 				// uninitialized.
-				short ret = DJ.AddPlayerEx(this.Handle, nWhich, this.m_nFirstPlayerID);
+				short ret = DJ.AddPlayerEx(this.Handle, nWhich, (short)(this.m_nFirstPlayerID + i));
 				if(ret < 0)
 				{
 					this.m_errorLast = (enumErrorCodes)ret;

@@ -747,9 +747,8 @@ namespace AudioDjStudio
 			else
 			{
 				m_errorLast = (enumErrorCodes) result;
-				// On failure the method returns 0, the same value as a valid tag index, so callers
-				// must check ErrorLast to tell the two apart.
-				return (short) 0;
+				// On failure the method returns -1, and ErrorLast holds the error code.
+				return (short) -1;
 			}
 		}
 #endregion

@@ -79,9 +79,9 @@ namespace AudioDjStudio
 
         public enumErrorCodes SessionDataSizeGet(string strURL, string strUsername, string strPassword, ref int nDataSize, ref int nSdkError, ref string strExtededErrorMsg)
         {
-            // Buffer holds 1024 bytes while nChars also says 1024; the engine writes back the real
-            // character count.
-            byte[] pBuffer = new byte[1024];
+            // Buffer holds 1024 UTF-16 characters (2048 bytes) as nChars says; the engine writes
+            // back the real character count.
+            byte[] pBuffer = new byte[1024 * 2];
             int nChars = 1024;
             m_djStudio.m_errorLast = (enumErrorCodes)m_djStudio.DJ.DownloaderSessionGetDataSize((int)m_djStudio.Handle, strURL, strUsername, strPassword, ref nDataSize, ref nSdkError, pBuffer, ref nChars);
             if (m_djStudio.m_errorLast != enumErrorCodes.ERR_NOERROR)
@@ -111,9 +111,12 @@ namespace AudioDjStudio
             if (nRetCode == 0)
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                // The whole shared buffer becomes the string, and Trim then removes surrounding
-                // whitespace; a return code of 0 means success.
+                // The shared buffer up to its first NUL becomes the string, and Trim then removes
+                // surrounding whitespace; a return code of 0 means success.
                 string strPath = new string(m_djStudio.szBuffer);
+                int nNulPos = strPath.IndexOf('\0');
+                if (nNulPos >= 0)
+                    strPath = strPath.Substring(0, nNulPos);
                 strPath = strPath.Trim();
                 return strPath;
             }

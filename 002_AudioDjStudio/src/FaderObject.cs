@@ -373,11 +373,11 @@ namespace AudioDjStudio
     /// </summary>
     public float FadeInTargetVolumeGet(enumVolumeScales nScaleType)
     {
-      // One return value carries both results: zero or above is a volume level, below zero is an
-      // error code.
+      // In the linear scale one return value carries both results: zero or above is a volume level,
+      // below zero is an error code. In the dB scale the valid range is negative, so it is a level.
       float fLevel = m_djStudio.DJ.GetFaderTargetVolume(m_nFaderID, (Int16)nScaleType);
       // A 0 dB level comes back as 0 and counts as success here.
-      if (fLevel >= 0)
+      if (fLevel >= 0 || nScaleType == enumVolumeScales.SCALE_LOG)
       {
         m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
         return fLevel;

@@ -293,7 +293,7 @@ namespace AudioDjStudio
 			// Sized from the reported length. For example, a length of 4 allocates 4 chars.
 			charArray = new char[nLength];
 
-			m_djStudio.m_errorLast = (enumErrorCodes)(m_djStudio.DJ.SoundGeneratorStreamElementDtmfStringGet(m_djStudio.GetInternalPlayerIndex(nPlayerIndex), nUniqueId, charArray, nLength, ref nToneDurationMs, ref nSilenceMs, 
+			retVal = (enumErrorCodes)(m_djStudio.DJ.SoundGeneratorStreamElementDtmfStringGet(m_djStudio.GetInternalPlayerIndex(nPlayerIndex), nUniqueId, charArray, nLength, ref nToneDurationMs, ref nSilenceMs, 
 				ref nFadeInMs, ref nFadeOutMs));
 
 			if (retVal == enumErrorCodes.ERR_NOERROR)
@@ -334,7 +334,7 @@ namespace AudioDjStudio
 
 			// nLength is passed by ref and may be rewritten, but the buffer is already allocated
 			// at the first reported size.
-			m_djStudio.m_errorLast = (enumErrorCodes)(m_djStudio.DJ.SoundGeneratorStreamElementSpeechTextGet(m_djStudio.GetInternalPlayerIndex(nPlayerIndex), nUniqueId, ref nIsFile, charArray, ref nLength));
+			retVal = (enumErrorCodes)(m_djStudio.DJ.SoundGeneratorStreamElementSpeechTextGet(m_djStudio.GetInternalPlayerIndex(nPlayerIndex), nUniqueId, ref nIsFile, charArray, ref nLength));
 
 			// Any nonzero value counts as a file.
 			if (nIsFile == 0)	bIsFile = false;
@@ -380,9 +380,11 @@ namespace AudioDjStudio
 			if (ret == enumErrorCodes.ERR_NOERROR)
 			{
 				m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				// The string is built from the whole shared buffer, not from the returned length.
+				// The string is read from the shared buffer up to the first '\0'.
 				// Trim removes only whitespace, not '\0'.
 				string strReturnString = new string(m_djStudio.szBuffer);
+				int nEnd = strReturnString.IndexOf('\0');
+				if (nEnd >= 0)	strReturnString = strReturnString.Substring(0, nEnd);
 				strReturnString = strReturnString.Trim(); 
 				return(strReturnString);
 			}

@@ -104,7 +104,7 @@ namespace AudioDjStudio
 			if (ret == enumErrorCodes.ERR_NOERROR)
 			{
 				m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string strReturnString = new string(m_djStudio.szBuffer);
+				string strReturnString = new string(m_djStudio.szBuffer).Split(new char[] { '\0' }, 2)[0];
 				strReturnString = strReturnString.Trim(); 
 				return(strReturnString);
 			}
@@ -136,7 +136,7 @@ namespace AudioDjStudio
 			if (ret == enumErrorCodes.ERR_NOERROR)
 			{
 				m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string strReturnString = new string(m_djStudio.szBuffer);
+				string strReturnString = new string(m_djStudio.szBuffer).Split(new char[] { '\0' }, 2)[0];
 				strReturnString = strReturnString.Trim(); 
 				return(strReturnString);
 			}
@@ -165,7 +165,7 @@ namespace AudioDjStudio
 			if (ret == enumErrorCodes.ERR_NOERROR)
 			{
 				m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string strReturnString = new string(m_djStudio.szBuffer);
+				string strReturnString = new string(m_djStudio.szBuffer).Split(new char[] { '\0' }, 2)[0];
 				strReturnString = strReturnString.Trim(); 
 				return(strReturnString);
 			}
@@ -200,7 +200,7 @@ namespace AudioDjStudio
 			if (ret == enumErrorCodes.ERR_NOERROR)
 			{
 				m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string strReturnString = new string(m_djStudio.szBuffer);
+				string strReturnString = new string(m_djStudio.szBuffer).Split(new char[] { '\0' }, 2)[0];
 				strReturnString = strReturnString.Trim(); 
 				return(strReturnString);
 			}

@@ -149,7 +149,7 @@ namespace AudioDjStudio
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
                 // The full buffer is converted because no length comes back from the native call.
-                String strResult = new string(buffer);
+                String strResult = new string(buffer).TrimEnd('\0');
                 // !!!! The Trim() method removes leading and trailing white space as defined by the Unicode standard
                 return strResult.Trim();
             }
@@ -956,7 +956,7 @@ namespace AudioDjStudio
             if (nError == (int)enumErrorCodes.ERR_NOERROR)
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                String strResult = new string(buffer);
+                String strResult = new string(buffer).TrimEnd('\0');
                 // !!!! The Trim() method removes leading and trailing white space as defined by the Unicode standard
                 return strResult.Trim();
             }
@@ -1048,7 +1048,7 @@ namespace AudioDjStudio
             if (nError == (int)enumErrorCodes.ERR_NOERROR)
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                String strResult = new string(buffer);
+                String strResult = new string(buffer).TrimEnd('\0');
                 // !!!! The Trim() method removes leading and trailing white space as defined by the Unicode standard
                 return strResult.Trim();
             }
@@ -1194,7 +1194,7 @@ namespace AudioDjStudio
             if (nError == (int)enumErrorCodes.ERR_NOERROR)
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                String strResult = new string(buffer);
+                String strResult = new string(buffer).TrimEnd('\0');
                 // !!!! The Trim() method removes leading and trailing white space as defined by the Unicode standard
                 return strResult.Trim();
             }
@@ -1383,7 +1383,7 @@ namespace AudioDjStudio
             if (nError == (int)enumErrorCodes.ERR_NOERROR)
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                String strResult = new string(buffer);
+                String strResult = new string(buffer).TrimEnd('\0');
                 // !!!! The Trim() method removes leading and trailing white space as defined by the Unicode standard
                 return strResult.Trim();
             }
@@ -1441,7 +1441,7 @@ namespace AudioDjStudio
             if (nError == (int)enumErrorCodes.ERR_NOERROR)
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                String strResult = new string(buffer);
+                String strResult = new string(buffer).TrimEnd('\0');
                 // !!!! The Trim() method removes leading and trailing white space as defined by the Unicode standard
                 return strResult.Trim();
             }
@@ -1671,7 +1671,7 @@ namespace AudioDjStudio
             if (nError == (int)enumErrorCodes.ERR_NOERROR)
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                String strResult = new string(buffer);
+                String strResult = new string(buffer).TrimEnd('\0');
                 // !!!! The Trim() method removes leading and trailing white space as defined by the Unicode standard
                 return strResult.Trim();
             }

@@ -112,10 +112,10 @@ namespace AudioDjStudio
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
 
-                // The whole 255-char array becomes the string, and Trim then strips only
+                // The text up to the first null character becomes the string, and Trim then strips
                 // whitespace from both ends.
                 string strRes = new string(str);
-                strRes = strRes.Trim();
+                strRes = strRes.Split('\0')[0].Trim();
 
                 return strRes;
             }
@@ -261,7 +261,7 @@ namespace AudioDjStudio
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
 
                 string strRes = new string(str);
-                strRes = strRes.Trim();
+                strRes = strRes.Split('\0')[0].Trim();
 
                 return strRes;
             }
@@ -282,7 +282,7 @@ namespace AudioDjStudio
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
 
                 string strRes = new string(str);
-                strRes = strRes.Trim();
+                strRes = strRes.Split('\0')[0].Trim();
 
                 return strRes;
             }

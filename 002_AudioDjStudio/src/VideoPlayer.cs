@@ -604,8 +604,8 @@ namespace AudioDjStudio
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;;
                 string sNewPathName = new string(lpNewPathName);
-                // Trim strips surrounding whitespace from the text built from the whole buffer.
-                sNewPathName = sNewPathName.Trim();
+                // The text is cut at the first NUL, then Trim strips surrounding whitespace.
+                sNewPathName = sNewPathName.Split('\0')[0].Trim();
                 return sNewPathName;
             }
             else
@@ -698,7 +698,7 @@ namespace AudioDjStudio
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;;
                 string sNewPathName = new string(lpNewPathName);
-                sNewPathName = sNewPathName.Trim();
+                sNewPathName = sNewPathName.Split('\0')[0].Trim();
                 return sNewPathName;
             }
             else
@@ -870,7 +870,7 @@ namespace AudioDjStudio
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;;
                 string sNewPathName = new string(lpNewName);
-                sNewPathName = sNewPathName.Trim();
+                sNewPathName = sNewPathName.Split('\0')[0].Trim();
                 return sNewPathName;
             }
             else
@@ -891,7 +891,7 @@ namespace AudioDjStudio
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;;
                 string sNewPathName = new string(lpNewName);
-                sNewPathName = sNewPathName.Trim();
+                sNewPathName = sNewPathName.Split('\0')[0].Trim();
                 return sNewPathName;
             }
             else
@@ -1047,7 +1047,7 @@ namespace AudioDjStudio
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;;
                 string sNewPathName = new string(lpNewName);
-                sNewPathName = sNewPathName.Trim();
+                sNewPathName = sNewPathName.Split('\0')[0].Trim();
                 return sNewPathName;
             }
             else
@@ -1168,7 +1168,7 @@ namespace AudioDjStudio
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;;
                 string sNewPathName = new string(lpNewName);
-                sNewPathName = sNewPathName.Trim();
+                sNewPathName = sNewPathName.Split('\0')[0].Trim();
                 return sNewPathName;
             }
             else
@@ -1271,7 +1271,7 @@ namespace AudioDjStudio
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;;
                 string sNewPathName = new string(lpNewName);
-                sNewPathName = sNewPathName.Trim();
+                sNewPathName = sNewPathName.Split('\0')[0].Trim();
                 return sNewPathName;
             }
             else
@@ -1923,7 +1923,7 @@ namespace AudioDjStudio
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;;
                 string sNewPathName = new string(lpNewName);
-                sNewPathName = sNewPathName.Trim();
+                sNewPathName = sNewPathName.Split('\0')[0].Trim();
                 return sNewPathName;
             }
             else
@@ -2052,7 +2052,7 @@ namespace AudioDjStudio
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;;
                 string sNewPathName = new string(lpNewName);
-                sNewPathName = sNewPathName.Trim();
+                sNewPathName = sNewPathName.Split('\0')[0].Trim();
                 return sNewPathName;
             }
             else

@@ -62,10 +62,10 @@ namespace AudioDjStudio
 				m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
 				
 				// szBuffer is shared by every text getter of the component, so the string is
-				// copied out at once before another call reuses the buffer. The whole array
-				// becomes the string, and Trim removes only leading and trailing whitespace.
+				// copied out at once before another call reuses the buffer. The text before the
+				// first null becomes the string, and Trim removes leading and trailing whitespace.
 				string strTmp = new string(m_djStudio.szBuffer);
-				strTmp = strTmp.Trim();
+				strTmp = strTmp.Split(new char[] { '\0' }, 2)[0].Trim();
 				return strTmp;
 			}
  			else
@@ -99,7 +99,7 @@ namespace AudioDjStudio
 				m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
 				
 				string strTmp = new string(m_djStudio.szBuffer);
-				strTmp = strTmp.Trim();
+				strTmp = strTmp.Split(new char[] { '\0' }, 2)[0].Trim();
 				return strTmp;
 			}
  			else
@@ -146,7 +146,7 @@ namespace AudioDjStudio
 				m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
 				
 				string strTmp = new string(m_djStudio.szBuffer);
-				strTmp = strTmp.Trim();
+				strTmp = strTmp.Split(new char[] { '\0' }, 2)[0].Trim();
 				return strTmp;
 			}
  			else
@@ -264,7 +264,7 @@ namespace AudioDjStudio
 				m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
 				
 				string strTmp = new string(m_djStudio.szBuffer);
-				strTmp = strTmp.Trim();
+				strTmp = strTmp.Split(new char[] { '\0' }, 2)[0].Trim();
 				return strTmp;
 			}
  			else
@@ -293,7 +293,7 @@ namespace AudioDjStudio
 				m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
 				
 				string strTmp = new string(m_djStudio.szBuffer);
-				strTmp = strTmp.Trim();
+				strTmp = strTmp.Split(new char[] { '\0' }, 2)[0].Trim();
 				return strTmp;
 			}
  			else
@@ -337,7 +337,7 @@ namespace AudioDjStudio
 				m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
 				
 				string strTmp = new string(m_djStudio.szBuffer);
-				strTmp = strTmp.Trim();
+				strTmp = strTmp.Split(new char[] { '\0' }, 2)[0].Trim();
 				return strTmp;
 			}
  			else
@@ -361,7 +361,7 @@ namespace AudioDjStudio
 				m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
 				
 				string strTmp = new string(m_djStudio.szBuffer);
-				strTmp = strTmp.Trim();
+				strTmp = strTmp.Split(new char[] { '\0' }, 2)[0].Trim();
 				return strTmp;
 			}
  			else
@@ -406,7 +406,7 @@ namespace AudioDjStudio
 				m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
 				
 				string strTmp = new string(m_djStudio.szBuffer);
-				strTmp = strTmp.Trim();
+				strTmp = strTmp.Split(new char[] { '\0' }, 2)[0].Trim();
 				return strTmp;
 			}
  			else
@@ -431,7 +431,7 @@ namespace AudioDjStudio
 				m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
 				
 				string strTmp = new string(m_djStudio.szBuffer);
-				strTmp = strTmp.Trim();
+				strTmp = strTmp.Split(new char[] { '\0' }, 2)[0].Trim();
 				return strTmp;
 			}
  			else

@@ -661,7 +661,7 @@ namespace MidiPlayer
 				audioDjStudio1.StopSound(0);
 				
 				// Cambia la posizione di riproduzione
-				audioDjStudio1.MIDI.SeekToPosition(0, (double) trackBarPerformed.Value, enumMidiPositionUnits.POSITION_TIME_IN_TICKS, false);
+				audioDjStudio1.MIDI.SeekToPosition(0, (double) trackBarPerformed.Value, enumMidiPositionUnits.POSITION_TIME_IN_PERCENT, false);
 				
 				// Riparte
 				audioDjStudio1.PlaySound(0);

@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.InteropServices;
 
 namespace DjStudioDemo
@@ -8,10 +9,10 @@ namespace DjStudioDemo
   /// proper garbage-collected release of underlying native
   /// (non-managed) memory resources.
   /// </summary>
-  public class SmartBitmap
+  public class SmartBitmap : IDisposable
   {
     /// <summary>
-    /// Owned by this wrapper; freed only by the finalizer.
+    /// Owned by this wrapper; freed by Dispose or, failing that, by the finalizer.
     /// </summary>
     public int m_hBitmap;        // Actual GDI bitmap handle
 
@@ -32,6 +33,19 @@ namespace DjStudioDemo
       // GetHbitmap creates a separate GDI bitmap copy each call, so later changes to bmp are not
       // seen and this object alone owns the new handle.
       this.m_hBitmap = bmp.GetHbitmap().ToInt32();
+    }
+
+    /// <summary>
+    /// Releases the native bitmap handle right away instead of waiting for the finalizer.
+    /// </summary>
+    public void Dispose()
+    {
+      if (m_hBitmap != 0)
+      {
+        DeleteObject(m_hBitmap);
+        m_hBitmap = 0;
+      }
+      GC.SuppressFinalize(this);
     }
 
     /// <summary>

@@ -448,7 +448,7 @@ namespace AudioSoundEditor
             {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strResult = new string(result);
-                strResult = strResult.Trim();
+                strResult = strResult.Trim('\0').Trim();
                 return strResult;
             }
             else
@@ -472,7 +472,7 @@ namespace AudioSoundEditor
             {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strResult = new string(result);
-                strResult = strResult.Trim();
+                strResult = strResult.Trim('\0').Trim();
                 return strResult;
             }
             else
@@ -504,7 +504,7 @@ namespace AudioSoundEditor
             {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strResult = new string(result);
-                strResult = strResult.Trim();
+                strResult = strResult.Trim('\0').Trim();
                 return strResult;
             }
             else

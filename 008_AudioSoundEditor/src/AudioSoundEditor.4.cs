@@ -901,7 +901,7 @@ namespace AudioSoundEditor
 				System.String retval = new System.String(charstr);
 
 				// trim it
-				retval = retval.Trim();
+				retval = retval.TrimEnd('\0').Trim();
 
 				return retval;
 			}

@@ -128,9 +128,9 @@ namespace AudioSoundRecorder
 			if(nErr == 0)
 			{
 				m_errorLast = enumErrorCodes.ERR_NOERROR;
-				// The string is built from all 1024 characters, not cut at the first '\0'.
+				// The '\0' padding after the text is trimmed off the 1024 characters.
 				string str = new string(szNameBuf);
-				str = str.Trim();
+				str = str.TrimEnd('\0').Trim();
 				return str;
 			}
 			// Any nonzero result is cast to an error code. An empty string is returned, which a
@@ -163,7 +163,7 @@ namespace AudioSoundRecorder
 				m_errorLast = enumErrorCodes.ERR_NOERROR;
 
 				string str = new string(szNameBuf);
-				str = str.Trim();
+				str = str.TrimEnd('\0').Trim();
 				return str;
 			}
 			m_errorLast = (enumErrorCodes)nErr;
@@ -239,7 +239,7 @@ namespace AudioSoundRecorder
 				m_errorLast = enumErrorCodes.ERR_NOERROR;
 
 				string str = new string(szNameBuf);
-				str = str.Trim();
+				str = str.TrimEnd('\0').Trim();
 				return str;
 			}
 			m_errorLast = (enumErrorCodes)nErr;
@@ -256,7 +256,7 @@ namespace AudioSoundRecorder
 				m_errorLast = enumErrorCodes.ERR_NOERROR;
 
 				string str = new string(szNameBuf);
-				str = str.Trim();
+				str = str.TrimEnd('\0').Trim();
 				return str;
 			}
 			m_errorLast = (enumErrorCodes)nErr;
@@ -286,7 +286,7 @@ namespace AudioSoundRecorder
 				m_errorLast = enumErrorCodes.ERR_NOERROR;
 
 				string str = new string(szNameBuf);
-				str = str.Trim();
+				str = str.TrimEnd('\0').Trim();
 				return str;
 			}
 			m_errorLast = (enumErrorCodes)nErr;
@@ -329,7 +329,7 @@ namespace AudioSoundRecorder
 				m_errorLast = enumErrorCodes.ERR_NOERROR;
 
 				string str = new string(szNameBuf);
-				str = str.Trim();
+				str = str.TrimEnd('\0').Trim();
 				return str;
 			}
 			m_errorLast = (enumErrorCodes)nErr;
@@ -381,7 +381,7 @@ namespace AudioSoundRecorder
 		    m_errorLast = enumErrorCodes.ERR_NOERROR;
 
 		    string str = new string(szNameBuf);
-		    str = str.Trim();
+		    str = str.TrimEnd('\0').Trim();
 		    return str;
 	    }
 	    m_errorLast = (enumErrorCodes)nErr;
@@ -453,7 +453,7 @@ namespace AudioSoundRecorder
 		    m_errorLast = enumErrorCodes.ERR_NOERROR;
 
 		    string str = new string(szNameBuf);
-		    str = str.Trim();
+		    str = str.TrimEnd('\0').Trim();
 		    return str;
 	    }
 	    m_errorLast = (enumErrorCodes)nErr;
@@ -470,7 +470,7 @@ namespace AudioSoundRecorder
 		    m_errorLast = enumErrorCodes.ERR_NOERROR;
 
 		    string str = new string(szNameBuf);
-		    str = str.Trim();
+		    str = str.TrimEnd('\0').Trim();
 		    return str;
 	    }
 	    m_errorLast = (enumErrorCodes)nErr;
@@ -496,7 +496,7 @@ namespace AudioSoundRecorder
 		    m_errorLast = enumErrorCodes.ERR_NOERROR;
 
 		    string str = new string(szNameBuf);
-		    str = str.Trim();
+		    str = str.TrimEnd('\0').Trim();
 		    return str;
 	    }
 	    m_errorLast = (enumErrorCodes)nErr;
@@ -806,7 +806,7 @@ namespace AudioSoundRecorder
 		    m_errorLast = enumErrorCodes.ERR_NOERROR;
 
 		    string str = new string(szNameBuf);
-		    str = str.Trim();
+		    str = str.TrimEnd('\0').Trim();
 		    return str;
 	    }
 	    m_errorLast = (enumErrorCodes)nErr;
@@ -830,7 +830,7 @@ namespace AudioSoundRecorder
 		    m_errorLast = enumErrorCodes.ERR_NOERROR;
 
 		    string str = new string(szNameBuf);
-		    str = str.Trim();
+		    str = str.TrimEnd('\0').Trim();
 		    return str;
 	    }
 	    m_errorLast = (enumErrorCodes)nErr;

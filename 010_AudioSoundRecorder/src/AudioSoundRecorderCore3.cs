@@ -744,9 +744,10 @@ namespace AudioSoundRecorder
 			if(nRetVal == 0)
 			{
 				m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string strData = new String(ps);
-				// The string is built from the whole 20480-char buffer. Trim removes only
-				// whitespace characters.
+				int nEnd = Array.IndexOf(ps, '\0');
+				string strData = new String(ps, 0, nEnd < 0 ? ps.Length : nEnd);
+				// The string is built from the buffer up to the first null character. Trim removes
+				// only whitespace characters.
 				strData = strData.Trim();
 				return strData;
 			}

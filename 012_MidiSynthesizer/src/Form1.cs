@@ -392,7 +392,10 @@ namespace MidiSynthesizer
                 // The list holds programs in order, so the program number is the item index.
                 // Setting it raises comboBoxPresets_SelectedIndexChanged, which sends the same
                 // program to the stream again.
-                comboBoxPresets.SelectedIndex = e.nMidiParam1;
+                if (e.nMidiParam1 >= 0 && e.nMidiParam1 < comboBoxPresets.Items.Count)
+                {
+                    comboBoxPresets.SelectedIndex = e.nMidiParam1;
+                }
             }
         }
 

@@ -91,6 +91,7 @@ namespace SoundComposer
 				m_bResetChannel = false;
 				CheckDownmix_CheckedChanged(this, ev);
 				m_bResetChannel = true;
+				ComboChannel.SelectedIndex = nItemChannel;
 				return;
 			}
 

@@ -63,7 +63,7 @@ namespace TracksBoard
 			//
 			CommandOK.BackColor = System.Drawing.SystemColors.Control;
 			CommandOK.Cursor = System.Windows.Forms.Cursors.Default;
-			CommandOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+			CommandOK.DialogResult = System.Windows.Forms.DialogResult.None;
 			CommandOK.ForeColor = System.Drawing.SystemColors.ControlText;
 			CommandOK.Location = new System.Drawing.Point(30, 161);
 			CommandOK.Name = "CommandOK";
@@ -254,6 +254,7 @@ namespace TracksBoard
 			}
 			// The sample rate is always 44100, whatever the session uses.
 			audioDjStudio1.DisplayTracksBoard.ExportToFile(44100, nChannelsNum, m_strExportPathname);
+			this.DialogResult = DialogResult.OK;
 			this.Close();
 		}
 		

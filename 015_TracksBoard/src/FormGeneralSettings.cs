@@ -163,6 +163,7 @@ namespace TracksBoard {
             stGeneral.nPlayHeadLineTranspFactor = (Int16)System.Convert.ToInt16(TextPlayLineTransp.Text);
             stGeneral.bItemAutoRefresh = CheckAutomaticRefresh.Checked;
             audioDjStudio1.DisplayTracksBoard.SettingsGeneralSet(stGeneral);
+            this.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
         }
 
@@ -522,7 +523,7 @@ namespace TracksBoard {
             // 
             this.CommandOK.BackColor = System.Drawing.SystemColors.Control;
             this.CommandOK.Cursor = System.Windows.Forms.Cursors.Default;
-            this.CommandOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.CommandOK.DialogResult = System.Windows.Forms.DialogResult.None;
             this.CommandOK.ForeColor = System.Drawing.SystemColors.ControlText;
             this.CommandOK.Location = new System.Drawing.Point(245, 244);
             this.CommandOK.Name = "CommandOK";

@@ -493,7 +493,7 @@ namespace TracksBoard
 			// 
 			this.CommandOK.BackColor = System.Drawing.SystemColors.Control;
 			this.CommandOK.Cursor = System.Windows.Forms.Cursors.Default;
-			this.CommandOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.CommandOK.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.CommandOK.ForeColor = System.Drawing.SystemColors.ControlText;
 			this.CommandOK.Location = new System.Drawing.Point(227, 356);
 			this.CommandOK.Name = "CommandOK";
@@ -658,6 +658,7 @@ namespace TracksBoard
 			tsRulersSettings.nTopRulerHeightInPix = Convert.ToInt16(this.TextTopTimeHeight.Text);
 			tsRulersSettings.nBottomRulerHeightInPix = Convert.ToInt16(this.TextBottomTimeHeight.Text);
 			this.audioDjStudio1.DisplayTracksBoard.SettingsRulersSet(tsRulersSettings, this.m_fontText);
+			this.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.Close();
 		}
 		

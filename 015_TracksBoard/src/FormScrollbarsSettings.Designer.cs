@@ -174,7 +174,7 @@ namespace TracksBoard
             // 
             this.CommandOK.BackColor = System.Drawing.SystemColors.Control;
             this.CommandOK.Cursor = System.Windows.Forms.Cursors.Default;
-            this.CommandOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.CommandOK.DialogResult = System.Windows.Forms.DialogResult.None;
             this.CommandOK.ForeColor = System.Drawing.SystemColors.ControlText;
             this.CommandOK.Location = new System.Drawing.Point(230, 148);
             this.CommandOK.Name = "CommandOK";

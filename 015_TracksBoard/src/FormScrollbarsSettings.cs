@@ -58,11 +58,18 @@ namespace TracksBoard
 
             settings.bVisibleTop = this.CheckScrollbarTop.Checked;
             settings.bVisibleBottom = this.CheckScrollbarBottom.Checked;
-            // Empty text throws FormatException and values above 32767 throw OverflowException.
-            settings.nSizeInPixels = System.Convert.ToInt16(this.TextScrollbarHeight.Text);
+            // Empty text, non-digits and values above 32767 keep the dialog open for correction.
+            short height;
+            if (!short.TryParse(this.TextScrollbarHeight.Text, out height))
+            {
+                this.TextScrollbarHeight.Focus();
+                return;
+            }
+            settings.nSizeInPixels = height;
 
             this.audioDjStudio1.DisplayTracksBoard.SettingsScrollbarsSet(settings);
 
+            this.DialogResult = DialogResult.OK;
             Close();
         }
 

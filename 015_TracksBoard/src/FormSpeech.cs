@@ -109,7 +109,6 @@ namespace TracksBoard
             {
                 // Add new item
                 TextOffset.Text=m_nSessionOffsetMs.ToString();
-                return;
             }
             else
             {

@@ -1272,6 +1272,7 @@ namespace VideoMixer
 		/// </summary>
 		private void radioButtonLT_CheckedChanged(object sender, System.EventArgs e)
 		{
+			m_nPictureAlignment = enumRectAlignment.RECTALIGN_LEFT_TOP;
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
 																			 enumRectAlignment.RECTALIGN_LEFT_TOP);      // IN:  Alignment, see's allowed
@@ -1279,6 +1280,7 @@ namespace VideoMixer
 
 		private void radioButtonCT_CheckedChanged(object sender, System.EventArgs e)
 		{
+			m_nPictureAlignment = enumRectAlignment.RECTALIGN_CENTER_TOP;
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
 																			 enumRectAlignment.RECTALIGN_CENTER_TOP);      // IN:  Alignment, see's allowed
@@ -1286,6 +1288,7 @@ namespace VideoMixer
 
 		private void radioButtonRT_CheckedChanged(object sender, System.EventArgs e)
 		{
+			m_nPictureAlignment = enumRectAlignment.RECTALIGN_RIGHT_TOP;
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
 																			 enumRectAlignment.RECTALIGN_RIGHT_TOP);      // IN:  Alignment, see's allowed
@@ -1293,6 +1296,7 @@ namespace VideoMixer
 
 		private void radioButtonLM_CheckedChanged(object sender, System.EventArgs e)
 		{
+			m_nPictureAlignment = enumRectAlignment.RECTALIGN_LEFT_MIDDLE;
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
 																			 enumRectAlignment.RECTALIGN_LEFT_MIDDLE);      // IN:  Alignment, see's allowed
@@ -1300,6 +1304,7 @@ namespace VideoMixer
 
 		private void radioButtonCM_CheckedChanged(object sender, System.EventArgs e)
 		{
+			m_nPictureAlignment = enumRectAlignment.RECTALIGN_CENTER_MIDDLE;
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
 																			 enumRectAlignment.RECTALIGN_CENTER_MIDDLE);      // IN:  Alignment, see's allowed
@@ -1307,6 +1312,7 @@ namespace VideoMixer
 
 		private void radioButtonRM_CheckedChanged(object sender, System.EventArgs e)
 		{
+			m_nPictureAlignment = enumRectAlignment.RECTALIGN_RIGHT_MIDDLE;
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
 																			 enumRectAlignment.RECTALIGN_RIGHT_MIDDLE);      // IN:  Alignment, see's allowed
@@ -1314,6 +1320,7 @@ namespace VideoMixer
 
 		private void radioButtonLB_CheckedChanged(object sender, System.EventArgs e)
 		{
+			m_nPictureAlignment = enumRectAlignment.RECTALIGN_LEFT_BOTTOM;
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
 																			 enumRectAlignment.RECTALIGN_LEFT_BOTTOM);      // IN:  Alignment, see's allowed
@@ -1321,6 +1328,7 @@ namespace VideoMixer
 
 		private void radioButtonCB_CheckedChanged(object sender, System.EventArgs e)
 		{
+			m_nPictureAlignment = enumRectAlignment.RECTALIGN_CENTER_BOTTOM;
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
 																			 enumRectAlignment.RECTALIGN_CENTER_BOTTOM);      // IN:  Alignment, see's allowed
@@ -1328,6 +1336,7 @@ namespace VideoMixer
 
 		private void radioButtonRB_CheckedChanged(object sender, System.EventArgs e)
 		{
+			m_nPictureAlignment = enumRectAlignment.RECTALIGN_RIGHT_BOTTOM;
 			formMain.audioDjStudio1.DisplayVideoMixer.OSDItemChangeAlignment(formMain.m_nMixerUniqueID,      // IN:  Mixer unique identifier - as returned by 'MixerAdd'
 																			 m_BitmapUniqueId,                // IN:  Bitmap unique identifier - as returned by 'OSDItemBitmapFileAdd'
 																			 enumRectAlignment.RECTALIGN_RIGHT_BOTTOM);      // IN:  Alignment, see's allowed

@@ -763,19 +763,30 @@ namespace VideoMixerWithFader
 		}
 
 		/// <summary>
-		/// Pushes every field into the fader. Convert.ToInt32 throws on empty, non-numeric or
-		/// out-of-range text. Any property set before the failing box keeps its new value.
+		/// Pushes every field into the fader. If any box holds empty, non-numeric or
+		/// out-of-range text, a message is shown and no property is changed.
 		/// </summary>
 		private void ValidateValues()
 		{
+			int nStartFromEnd, nFadeOutLength, nFadeInLength, nFadeInSeekPos, nFadeOutDelay, nFadeInDelay;
+			if (!int.TryParse(textBoxFadeStartFromEnd.Text, out nStartFromEnd) ||
+				!int.TryParse(textBoxFadeOutDuration.Text, out nFadeOutLength) ||
+				!int.TryParse(textBoxFadeInDuration.Text, out nFadeInLength) ||
+				!int.TryParse(textBoxFadeInSeekPos.Text, out nFadeInSeekPos) ||
+				!int.TryParse(textBoxFadeOutDelay.Text, out nFadeOutDelay) ||
+				!int.TryParse(textBoxFadeInDelay.Text, out nFadeInDelay))
+			{
+				MessageBox.Show("Please enter a whole number in every box.");
+				return;
+			}
 			audioDjStudio1.Fader.FadeInEnabled = checkBoxFadeInEnabled.Checked;
 			audioDjStudio1.Fader.FadeOutEnabled = checkBoxFadeOutEnabled.Checked;
-			audioDjStudio1.Fader.FadeStartFromEnd = Convert.ToInt32(textBoxFadeStartFromEnd.Text);
-			audioDjStudio1.Fader.FadeOutLength = Convert.ToInt32(textBoxFadeOutDuration.Text);
-			audioDjStudio1.Fader.FadeInLength = Convert.ToInt32(textBoxFadeInDuration.Text);
-			audioDjStudio1.Fader.FadeInSeekPos = Convert.ToInt32(textBoxFadeInSeekPos.Text);
-			audioDjStudio1.Fader.FadeOutDelayFromMixStart = Convert.ToInt32(textBoxFadeOutDelay.Text);
-			audioDjStudio1.Fader.FadeInDelayFromMixStart = Convert.ToInt32(textBoxFadeInDelay.Text);
+			audioDjStudio1.Fader.FadeStartFromEnd = nStartFromEnd;
+			audioDjStudio1.Fader.FadeOutLength = nFadeOutLength;
+			audioDjStudio1.Fader.FadeInLength = nFadeInLength;
+			audioDjStudio1.Fader.FadeInSeekPos = nFadeInSeekPos;
+			audioDjStudio1.Fader.FadeOutDelayFromMixStart = nFadeOutDelay;
+			audioDjStudio1.Fader.FadeInDelayFromMixStart = nFadeInDelay;
 			// Read after all the setters, so the label shows the total for the values just
 			// applied.
 			labelTotalMixTime.Text = "Total mixing time: " + audioDjStudio1.Fader.TotalMixingTime.ToString() + " ms";

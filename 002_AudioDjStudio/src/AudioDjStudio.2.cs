@@ -288,9 +288,9 @@ namespace AudioDjStudio
                     // overwrite it.
                     int nResult = DJ.PlaylistItemGetTagDotNet(nSourcePlayerIndex, eArgsPlayListSoundLoaded.nItemIndex, szBuffer, BUFFER_LARGE_CHARS);
 
-                    // The whole buffer is turned into a string, and the Trim afterwards strips
+                    // The string ends at the first NUL, and the Trim afterwards strips
                     // surrounding whitespace.
-                    eArgsPlayListSoundLoaded.strTag = new string(szBuffer);
+                    eArgsPlayListSoundLoaded.strTag = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
 
                     eArgsPlayListSoundLoaded.strTag = eArgsPlayListSoundLoaded.strTag.Trim();
                     if (PlaylistSoundLoaded != null)
@@ -1202,7 +1202,7 @@ namespace AudioDjStudio
                     // lets take the name using the position
                     int nRet = DJ.CuePointsGetNameByPos(eArgsMusicMark.nPlayerIndex, nAuxPos, szBuffer, BUFFER_LARGE_CHARS);
 
-                    eArgsMusicMark.strCuePointName = new string(szBuffer);
+                    eArgsMusicMark.strCuePointName = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
 
                     // The position is read back by name, so two cue points sharing a name resolve
                     // to the one the engine finds for that name.
@@ -1250,7 +1250,7 @@ namespace AudioDjStudio
 
                     int nRet2 = DJ.LrcFileTimeTagsGetAt(eArgsLyricsLineAdv.nPlayerIndex, eArgsLyricsLineAdv.nLineIndex, szBuffer, BUFFER_LARGE_CHARS, out eArgsLyricsLineAdv.nPosition);
 
-                    eArgsLyricsLineAdv.strLine = new string(szBuffer);
+                    eArgsLyricsLineAdv.strLine = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
                     eArgsLyricsLineAdv.strLine = eArgsLyricsLineAdv.strLine.Trim();
 
                     if (LrcAdvanceTimeLineFull != null)
@@ -1267,7 +1267,7 @@ namespace AudioDjStudio
 
                     int nRet3 = DJ.LrcFileTimeTagsGetAt(eArgsLyricsLine.nPlayerIndex, eArgsLyricsLine.nLineIndex, szBuffer, BUFFER_LARGE_CHARS, out eArgsLyricsLine.nPosition);
 
-                    eArgsLyricsLine.strLine = new string(szBuffer);
+                    eArgsLyricsLine.strLine = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
                     eArgsLyricsLine.strLine = eArgsLyricsLine.strLine.Trim();
 
                     if (LrcRealTimeLineFull != null)
@@ -1286,7 +1286,7 @@ namespace AudioDjStudio
 
                     int nRet4 = DJ.LrcFileTimeEnhancedTagsGetAt(eArgsLyricsPiece.nPlayerIndex, eArgsLyricsPiece.nLineIndex, szBuffer, BUFFER_LARGE_CHARS, out eArgsLyricsPiece.nPosition, out eArgsLyricsPiece.nDuration);
 
-                    eArgsLyricsPiece.strLine = new string(szBuffer);
+                    eArgsLyricsPiece.strLine = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
                     eArgsLyricsPiece.strLine = eArgsLyricsPiece.strLine.Trim();
 
                     // Every "£" in the returned text becomes a space before the event is raised.
@@ -1420,7 +1420,7 @@ namespace AudioDjStudio
                     // lets take the name using the position
                     int nRet5 = DJ.VolumePointsGetNameByPos(eArgsVolMark.nPlayerIndex, nPos, szBuffer, BUFFER_LARGE_CHARS);
 
-                    eArgsVolMark.strVolumePointName = new string(szBuffer);
+                    eArgsVolMark.strVolumePointName = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
 
                     eArgsVolMark.strVolumePointName = eArgsVolMark.strVolumePointName.Trim();
 
@@ -1535,7 +1535,7 @@ namespace AudioDjStudio
 
 
 
-                    string strAux = new string(szBuffer);
+                    string strAux = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
                     eArgsWmaNetworkClientConnect.strIp = strAux.Trim();
 
 
@@ -1640,7 +1640,7 @@ namespace AudioDjStudio
 
                     //get ur specified playlist item pathname here
                     int nRetAloc = DJ.GetInternetStreamFromPlaylist(eArgsStreamFromPls.nPlayerIndex, nHiCount, szBuffer, BUFFER_LARGE_CHARS);
-                    eArgsStreamFromPls.strItemURL = new string(szBuffer);
+                    eArgsStreamFromPls.strItemURL = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
                     eArgsStreamFromPls.strItemURL = eArgsStreamFromPls.strItemURL.Trim();
 
                     if (StreamLoadedFromInetPlaylist != null)
@@ -2347,7 +2347,7 @@ namespace AudioDjStudio
                     nChars = BUFFER_LARGE_CHARS;
                     int nRet6 = DJ.DownloaderSessionPathnameGet(eArgsDtwPath.nUniqueId, szBuffer, ref nChars);
 
-                    eArgsDtwPath.strPathname = new string(szBuffer);
+                    eArgsDtwPath.strPathname = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
                     eArgsDtwPath.strPathname = eArgsDtwPath.strPathname.Trim();
 
                     if (DownloaderSessionPathname != null)

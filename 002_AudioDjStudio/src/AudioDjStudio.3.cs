@@ -839,9 +839,9 @@ namespace AudioDjStudio
 			if(nRes == 0)
 			{
 				this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				// The whole buffer is turned into a string and trimmed of surrounding white space.
+				// The buffer up to its first NUL is turned into a string and trimmed of surrounding white space.
 				string str = new string(this.szBuffer);
-				str = str.Trim();
+				str = str.Split(new char[] { '\0' }, 2)[0].Trim();
 				return str;
 			}
 			else
@@ -859,7 +859,7 @@ namespace AudioDjStudio
 			{
 				this.m_errorLast = enumErrorCodes.ERR_NOERROR;
 				string str = new string(this.szBuffer);
-				str = str.Trim();
+				str = str.Split(new char[] { '\0' }, 2)[0].Trim();
 				return str;
 			}
 			else
@@ -877,9 +877,9 @@ namespace AudioDjStudio
 			if(nRes == 0)
 			{
 				this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				// Only the first 100 characters of the shared buffer are kept before trimming.
+				// Only the first 100 characters of the shared buffer are kept, up to the first NUL.
 				string str = new string(this.szBuffer, 0, 100);
-				str = str.Trim();
+				str = str.Split(new char[] { '\0' }, 2)[0].Trim();
 				return str;
 			}
 			else
@@ -901,7 +901,7 @@ namespace AudioDjStudio
 			{
 				this.m_errorLast = enumErrorCodes.ERR_NOERROR;
 				string str = new string(this.szBuffer, 0, 100); // Copy from the begining to 100
-				str = str.Trim();
+				str = str.Split(new char[] { '\0' }, 2)[0].Trim();
 				return str;
 			}
 			else

@@ -66,10 +66,10 @@ namespace AudioDjStudio
             if (hr == 0)
             {
                 this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                // Only the first 100 characters of the buffer are read. Trim removes the padding
-                // around the formatted time.
+                // Only the first 100 characters of the buffer are read, up to the first NUL. Trim
+                // removes the whitespace around the formatted time.
                 string strRet = new string(this.szBuffer, 0, 100); // character 0 to 100
-                strRet = strRet.Trim();
+                strRet = strRet.Split(new char[] { '\0' }, 2)[0].Trim();
                 return strRet;
             }
             else
@@ -641,10 +641,10 @@ namespace AudioDjStudio
             if (nRet == 0)
             {
                 this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                // The name is built from the whole szBuffer and then trimmed. nLen is not used to
+                // The name is the text of szBuffer up to its first NUL, then trimmed. nLen is not used to
                 // cut the string.
                 string strRet = new string(this.szBuffer);
-                strRet = strRet.Trim();
+                strRet = strRet.Split(new char[] { '\0' }, 2)[0].Trim();
                 return strRet;
             }
             else
@@ -761,9 +761,9 @@ namespace AudioDjStudio
             if (nRet == 0)
             {
                 this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                // The name is built from the whole buffer, then trimmed.
+                // The name is the buffer's text up to its first NUL, then trimmed.
                 string strRet = new string(this.szBuffer);
-                strRet = strRet.Trim();
+                strRet = strRet.Split(new char[] { '\0' }, 2)[0].Trim();
                 return strRet;
             }
             else

@@ -86,33 +86,33 @@ namespace AudioDjStudio
 			// so that length must match the buffer's real size. The buffer is reused for every
 			// field, so each string is copied out before the next call overwrites it.
 			DJ.GetFileStringInfoDotNet( (short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_WaveBext, szBuffer, 20480u);
-			// The string is built from the whole buffer, and Trim then removes only leading and
+			// The string ends at the first NUL, and Trim then removes only leading and
 			// trailing whitespace from that copy.
-			info.strWAVTagString = new string(szBuffer);
+			info.strWAVTagString = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
 			info.strWAVTagString = info.strWAVTagString.Trim();
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_MP3_v1_Album, szBuffer, 20480u);
-			info.strMP3Tag1Album = new string(szBuffer);
+			info.strMP3Tag1Album = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
 			info.strMP3Tag1Album = info.strMP3Tag1Album.Trim();
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_MP3_v1_Artist, szBuffer, 20480u);
-			info.strMP3Tag1Artist = new string(szBuffer);
+			info.strMP3Tag1Artist = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
 			info.strMP3Tag1Artist = info.strMP3Tag1Artist.Trim();
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_MP3_v1_Comments, szBuffer, 20480u);
-			info.strMP3Tag1Comment = new string(szBuffer);
+			info.strMP3Tag1Comment = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
 			info.strMP3Tag1Comment = info.strMP3Tag1Comment.Trim();
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_MP3_v1_GenreCode, szBuffer, 20480u);
-			info.strMP3Tag1GenreCode = new string(szBuffer);
+			info.strMP3Tag1GenreCode = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
 			info.strMP3Tag1GenreCode = info.strMP3Tag1GenreCode.Trim();
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_MP3_v1_GenreString, szBuffer, 20480u);
-			info.strMP3Tag1GenreString = new string(szBuffer);		
+			info.strMP3Tag1GenreString = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];		
 			info.strMP3Tag1GenreString = info.strMP3Tag1GenreString.Trim();			
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_MP3_v1_Title, szBuffer, 20480u);
-			info.strMP3Tag1Title = new string(szBuffer);		
+			info.strMP3Tag1Title = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];		
 			info.strMP3Tag1Title = info.strMP3Tag1Title.Trim();			
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_MP3_v1_Track, szBuffer, 20480u);
-			info.strMP3Tag1Track = new string(szBuffer);		
+			info.strMP3Tag1Track = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];		
 			info.strMP3Tag1Track = info.strMP3Tag1Track.Trim();			
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_MP3_v1_Year, szBuffer, 20480u);
-			info.strMP3Tag1Year = new string(szBuffer);			
+			info.strMP3Tag1Year = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];			
 			info.strMP3Tag1Year = info.strMP3Tag1Year.Trim();			
 
 			// Individual field queries are not checked; once the analysis succeeds the method
@@ -150,36 +150,36 @@ namespace AudioDjStudio
 			info.nMP3StreamTypeMode = DJ.GetFileNumericInfo((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoNumericFields.klmpaudioinfo_numeric_Mode);
 			info.nMP3TagVersion =  (enumTagId3Versions) DJ.GetFileNumericInfo((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoNumericFields.klmpaudioinfo_numeric_MP3_TagVersion);
 			DJ.GetFileStringInfoDotNet( (short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_WaveBext, szBuffer, 20480u);
-			info.strWAVTagString = new string(szBuffer);
+			info.strWAVTagString = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
 			info.strWAVTagString = info.strWAVTagString.Trim();
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_MP3_v1_Album, szBuffer, 20480u);
-			info.strMP3Tag1Album = new string(szBuffer);
+			info.strMP3Tag1Album = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
 			info.strMP3Tag1Album = info.strMP3Tag1Album.Trim();
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_MP3_v1_Artist, szBuffer, 20480u);
-			info.strMP3Tag1Artist = new string(szBuffer);
+			info.strMP3Tag1Artist = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
 			info.strMP3Tag1Artist = info.strMP3Tag1Artist.Trim();
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_MP3_v1_Comments, szBuffer, 20480u);
-			info.strMP3Tag1Comment = new string(szBuffer);
+			info.strMP3Tag1Comment = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
 			info.strMP3Tag1Comment = info.strMP3Tag1Comment.Trim();
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_MP3_v1_GenreCode, szBuffer, 20480u);
-			info.strMP3Tag1GenreCode = new string(szBuffer);
+			info.strMP3Tag1GenreCode = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
 			info.strMP3Tag1GenreCode = info.strMP3Tag1GenreCode.Trim();
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_MP3_v1_GenreString, szBuffer, 20480u);
-			info.strMP3Tag1GenreString = new string(szBuffer);		
+			info.strMP3Tag1GenreString = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];		
 			info.strMP3Tag1GenreString = info.strMP3Tag1GenreString.Trim();			
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_MP3_v1_Title, szBuffer, 20480u);
-			info.strMP3Tag1Title = new string(szBuffer);		
+			info.strMP3Tag1Title = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];		
 			info.strMP3Tag1Title = info.strMP3Tag1Title.Trim();			
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_MP3_v1_Track, szBuffer, 20480u);
-			info.strMP3Tag1Track = new string(szBuffer);		
+			info.strMP3Tag1Track = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];		
 			info.strMP3Tag1Track = info.strMP3Tag1Track.Trim();			
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_MP3_v1_Year, szBuffer, 20480u);
-			info.strMP3Tag1Year = new string(szBuffer);			
+			info.strMP3Tag1Year = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];			
 			info.strMP3Tag1Year = info.strMP3Tag1Year.Trim();			
 			// This is the only field SoundInfo2 has beyond SoundInfo; it is read through the same
 			// shared buffer as the others.
 			DJ.GetFileStringInfoDotNet((short)(m_nFirstPlayerID + nPlayerIndex), (short)FileInfoStringFields.klmpaudioinfo_string_WMA_CodecString, szBuffer, 20480u);
-			info.strWMACodecString = new string(szBuffer);
+			info.strWMACodecString = new string(szBuffer).Split(new char[] { '\0' }, 2)[0];
 			info.strWMACodecString = info.strWMACodecString.Trim();			
 			
 			return enumErrorCodes.ERR_NOERROR;
@@ -671,7 +671,7 @@ namespace AudioDjStudio
 				m_errorLast = enumErrorCodes.ERR_NOERROR;
 				// The trimmed buffer copy is returned; on any error the result is an empty string
 				// and ErrorLast holds the code.
-				string s = new String(szBuffer);
+				string s = new String(szBuffer).Split(new char[] { '\0' }, 2)[0];
 				s = s.Trim();
 				return s;
 			}

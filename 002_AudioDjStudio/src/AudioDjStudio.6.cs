@@ -58,37 +58,36 @@ namespace AudioDjStudio
 					// The same shared szBuffer is reused for every string field. Each result must
 					// be copied into a new string before the next call overwrites the buffer.
 					this.DJ.GetFileStringInfoDotNet((short)((int)this.m_nFirstPlayerID + (int)nPlayerIndex), 17, this.szBuffer, 20480u);
-					// new string(char[]) copies the whole buffer, including any trailing padding.
-					// Trim() only strips characters that char.IsWhiteSpace accepts, and '\0' is
-					// not one of them, so padding in that form stays in the string.
-					info.strWAVTagString = new string(this.szBuffer);
+					// Each string ends at the first NUL, so the padding after it is dropped.
+					// Trim() then strips only surrounding whitespace.
+					info.strWAVTagString = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 					info.strWAVTagString = info.strWAVTagString.Trim();
 					this.DJ.GetFileStringInfoDotNet((short)((int)this.m_nFirstPlayerID + (int)nPlayerIndex), 10, this.szBuffer, 20480u);
-					info.strMP3Tag1Album = new string(this.szBuffer);
+					info.strMP3Tag1Album = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 					info.strMP3Tag1Album = info.strMP3Tag1Album.Trim();
 					this.DJ.GetFileStringInfoDotNet((short)((int)this.m_nFirstPlayerID + (int)nPlayerIndex), 9, this.szBuffer, 20480u);
-					info.strMP3Tag1Artist = new string(this.szBuffer);
+					info.strMP3Tag1Artist = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 					info.strMP3Tag1Artist = info.strMP3Tag1Artist.Trim();
 					this.DJ.GetFileStringInfoDotNet((short)((int)this.m_nFirstPlayerID + (int)nPlayerIndex), 12, this.szBuffer, 20480u);
-					info.strMP3Tag1Comment = new string(this.szBuffer);
+					info.strMP3Tag1Comment = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 					info.strMP3Tag1Comment = info.strMP3Tag1Comment.Trim();
 					this.DJ.GetFileStringInfoDotNet((short)((int)this.m_nFirstPlayerID + (int)nPlayerIndex), 14, this.szBuffer, 20480u);
-					info.strMP3Tag1GenreCode = new string(this.szBuffer);
+					info.strMP3Tag1GenreCode = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 					info.strMP3Tag1GenreCode = info.strMP3Tag1GenreCode.Trim();
 					this.DJ.GetFileStringInfoDotNet((short)((int)this.m_nFirstPlayerID + (int)nPlayerIndex), 15, this.szBuffer, 20480u);
-					info.strMP3Tag1GenreString = new string(this.szBuffer);
+					info.strMP3Tag1GenreString = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 					info.strMP3Tag1GenreString = info.strMP3Tag1GenreString.Trim();
 					this.DJ.GetFileStringInfoDotNet((short)((int)this.m_nFirstPlayerID + (int)nPlayerIndex), 8, this.szBuffer, 20480u);
-					info.strMP3Tag1Title = new string(this.szBuffer);
+					info.strMP3Tag1Title = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 					info.strMP3Tag1Title = info.strMP3Tag1Title.Trim();
 					this.DJ.GetFileStringInfoDotNet((short)((int)this.m_nFirstPlayerID + (int)nPlayerIndex), 13, this.szBuffer, 20480u);
-					info.strMP3Tag1Track = new string(this.szBuffer);
+					info.strMP3Tag1Track = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 					info.strMP3Tag1Track = info.strMP3Tag1Track.Trim();
 					this.DJ.GetFileStringInfoDotNet((short)((int)this.m_nFirstPlayerID + (int)nPlayerIndex), 11, this.szBuffer, 20480u);
-					info.strMP3Tag1Year = new string(this.szBuffer);
+					info.strMP3Tag1Year = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 					info.strMP3Tag1Year = info.strMP3Tag1Year.Trim();
 					this.DJ.GetFileStringInfoDotNet((short)((int)this.m_nFirstPlayerID + (int)nPlayerIndex), 21, this.szBuffer, 20480u);
-					info.strWMACodecString = new string(this.szBuffer);
+					info.strWMACodecString = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 					info.strWMACodecString = info.strWMACodecString.Trim();
 					result = enumErrorCodes.ERR_NOERROR;
 				}
@@ -115,7 +114,7 @@ namespace AudioDjStudio
 			if (num == 0u)
 			{
 				this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string text = new string(this.szBuffer);
+				string text = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 				text = text.Trim();
 				result = text;
 			}
@@ -135,7 +134,7 @@ namespace AudioDjStudio
 			if (num == 0u)
 			{
 				this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string text = new string(this.szBuffer);
+				string text = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 				text = text.Trim();
 				result = text;
 			}
@@ -194,7 +193,7 @@ namespace AudioDjStudio
 			if (num == 0u)
 			{
 				this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string text = new string(this.szBuffer);
+				string text = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 				text = text.Trim();
 				result = text;
 			}
@@ -225,7 +224,7 @@ namespace AudioDjStudio
 			if (num == 0u)
 			{
 				this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string text = new string(this.szBuffer);
+				string text = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 				text = text.Trim();
 				result = text;
 			}
@@ -300,7 +299,7 @@ namespace AudioDjStudio
 			if (num == 0u)
 			{
 				this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string text = new string(this.szBuffer);
+				string text = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 				text = text.Trim();
 				result = text;
 			}
@@ -320,7 +319,7 @@ namespace AudioDjStudio
 			if (num == 0u)
 			{
 				this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string text = new string(this.szBuffer);
+				string text = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 				text = text.Trim();
 				result = text;
 			}
@@ -360,7 +359,7 @@ namespace AudioDjStudio
 			if (num == 0u)
 			{
 				this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string text = new string(this.szBuffer);
+				string text = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 				text = text.Trim();
 				result = text;
 			}
@@ -429,7 +428,7 @@ namespace AudioDjStudio
 			if (num == 0u)
 			{
 				this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string text = new string(this.szBuffer);
+				string text = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 				text = text.Trim();
 				result = text;
 			}
@@ -832,7 +831,7 @@ namespace AudioDjStudio
 			if (num == 0u)
 			{
 				this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string text = new string(this.szBuffer);
+				string text = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 				text = text.Trim();
 				result = text;
 			}
@@ -852,7 +851,7 @@ namespace AudioDjStudio
 			if (num == 0u)
 			{
 				this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string text = new string(this.szBuffer);
+				string text = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 				text = text.Trim();
 				result = text;
 			}
@@ -880,7 +879,7 @@ namespace AudioDjStudio
 			if (num == 0u)
 			{
 				this.m_errorLast = enumErrorCodes.ERR_NOERROR;
-				string text = new string(this.szBuffer);
+				string text = new string(this.szBuffer).Split(new char[] { '\0' }, 2)[0];
 				text = text.Trim();
 				result = text;
 			}

@@ -699,7 +699,7 @@ namespace AudioDjStudio
             if (nRet == 0)
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                string str = new string(buf);
+                string str = new string(buf).TrimEnd('\0');
                 str = str.Trim();
                 return str;
             }
@@ -1122,7 +1122,7 @@ namespace AudioDjStudio
             if (nRet == 0)
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                string name = new string(cname);
+                string name = new string(cname).TrimEnd('\0');
                 name = name.Trim();
                 return name;
             }
@@ -1881,7 +1881,7 @@ namespace AudioDjStudio
             if (nRet == 0)
             {
                 m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
-                string str = new string(buffer);
+                string str = new string(buffer).TrimEnd('\0');
                 str = str.Trim();
                 return str;
             }

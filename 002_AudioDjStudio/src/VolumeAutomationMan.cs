@@ -211,8 +211,8 @@ namespace AudioDjStudio
 
 		/// <summary>
 		/// Fills the shared szBuffer, with a limit of 20480 passed to the engine; on success the
-		/// whole buffer becomes a string and is trimmed. On failure the error goes to m_errorLast
-		/// and an empty string is returned.
+		/// text up to the first NUL becomes a string and is trimmed. On failure the error goes to
+		/// m_errorLast and an empty string is returned.
 		/// </summary>
 		public string PointGetName(short nPlayerIndex, int nIndex)
 		{
@@ -221,7 +221,7 @@ namespace AudioDjStudio
 			{
 				m_djStudio.m_errorLast = enumErrorCodes.ERR_NOERROR;
 				string szTmp = new String(m_djStudio.szBuffer);
-				szTmp = szTmp.Trim();
+				szTmp = szTmp.Split(new char[] { '\0' }, 2)[0].Trim();
 				return szTmp;
 			}
 			else

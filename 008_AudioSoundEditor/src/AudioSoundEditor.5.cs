@@ -217,8 +217,8 @@ namespace AudioSoundEditor
 		{
 			//Allocate a array of chars for the voice attribute
 			int nLength =  1024;
-			// nLength goes in as the buffer capacity of 1024 chars. The string below is built from
-			// the whole array, not from any length the call hands back.
+			// nLength goes in as the buffer capacity of 1024 chars. The string below ends where the
+			// array's '\0' padding starts, not at any length the call hands back.
 			char[] tAttribute = new char[1024];
 			// ******
 			enumErrorCodes nErr = (enumErrorCodes)DJ.SapiVoiceGetAttribute(nVoice, (short) nAttribute, tAttribute, ref nLength);
@@ -229,7 +229,7 @@ namespace AudioSoundEditor
 				m_errorLast = enumErrorCodes.ERR_NOERROR;
 				// ******
 				string strResult = new string(tAttribute);
-				strResult = strResult.Trim();
+				strResult = strResult.TrimEnd('\0').Trim();
 				return strResult;
 			}
 			else
@@ -266,7 +266,7 @@ namespace AudioSoundEditor
 				m_errorLast = enumErrorCodes.ERR_NOERROR;
 			// ******
 				string strResult = new string(tInfo);
-				strResult = strResult.Trim();
+				strResult = strResult.TrimEnd('\0').Trim();
 				return strResult;
 			}
 			else
@@ -290,7 +290,7 @@ namespace AudioSoundEditor
 				m_errorLast = enumErrorCodes.ERR_NOERROR;
 			// ******
 				string strResult = new string(tInfo);
-				strResult = strResult.Trim();
+				strResult = strResult.TrimEnd('\0').Trim();
 				return strResult;
 			}
 			else

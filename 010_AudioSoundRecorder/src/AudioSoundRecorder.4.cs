@@ -418,14 +418,14 @@ namespace AudioSoundRecorder
             int ANY_SIZE = 1024;
             char[] chrMarkerDesc = new char[ANY_SIZE];
             // The buffer size goes by reference, so the engine may overwrite ANY_SIZE. The
-            // returned string is still built from the whole 1024-char array, not from the updated
+            // returned string still ends where the array's '\0' padding starts, not at the updated
             // size.
             Int16 res = DJ.PositionMarkerDescGet(m_nRecorderIndex, nUniqueId, chrMarkerDesc, ref ANY_SIZE);
             if (res == 0)
             {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new string(chrMarkerDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
             else
@@ -477,7 +477,7 @@ namespace AudioSoundRecorder
             {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new string(chrDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
             else
@@ -695,7 +695,7 @@ namespace AudioSoundRecorder
             {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strTime = new string(chrFormatTime);
-                strTime = strTime.Trim();
+                strTime = strTime.TrimEnd('\0').Trim();
                 return strTime;
             }
             else
@@ -813,7 +813,7 @@ namespace AudioSoundRecorder
             {
                 m_errorLast = enumErrorCodes.ERR_NOERROR;
                 string strDesc = new string(chrDesc);
-                strDesc = strDesc.Trim();
+                strDesc = strDesc.TrimEnd('\0').Trim();
                 return strDesc;
             }
             else

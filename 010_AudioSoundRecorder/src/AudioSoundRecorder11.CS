@@ -508,7 +508,7 @@ namespace AudioSoundRecorder {
 			{
 				m_errorLast   = enumErrorCodes.ERR_NOERROR;
 				string strRet = new String(arrayDesc);
-				strRet = strRet.Trim();
+				strRet = strRet.TrimEnd('\0').Trim();
 				return strRet;
 			}
 			else
@@ -927,7 +927,7 @@ namespace AudioSoundRecorder {
 			if (ret == 0) {
 				m_errorLast = enumErrorCodes.ERR_NOERROR;
 				string strRet = new String(arrayPathname);
-				strRet = strRet.Trim();
+				strRet = strRet.TrimEnd('\0').Trim();
 				return strRet;
 			}
 			else

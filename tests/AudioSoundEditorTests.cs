@@ -33,9 +33,8 @@ public class AudioSoundEditorTests
 			{
 				Assert.Equal(enumErrorCodes.ERR_ALREADY_INITIALIZED, editor.InitEditor());
 				Assert.Equal(1500, editor.GetSoundDuration());
-				// The control trims spaces only: the rest of the engine's buffer stays as NULs.
-				Assert.Equal("22050", editor.SoundLoadedInfoGet(enumSoundFileInfo.SOUND_INFO_FREQUENCY).TrimEnd('\0'));
-				Assert.Equal("2", editor.SoundLoadedInfoGet(enumSoundFileInfo.SOUND_INFO_CHANNELS).TrimEnd('\0'));
+				Assert.Equal("22050", editor.SoundLoadedInfoGet(enumSoundFileInfo.SOUND_INFO_FREQUENCY));
+				Assert.Equal("2", editor.SoundLoadedInfoGet(enumSoundFileInfo.SOUND_INFO_CHANNELS));
 
 				Assert.Equal(enumErrorCodes.ERR_FILE_NOT_FOUND, editor.LoadSound("/nonexistent/none.wav"));
 				Assert.Equal(enumErrorCodes.ERR_FILE_NOT_FOUND, editor.LastError);

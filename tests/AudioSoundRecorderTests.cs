@@ -28,7 +28,7 @@ public class AudioSoundRecorderTests
 				Assert.Equal(enumErrorCodes.ERR_NOERROR, rec.InitRecordingSystem());
 				Assert.True(Ui.WaitFor(() => bFormats));
 				Assert.Equal(1, rec.GetInputDevicesCount());
-				Assert.Equal("Stand-in input device", rec.GetInputDeviceDesc(0).TrimEnd('\0'));
+				Assert.Equal("Stand-in input device", rec.GetInputDeviceDesc(0));
 				Assert.Equal("", rec.GetInputDeviceDesc(1));
 				Assert.Equal(enumErrorCodes.ERR_VALUE_OUT_OF_RANGE, rec.LastError);
 				Assert.Equal(enumErrorCodes.ERR_ALREADY_INITIALIZED, rec.InitRecordingSystem());

@@ -36,13 +36,7 @@ public class CdPlayerWithCddbTests
 	private static string[] Row(Form1 form, int nRow)
 	{
 		ListViewItem item = Ui.Field<ListView>(form, "listCdTracks").Items[nRow];
-		return new[] { Text(item.SubItems[0].Text), Text(item.SubItems[1].Text), Text(item.SubItems[2].Text) };
-	}
-
-	// A text the control read from its whole string buffer, without the buffer's trailing NULs.
-	private static string Text(string strText)
-	{
-		return strText.TrimEnd('\0');
+		return new[] { item.SubItems[0].Text, item.SubItems[1].Text, item.SubItems[2].Text };
 	}
 
 	[Fact]
@@ -53,7 +47,7 @@ public class CdPlayerWithCddbTests
 			string strDisc = Disc(false);
 			using (Form1 form = Open(strDisc))
 			{
-				Assert.Equal("Stand-in CD drive", Text(Ui.Field<ComboBox>(form, "comboBoxCDPlayers").Text));
+				Assert.Equal("Stand-in CD drive", Ui.Field<ComboBox>(form, "comboBoxCDPlayers").Text);
 				Assert.Equal(3, Ui.Field<ListView>(form, "listCdTracks").Items.Count);
 				Assert.Equal(new[] { "1", "00:00:20", Path.Combine(strDisc, "01.wav") }, Row(form, 0));
 				Assert.Equal(new[] { "3", "00:00:40", Path.Combine(strDisc, "03.wav") }, Row(form, 2));

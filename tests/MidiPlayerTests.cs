@@ -38,10 +38,10 @@ public class MidiPlayerTests
 		return form;
 	}
 
-	// What a control of the form shows: the engine's strings come with their buffer's NULs.
+	// What a control of the form shows.
 	private static string Shown(Form1 form, string strControl)
 	{
-		return Ui.Field<Control>(form, strControl).Text.Replace("\0", "");
+		return Ui.Field<Control>(form, strControl).Text;
 	}
 
 	private static double PositionMs(Form1 form)
@@ -127,6 +127,12 @@ public class MidiPlayerTests
 				Assert.Equal(enumPlayerStatus.PLAYER_PLAYING, Ui.Field<Dj>(form, "audioDjStudio1").GetPlayerStatus(0));
 				Assert.True(PositionMs(form) >= 1000);
 				Assert.True(Ui.WaitFor(() => Ui.Field<TrackBar>(form, "trackBarPerformed").Value > 50));
+
+				// Moved by the keys, with no mouse press, the slider's percent is sought while playing.
+				Ui.Field<TrackBar>(form, "trackBarPerformed").Value = 75;
+				Ui.Call(form, "trackBarPerformed_Scroll", null, EventArgs.Empty);
+				Assert.Equal(enumPlayerStatus.PLAYER_PLAYING, Ui.Field<Dj>(form, "audioDjStudio1").GetPlayerStatus(0));
+				Assert.True(PositionMs(form) >= 1500);
 			}
 		});
 	}

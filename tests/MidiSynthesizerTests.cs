@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using AudioDjStudio;
 using Xunit;
@@ -43,7 +44,7 @@ public class MidiSynthesizerTests
 				Assert.Equal("001 - Undefined", presets.Items[1]);
 				ComboBox inputs = Ui.Field<ComboBox>(form, "comboBoxMidiInputs");
 				Assert.Equal(1, inputs.Items.Count);
-				Assert.Equal("Stand-in MIDI input device", inputs.Items[0].ToString().TrimEnd('\0'));
+				Assert.Equal("Stand-in MIDI input device", inputs.Items[0].ToString());
 				Assert.True(inputs.Enabled);
 			}
 		});
@@ -94,6 +95,34 @@ public class MidiSynthesizerTests
 				Assert.Equal("000 - Standard Kit", presets.Items[0]);
 				Assert.True(Ui.WaitFor(() => notices.Contains("MIDIEVENT_PROGRAM 0 0")));
 				Assert.Equal(0, presets.SelectedIndex);
+			}
+		});
+	}
+
+	[Fact]
+	public void AProgramChangeBeforeAnySoundfontLeavesTheEmptyList()
+	{
+		Ui.Run(() =>
+		{
+			// As on a new machine, the engine stand-in knows no default soundfont.
+			FieldInfo defaultSoundfont = typeof(Dj).Assembly.GetType("AdjMmsEngWrapper.djWrapper").GetField("s_strDefaultSoundFont", BindingFlags.Static | BindingFlags.NonPublic);
+			object strDefault = defaultSoundfont.GetValue(null);
+			defaultSoundfont.SetValue(null, "");
+			try
+			{
+				using (Form1 form = new Form1())
+				{
+					form.Show();
+					MidiStreamEventNotificationEventArgs program = new MidiStreamEventNotificationEventArgs();
+					program.nMidiEvent = enumMidiStreamEvents.MIDIEVENT_PROGRAM;
+					program.nMidiParam1 = 7;
+					Ui.Call(form, "audioDjStudio1_MidiStreamEventNotification", null, program);
+					Assert.Empty(Ui.Field<ComboBox>(form, "comboBoxPresets").Items);
+				}
+			}
+			finally
+			{
+				defaultSoundfont.SetValue(null, strDefault);
 			}
 		});
 	}

@@ -165,6 +165,39 @@ public class SoundComposerTests
 	}
 
 	[Fact]
+	public void AppendingToAnItemKeepsItsChannel()
+	{
+		Ui.Run(() =>
+		{
+			using (FormMain form = Start())
+			{
+				NewSession(form, false);
+				Ui.OnDialog<FormSpeech>(d =>
+				{
+					d.TextSpeechString.Text = "Hello";
+					d.CheckDownmix.Checked = true;
+					d.ComboChannel.SelectedIndex = 3;
+					d.CommandOK.PerformClick();
+				});
+				form.CommandAddSpeech.PerformClick();
+				Play(form, n => n.Count > 0);
+				form.CommandStop.PerformClick();
+
+				string strShown = null;
+				Ui.OnDialog<FormSpeech>(d =>
+				{
+					strShown = d.ComboChannel.Text + "|" + d.textBoxOffset.Text;
+					d.TextSpeechString.Text = "Again";
+					d.CommandOK.PerformClick();
+				});
+				form.CommandAppendItem.PerformClick();
+				// "Hello" speaks 5 characters of 70 ms.
+				Assert.Equal("3|350", strShown);
+			}
+		});
+	}
+
+	[Fact]
 	public void PlayPostsItemNoticesInOffsetOrderAndStopStops()
 	{
 		Ui.Run(() =>

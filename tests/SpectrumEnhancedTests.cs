@@ -64,7 +64,7 @@ public class SpectrumEnhancedTests
 	public void LoadShowsTheDuration()
 	{
 		// The control's formatted time keeps the NULs that follow it in its buffer.
-		WithSound(1500, (form, dj) => Assert.Equal("Sound duration: 00:00:01.500", form.LabelSoundDuration.Text.TrimEnd('\0')));
+		WithSound(1500, (form, dj) => Assert.Equal("Sound duration: 00:00:01.500", form.LabelSoundDuration.Text));
 	}
 
 	[Fact]

@@ -170,14 +170,20 @@ public class TracksBoardTests
 
 				AudioDjStudio.TRACKSBOARD_GENERAL_SETTINGS general = new AudioDjStudio.TRACKSBOARD_GENERAL_SETTINGS();
 				board.SettingsGeneralGet(ref general);
+				// A refused value sets no dialog result, so the dialog stays open for correction.
+				bool bKeptOpen = false;
 				Ui.OnDialog<FormGeneralSettings>(dialog =>
 				{
 					strShown = dialog.TextPlayLineWidth.Text;
+					dialog.TextPlayLineWidth.Text = "0";
+					dialog.CommandOK.PerformClick();
+					bKeptOpen = dialog.DialogResult == DialogResult.None;
 					dialog.TextPlayLineWidth.Text = "3";
 					dialog.ComboPlayHeadLineDashStyle.SelectedIndex = 2;
 					dialog.CommandOK.PerformClick();
 				});
-				Ui.Call(main, "menuGeneralSettings_Click", null, EventArgs.Empty);
+				Assert.Single(Ui.Answering(() => Ui.Call(main, "menuGeneralSettings_Click", null, EventArgs.Empty)));
+				Assert.True(bKeptOpen);
 				Assert.Equal(general.nPlayHeadLineWidth.ToString(), strShown);
 				board.SettingsGeneralGet(ref general);
 				Assert.Equal(3, general.nPlayHeadLineWidth);
@@ -203,14 +209,19 @@ public class TracksBoardTests
 
 				AudioDjStudio.TRACKSBOARD_RULERS_SETTINGS rulers = new AudioDjStudio.TRACKSBOARD_RULERS_SETTINGS();
 				board.SettingsRulersGet(ref rulers, ref font);
+				bKeptOpen = false;
 				Ui.OnDialog<FormRulersSettings>(dialog =>
 				{
 					strShown = dialog.TextAmplitudeWidth.Text;
+					dialog.TextAmplitudeWidth.Text = "34";
+					dialog.CommandOK.PerformClick();
+					bKeptOpen = dialog.DialogResult == DialogResult.None;
 					dialog.TextAmplitudeWidth.Text = "50";
 					dialog.ComboScale.SelectedIndex = 1;
 					dialog.CommandOK.PerformClick();
 				});
-				Ui.Call(main, "menuRulersSettings_Click", null, EventArgs.Empty);
+				Assert.Single(Ui.Answering(() => Ui.Call(main, "menuRulersSettings_Click", null, EventArgs.Empty)));
+				Assert.True(bKeptOpen);
 				Assert.Equal(rulers.nVertRulerWidthInPix.ToString(), strShown);
 				board.SettingsRulersGet(ref rulers, ref font);
 				Assert.Equal(50, rulers.nVertRulerWidthInPix);
@@ -218,14 +229,19 @@ public class TracksBoardTests
 
 				AudioDjStudio.TRACKSBOARD_SCROLLBARS_SETTINGS scrollbars = new AudioDjStudio.TRACKSBOARD_SCROLLBARS_SETTINGS();
 				board.SettingsScrollbarsGet(ref scrollbars);
+				bKeptOpen = false;
 				Ui.OnDialog<FormScrollbarsSettings>(dialog =>
 				{
 					strShown = dialog.TextScrollbarHeight.Text;
+					dialog.TextScrollbarHeight.Text = "";
+					dialog.CommandOK.PerformClick();
+					bKeptOpen = dialog.DialogResult == DialogResult.None;
 					dialog.TextScrollbarHeight.Text = "24";
 					dialog.CheckScrollbarTop.Checked = true;
 					dialog.CommandOK.PerformClick();
 				});
 				Ui.Call(main, "menuScrollbarsSettings_Click", null, EventArgs.Empty);
+				Assert.True(bKeptOpen);
 				Assert.Equal(scrollbars.nSizeInPixels.ToString(), strShown);
 				board.SettingsScrollbarsGet(ref scrollbars);
 				Assert.Equal(24, scrollbars.nSizeInPixels);
@@ -277,13 +293,19 @@ public class TracksBoardTests
 
 					DisplayTracksBoard(main).SpeakersNumSet(6);
 					File.Delete(strMp3);
+					// Declining the downmix sets no dialog result: the dialog stays open for another choice.
+					bool bStaysOpen = false;
 					Ui.OnDialog<FormExport>(dialog =>
 					{
 						dialog.ComboFormats.SelectedIndex = 1;
 						dialog.CommandOK.PerformClick();
+						bStaysOpen = dialog.DialogResult == DialogResult.None;
+						dialog.CommandCancel.PerformClick();
 					});
 					List<string> messages = Ui.Answering(() => Ui.Call(main, "menuExport_Click", null, EventArgs.Empty), null, DialogResult.No);
 					Assert.StartsWith("MP3 format doesn't come with multichannel support", messages.Single());
+					Assert.True(bStaysOpen);
+					Assert.Equal(strFolder + "\\TracksBoard.wav", Ui.Field<string>(main, "m_strExportPathname"));
 					Assert.False(File.Exists(strMp3));
 
 					Ui.OnDialog<FormExport>(dialog =>

@@ -220,6 +220,11 @@ public class VideoMixerTests
 			float[] rect = ItemRect(dj, nMixer, nPicture);
 			Assert.Equal(100, rect[2], 3);
 			Assert.Equal(100, rect[3], 3);
+			// A built-in picture that replaces the file keeps the chosen alignment.
+			Click(dialog, "buttonNextPicture");
+			rect = ItemRect(dj, nMixer, Ui.Field<int>(dialog, "m_BitmapUniqueId"));
+			Assert.Equal(100, rect[2], 3);
+			Assert.Equal(100, rect[3], 3);
 
 			// Text: the font sets its size, colour and alignment are taken, scrolling moves it.
 			rect = ItemRect(dj, nMixer, nText);

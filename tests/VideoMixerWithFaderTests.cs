@@ -62,7 +62,7 @@ public class VideoMixerWithFaderTests
 	private static string[] Rows(frmFader form)
 	{
 		return Ui.Field<ListView>(form, "listViewPlaylist1").Items.Cast<ListViewItem>()
-			.Select(item => string.Join("|", item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text.Trim('\0')))).ToArray();
+			.Select(item => string.Join("|", item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
 	}
 
 	// Opens the fader configuration, lets the action fill it, and presses OK.
@@ -219,6 +219,13 @@ public class VideoMixerWithFaderTests
 			Assert.Equal(enumVolumeCurves.VOLUME_CURVE_COSINE, nCurve);
 			dj.VolumeAutomation.CurveDesigner.GetDisplayCurveType(Ui.Field<int>(config, "m_nScaleDesignerFadeOutId"), ref nCurve, ref bModified);
 			Assert.Equal(enumVolumeCurves.VOLUME_CURVE_EXP, nCurve);
+
+			// A box left empty changes nothing, not even the boxes before it.
+			Ui.Call(form, "buttonConfigureFader_Click", null, EventArgs.Empty);
+			Times(config, 100, 4000, 2000, 1000, 500, 250);
+			Ui.Field<TextBox>(config, "textBoxFadeOutDuration").Text = "";
+			Assert.Equal(new[] { "Please enter a whole number in every box." }, Ui.Answering(() => Ui.Call(config, "buttonOK_Click", null, EventArgs.Empty)));
+			Assert.Equal(9000, fader.FadeStartFromEnd);
 		});
 	}
 }

@@ -335,7 +335,7 @@ namespace AudioDjStudio
     public enumErrorCodes Stop()
     {
       m_djStudio.m_errorLast = (enumErrorCodes)m_djStudio.DJ.FaderStop(m_nFaderID);
-      return (enumErrorCodes)m_djStudio.m_errorLast;
+      return m_djStudio.m_errorLast;
     }
     /// <summary>
     /// Exits all pending transitions - and exits from the current fade. With this method users can reconfigure all fade
@@ -353,7 +353,7 @@ namespace AudioDjStudio
     public enumErrorCodes StartManualFading()
     {
       m_djStudio.m_errorLast = (enumErrorCodes)m_djStudio.DJ.StartManualFading(m_nFaderID);
-      return (enumErrorCodes)m_djStudio.m_errorLast;
+      return m_djStudio.m_errorLast;
     }
     /// <summary>
     /// Sets the Fader to mix two similar songs each time - song A to song B - 
@@ -364,7 +364,7 @@ namespace AudioDjStudio
     public enumErrorCodes PlayListUseSingle(Int16 nPlayer)
     {
       m_djStudio.m_errorLast = (enumErrorCodes)m_djStudio.DJ.FaderPlayListUseSingle(m_nFaderID, nPlayer);
-      return (enumErrorCodes)m_djStudio.m_errorLast;
+      return m_djStudio.m_errorLast;
     }
   
     /// <summary>
@@ -398,7 +398,7 @@ namespace AudioDjStudio
     public enumErrorCodes FadeInTargetVolumeSet(float fTargetVolume, enumVolumeScales nScaleType)
     {
       m_djStudio.m_errorLast = (enumErrorCodes)m_djStudio.DJ.SetFaderTargetVolume(m_nFaderID, fTargetVolume, (Int16)nScaleType);
-      return (enumErrorCodes)m_djStudio.m_errorLast;
+      return m_djStudio.m_errorLast;
     }
     /// <summary>
     /// Sets the volume curve to use for Fade-in like FadeInVolumeCurveSetEx
@@ -411,7 +411,7 @@ namespace AudioDjStudio
     {
       // The second argument false selects the fade-in curve; the fade-out variants pass true.
       m_djStudio.m_errorLast = (enumErrorCodes)m_djStudio.DJ.SetFaderVolumeCurveDes(m_nFaderID, false, (Int16)nCurveType, nDesignerUniqueId);
-      return (enumErrorCodes)m_djStudio.m_errorLast;
+      return m_djStudio.m_errorLast;
     }
     /// <summary>
     /// Sets the specified or custom volume curve to use for Fade-in.
@@ -426,7 +426,7 @@ namespace AudioDjStudio
       // The coordinates are narrowed to Int16 without range checks, so values outside
       // -32768..32767 wrap around before reaching the engine.
       m_djStudio.m_errorLast = (enumErrorCodes)m_djStudio.DJ.SetFaderVolumeCurve(m_nFaderID, false, (Int16)nCurveType, (Int16)nLeftX, (Int16)nLeftY, (Int16)nRightX, (Int16)nRightY);
-      return (enumErrorCodes)m_djStudio.m_errorLast;
+      return m_djStudio.m_errorLast;
     }
     /// <summary>
     /// Sets the volume curve to use for Fade-Out like FadeOutVolumeCurveSetEx
@@ -438,7 +438,7 @@ namespace AudioDjStudio
     public enumErrorCodes FadeOutVolumeCurveSet(enumVolumeCurves nCurveType, System.Int32 nDesignerUniqueId)
     {
       m_djStudio.m_errorLast = (enumErrorCodes)m_djStudio.DJ.SetFaderVolumeCurveDes(m_nFaderID, true, (Int16)nCurveType, nDesignerUniqueId);
-      return (enumErrorCodes)m_djStudio.m_errorLast;
+      return m_djStudio.m_errorLast;
     }
     /// <summary>
     /// Sets the specified or custom volume curve to use for Fade-Out.
@@ -451,7 +451,7 @@ namespace AudioDjStudio
     public enumErrorCodes FadeOutVolumeCurveSetEx(enumVolumeCurves nCurveType, Int32 nLeftX, Int32 nLeftY, Int32 nRightX, Int32 nRightY)
     {
       m_djStudio.m_errorLast = (enumErrorCodes)m_djStudio.DJ.SetFaderVolumeCurve(m_nFaderID, true, (Int16)nCurveType, (Int16)nLeftX, (Int16)nLeftY, (Int16)nRightX, (Int16)nRightY);
-      return (enumErrorCodes)m_djStudio.m_errorLast;
+      return m_djStudio.m_errorLast;
     }
 
     #endregion                     

@@ -152,15 +152,15 @@ namespace TracksBoard {
             audioDjStudio1.DisplayTracksBoard.SettingsGeneralGet(ref stGeneral);
             stGeneral.bAppearance3d = CheckAppearance3d.Checked;
             // This cannot throw, because the same text already passed Int16.TryParse above.
-            stGeneral.fHorizontalZoomFactor = (Int16)System.Convert.ToInt16(TextZoom.Text);
+            stGeneral.fHorizontalZoomFactor = System.Convert.ToInt16(TextZoom.Text);
             stGeneral.colorPlayHeadLine = LabelPlayHeadLine.BackColor;
             // A direct cast, valid only while the combo order matches the enum order.
             stGeneral.nPlayHeadLineDashStyle = (enumWaveformLineDashStyles)ComboPlayHeadLineDashStyle.SelectedIndex;
             stGeneral.nPlayHeadLineHighCap = (enumLineCaps)ComboPlayHeadLineHighCap.SelectedIndex;
             stGeneral.nPlayHeadLineLowCap = (enumLineCaps)ComboPlayHeadLineLowCap.SelectedIndex;
             stGeneral.nPlayHeadLineDashCap = (enumLineDashCaps)ComboPlayHeadLineDashCap.SelectedIndex;
-            stGeneral.nPlayHeadLineWidth = (Int16)System.Convert.ToInt16(TextPlayLineWidth.Text);
-            stGeneral.nPlayHeadLineTranspFactor = (Int16)System.Convert.ToInt16(TextPlayLineTransp.Text);
+            stGeneral.nPlayHeadLineWidth = System.Convert.ToInt16(TextPlayLineWidth.Text);
+            stGeneral.nPlayHeadLineTranspFactor = System.Convert.ToInt16(TextPlayLineTransp.Text);
             stGeneral.bItemAutoRefresh = CheckAutomaticRefresh.Checked;
             audioDjStudio1.DisplayTracksBoard.SettingsGeneralSet(stGeneral);
             this.DialogResult = System.Windows.Forms.DialogResult.OK;

@@ -464,7 +464,7 @@ namespace VideoMixerWithFader
 				// The song length string holds whole seconds. For example, "215" becomes 215000 ms
 				// and is then formatted. Convert.ToInt32 throws if the string is not numeric.
 				oFileInfo = audioDjStudio1.PlayListGetItemStringUnicode(Player_1, i, enumPlayListStrings.PLAYLIST_STRING_SONGLENGTH);
-				Int32 lengthInSec = (Int32)Convert.ToInt32(oFileInfo);
+				Int32 lengthInSec = Convert.ToInt32(oFileInfo);
 				oFileInfo = audioDjStudio1.FromMsToFormattedTime((Int64)(lengthInSec*1000), true, false, ":", ".", 3);
 
 				String t = audioDjStudio1.PlayListGetItemStringUnicode(Player_1, i, enumPlayListStrings.PLAYLIST_STRING_ID3_TITLE);

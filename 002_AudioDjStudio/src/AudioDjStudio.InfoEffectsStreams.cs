@@ -678,8 +678,7 @@ namespace AudioDjStudio
 			else
 			{
 				m_errorLast = (enumErrorCodes) ret;
-				string sRet = "";
-				return sRet;
+				return "";
 			}
 		}
 

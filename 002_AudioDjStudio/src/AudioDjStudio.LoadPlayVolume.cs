@@ -847,8 +847,7 @@ namespace AudioDjStudio
 			else
 			{
 				this.m_errorLast = (enumErrorCodes)nRes;
-				string str = "";
-				return str;
+				return "";
 			}
 		}
 
@@ -865,8 +864,7 @@ namespace AudioDjStudio
 			else
 			{
 				this.m_errorLast = (enumErrorCodes)nRes;
-				string str = "";
-				return str;
+				return "";
 			}
 		}
 		
@@ -885,8 +883,7 @@ namespace AudioDjStudio
 			else
 			{
 				this.m_errorLast = (enumErrorCodes)nRes;
-				string str = "";
-				return str;
+				return "";
 			}
 		}
 
@@ -907,8 +904,7 @@ namespace AudioDjStudio
 			else
 			{
 				this.m_errorLast = (enumErrorCodes)nRes;
-				string str = "";
-				return str;
+				return "";
 			}
 		}
 

@@ -76,8 +76,7 @@ namespace AudioDjStudio
             {
                 this.m_errorLast = (enumErrorCodes)hr;
                 // On failure an empty string is returned, and the reason is in m_errorLast.
-                string strRet = "";
-                return strRet;
+                return "";
             }
         }
 
@@ -477,8 +476,7 @@ namespace AudioDjStudio
             else
             {
                 this.m_errorLast = (enumErrorCodes)hr;
-                string strRet = "";
-                return strRet;
+                return "";
             }
         }
 
@@ -502,8 +500,7 @@ namespace AudioDjStudio
             else
             {
                 this.m_errorLast = (enumErrorCodes)nRet;
-                string strRet = "";
-                return strRet;
+                return "";
             }
         }
 
@@ -652,8 +649,7 @@ namespace AudioDjStudio
                 // On error the method returns an empty string, so an empty name alone does not
                 // mean failure. Check m_errorLast.
                 this.m_errorLast = (enumErrorCodes)nRet;
-                string strRet = "";
-                return strRet;
+                return "";
             }
         }
 
@@ -771,8 +767,7 @@ namespace AudioDjStudio
                 // On error the method returns an empty string, and the code is stored in
                 // m_errorLast.
                 this.m_errorLast = (enumErrorCodes)nRet;
-                string strRet = "";
-                return strRet;
+                return "";
             }
         }
 

@@ -123,8 +123,7 @@ namespace AudioDjStudio
             // On failure the error is stored and an empty string returned, so an empty result may
             // mean either an error or an empty value; check m_errorLast.
             m_djStudio.m_errorLast = (enumErrorCodes)lRes;
-            string strEmpty = "";
-            return strEmpty;
+            return "";
         }
 
         //////////////////////////////////////////////////////////////////////////////////////////////
@@ -267,8 +266,7 @@ namespace AudioDjStudio
             }
 
             m_djStudio.m_errorLast = (enumErrorCodes)lRes;
-            string strEmpty = "";
-            return strEmpty;
+            return "";
         }
 
         ////////////////////////////////////////////////////////////////////////////////
@@ -288,8 +286,7 @@ namespace AudioDjStudio
             }
 
             m_djStudio.m_errorLast = (enumErrorCodes)lRes;
-            string strEmpty = "";
-            return strEmpty;
+            return "";
         }
 
         public System.Int16 ProgramNameSet(short nPlayerIndex, int nIdVST, Int16 nProgramIndex, string strName)

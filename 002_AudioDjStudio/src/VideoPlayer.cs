@@ -611,8 +611,7 @@ namespace AudioDjStudio
             else
             {
                 m_djStudio.m_errorLast = (enumErrorCodes)nRetVal;
-                string sNewPathName = "";
-                return sNewPathName;
+                return "";
             }
         }
 
@@ -704,8 +703,7 @@ namespace AudioDjStudio
             else
             {
                 m_djStudio.m_errorLast = (enumErrorCodes)nRetVal;
-                string sNewPathName = "";
-                return sNewPathName;
+                return "";
             }
         }
 
@@ -876,8 +874,7 @@ namespace AudioDjStudio
             else
             {
                 m_djStudio.m_errorLast = (enumErrorCodes)nRetVal;
-                string sNewPathName = "";
-                return sNewPathName;
+                return "";
             }
         }
 
@@ -897,8 +894,7 @@ namespace AudioDjStudio
             else
             {
                 m_djStudio.m_errorLast = (enumErrorCodes)nRetVal;
-                string sNewPathName = "";
-                return sNewPathName;
+                return "";
             }
         }
 
@@ -1053,8 +1049,7 @@ namespace AudioDjStudio
             else
             {
                 m_djStudio.m_errorLast = (enumErrorCodes)nRetVal;
-                string sNewPathName = "";
-                return sNewPathName;
+                return "";
             }
         }
 
@@ -1174,8 +1169,7 @@ namespace AudioDjStudio
             else
             {
                 m_djStudio.m_errorLast = (enumErrorCodes)nRetVal;
-                string sNewPathName = "";
-                return sNewPathName;
+                return "";
             }
         }
 
@@ -1277,8 +1271,7 @@ namespace AudioDjStudio
             else
             {
                 m_djStudio.m_errorLast = (enumErrorCodes)nRetVal;
-                string sNewPathName = "";
-                return sNewPathName;
+                return "";
             }
         }
 
@@ -1929,8 +1922,7 @@ namespace AudioDjStudio
             else
             {
                 m_djStudio.m_errorLast = (enumErrorCodes)nRetVal;
-                string sNewPathName = "";
-                return sNewPathName;
+                return "";
             }
         }
 
@@ -2058,8 +2050,7 @@ namespace AudioDjStudio
             else
             {
                 m_djStudio.m_errorLast = (enumErrorCodes)nRetVal;
-                string sNewPathName = "";
-                return sNewPathName;
+                return "";
             }
         }
 

@@ -227,8 +227,7 @@ namespace AudioDjStudio
 			else
 			{
 				m_djStudio.m_errorLast = (enumErrorCodes)nRtn;
-				string szTmp = "";
-				return szTmp;
+				return "";
 			}
 		}
 

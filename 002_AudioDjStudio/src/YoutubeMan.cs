@@ -72,8 +72,7 @@ namespace AudioDjStudio
 			{
 				m_djStudio.m_errorLast = djErrLast;
 				
-				string strTmp = "";
-				return strTmp;
+				return "";
 			}
 		} 
 		
@@ -106,8 +105,7 @@ namespace AudioDjStudio
 			{
 				m_djStudio.m_errorLast = djErrLast;
 				
-				string strTmp = "";
-				return strTmp;
+				return "";
 			} 
 		} 
 
@@ -153,8 +151,7 @@ namespace AudioDjStudio
 			{
 				m_djStudio.m_errorLast = djErrLast;
 				
-				string strTmp = "";
-				return strTmp;
+				return "";
 			} 
 		} 
 		
@@ -271,8 +268,7 @@ namespace AudioDjStudio
 			{
 				m_djStudio.m_errorLast = djErrLast;
 				
-				string strTmp = "";
-				return strTmp;
+				return "";
 			}
 		} 
 		
@@ -300,8 +296,7 @@ namespace AudioDjStudio
 			{
 				m_djStudio.m_errorLast = djErrLast;
 				
-				string strTmp = "";
-				return strTmp;
+				return "";
 			}
 		} 
 		
@@ -344,8 +339,7 @@ namespace AudioDjStudio
 			{
 				m_djStudio.m_errorLast = djErrLast;
 				
-				string strTmp = "";
-				return strTmp;
+				return "";
 			}
 		} 
 		
@@ -368,8 +362,7 @@ namespace AudioDjStudio
 			{
 				m_djStudio.m_errorLast = djErrLast;
 				
-				string strTmp = "";
-				return strTmp;
+				return "";
 			}
 		} 
 
@@ -413,8 +406,7 @@ namespace AudioDjStudio
 			{
 				m_djStudio.m_errorLast = djErrLast;
 				
-				string strTmp = "";
-				return strTmp;
+				return "";
 			}
 		} 
 		
@@ -438,8 +430,7 @@ namespace AudioDjStudio
 			{
 				m_djStudio.m_errorLast = djErrLast;
 				
-				string strTmp = "";
-				return strTmp;
+				return "";
 			}
 		} 
 

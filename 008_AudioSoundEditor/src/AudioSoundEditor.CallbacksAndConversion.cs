@@ -910,9 +910,7 @@ namespace AudioSoundEditor
 				// On failure the result is an empty string. Callers must read m_errorLast to tell
 				// a failed format from a legitimately empty one.
 				m_errorLast = (enumErrorCodes)iret;
-				System.String empty_string = "";
-
-				return empty_string;
+				return "";
 			}
         }
 

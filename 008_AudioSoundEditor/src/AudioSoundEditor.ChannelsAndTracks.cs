@@ -235,8 +235,7 @@ namespace AudioSoundEditor
 			else
 			{
 				m_errorLast = nErr;
-				string strResult = "";
-				return strResult;
+				return "";
 			}
 		}
 		#endregion
@@ -272,8 +271,7 @@ namespace AudioSoundEditor
 			else
 			{
 				m_errorLast = (enumErrorCodes) nErr;
-				string strResult = "";
-				return strResult;
+				return "";
 			}
 		}
 		#endregion
@@ -296,8 +294,7 @@ namespace AudioSoundEditor
 			else
 			{
 				m_errorLast = (enumErrorCodes) nErr;
-				string strResult = "";
-				return strResult;
+				return "";
 			}
 		}
 		#endregion

@@ -454,8 +454,7 @@ namespace AudioSoundEditor
             else
             {
                 m_errorLast = (enumErrorCodes)nResult;
-                string strData = "";
-                return strData;
+                return "";
             }
         }
 
@@ -478,8 +477,7 @@ namespace AudioSoundEditor
             else
             {
                 m_errorLast = (enumErrorCodes)nResult;
-                string strData = "";
-                return strData;
+                return "";
             }
         }
 
@@ -492,8 +490,7 @@ namespace AudioSoundEditor
             if (nPositionInMs < 0)
             {
                 m_errorLast = (enumErrorCodes)nPositionInMs;
-                string strData = "";
-                return strData;
+                return "";
             }
 
             char[] result = new char[64];
@@ -510,8 +507,7 @@ namespace AudioSoundEditor
             else
             {
                 m_errorLast = (enumErrorCodes)nResult;
-                string strData = "";
-                return strData;
+                return "";
             }
         }
 

@@ -136,8 +136,7 @@ namespace AudioSoundRecorder
 			// Any nonzero result is cast to an error code. An empty string is returned, which a
 			// blank name would also give, so callers check m_errorLast to tell the two apart.
 			m_errorLast = (enumErrorCodes)nErr;
-			string strErr = "";
-			return strErr;
+			return "";
 		}
 
 		public Int16 GetInputDeviceChannelsCount(Int16 nInputDevice)
@@ -167,8 +166,7 @@ namespace AudioSoundRecorder
 				return str;
 			}
 			m_errorLast = (enumErrorCodes)nErr;
-			string strErr = "";
-			return strErr;
+			return "";
 		}
 
     [EditorBrowsable(EditorBrowsableState.Never)]
@@ -243,8 +241,7 @@ namespace AudioSoundRecorder
 				return str;
 			}
 			m_errorLast = (enumErrorCodes)nErr;
-			string strErr = "";
-			return strErr;
+			return "";
 		}
 
 		public string GetCdDriveLetter(int nCdDriveIndex)
@@ -260,8 +257,7 @@ namespace AudioSoundRecorder
 				return str;
 			}
 			m_errorLast = (enumErrorCodes)nErr;
-			string strErr = "";
-			return strErr;
+			return "";
 		}
 
 		public Int16 GetCdNumTracks(int nCdDriveIndex)
@@ -290,8 +286,7 @@ namespace AudioSoundRecorder
 				return str;
 			}
 			m_errorLast = (enumErrorCodes)nErr;
-			string strErr = "";
-			return strErr;
+			return "";
 		}
 
 		public int GetCdTrackDuration(int nCdDriveIndex, int nTrackIndex)
@@ -333,8 +328,7 @@ namespace AudioSoundRecorder
 				return str;
 			}
 			m_errorLast = (enumErrorCodes)nErr;
-			string strErr = "";
-			return strErr;
+			return "";
 		}
 
 		public enumCdStatus GetCdStatus(int nCdDriveIndex)
@@ -385,8 +379,7 @@ namespace AudioSoundRecorder
 		    return str;
 	    }
 	    m_errorLast = (enumErrorCodes)nErr;
-	    string strErr = "";
-	    return strErr;
+	    return "";
     }
 
     [EditorBrowsable(EditorBrowsableState.Never)]
@@ -457,8 +450,7 @@ namespace AudioSoundRecorder
 		    return str;
 	    }
 	    m_errorLast = (enumErrorCodes)nErr;
-	    string strErr = "";
-	    return strErr;
+	    return "";
     }
 
     public string GetCdCoverPictureFile(int nCdDriveIndex, enumCdCoverSizes nCoverSize)
@@ -474,8 +466,7 @@ namespace AudioSoundRecorder
 		    return str;
 	    }
 	    m_errorLast = (enumErrorCodes)nErr;
-	    string strErr = "";
-	    return strErr;
+	    return "";
     }
     //--------------------------------------------------------------------------------------
     // CDDB identification
@@ -500,8 +491,7 @@ namespace AudioSoundRecorder
 		    return str;
 	    }
 	    m_errorLast = (enumErrorCodes)nErr;
-	    string strErr = "";
-	    return strErr;
+	    return "";
     }
 
     public enumErrorCodes CddbRequestAlbumInfo(int nCdDriveIndex, int nServerIndex)
@@ -530,8 +520,7 @@ namespace AudioSoundRecorder
 		    return str;
 	    }
 	    m_errorLast = (enumErrorCodes)nErr;
-	    string strErr = "";
-	    return strErr;
+	    return "";
     }
     public void CddbSetProxyDetails(string strHost, int nPort, string strUsername, string strPassword)
     {
@@ -554,8 +543,7 @@ namespace AudioSoundRecorder
 		    return str;
 	    }
 	    m_errorLast = (enumErrorCodes)nErr;
-	    string strErr = "";
-	    return strErr;
+	    return "";
     }
 
     public void EnableCdMonitor(bool bEnable)
@@ -810,8 +798,7 @@ namespace AudioSoundRecorder
 		    return str;
 	    }
 	    m_errorLast = (enumErrorCodes)nErr;
-	    string strErr = "";
-	    return strErr;
+	    return "";
     }
 
     // Some utilities that return system info
@@ -834,8 +821,7 @@ namespace AudioSoundRecorder
 		    return str;
 	    }
 	    m_errorLast = (enumErrorCodes)nErr;
-	    string strErr = "";
-	    return strErr;
+	    return "";
     }
 
 

@@ -754,8 +754,7 @@ namespace AudioSoundRecorder
 			else
 			{
 				m_errorLast = (enumErrorCodes) nRetVal;
-				string strData = "";
-				return strData;
+				return "";
 			}
 		}
 

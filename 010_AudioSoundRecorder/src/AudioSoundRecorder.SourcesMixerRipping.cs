@@ -513,8 +513,7 @@ namespace AudioSoundRecorder {
 			}
 			else
 				m_errorLast = (enumErrorCodes)ret;
-			string strRetErr = "";
-			return strRetErr;
+			return "";
 		}
 
 		/// <summary>
@@ -932,8 +931,7 @@ namespace AudioSoundRecorder {
 			}
 			else
 				m_errorLast = (enumErrorCodes)ret;
-			string strRetErr = "";
-			return strRetErr;
+			return "";
 		}
 		
         /// <summary>

@@ -431,8 +431,7 @@ namespace AudioSoundRecorder
             else
             {
                 m_errorLast = (enumErrorCodes)res;
-                string strDesc = "";
-                return strDesc;
+                return "";
             }
         }
 
@@ -483,8 +482,7 @@ namespace AudioSoundRecorder
             else
             {
                 m_errorLast = (enumErrorCodes)res;
-                string strDesc = "";
-                return strDesc;
+                return "";
             }
         }
 
@@ -701,8 +699,7 @@ namespace AudioSoundRecorder
             else
             {
                 m_errorLast = (enumErrorCodes)hr;
-                string strTime = "";
-                return strTime;
+                return "";
             }
         }
 
@@ -819,8 +816,7 @@ namespace AudioSoundRecorder
             else
             {
                 m_errorLast = (enumErrorCodes)res;
-                string strDesc = "";
-                return strDesc;
+                return "";
             }
         }
 

@@ -27,17 +27,12 @@ namespace AdjMmsEngWrapper
 			}
 		}
 
-		// Adds the next player of the block that starts at nFirstPlayerID.
-		public short AddPlayerEx(IntPtr hWnd, short nOutput, short nFirstPlayerID)
+		// Adds the player with the given ID, one that GetFirstFreePlayerPos left free.
+		public short AddPlayerEx(IntPtr hWnd, short nOutput, short nPlayerID)
 		{
 			lock (s_players)
-			{
-				short nId = nFirstPlayerID;
-				while (s_players.ContainsKey(nId))
-					nId++;
-				s_players[nId] = new Player(hWnd, nId, s_notices);
-				return nId;
-			}
+				s_players[nPlayerID] = new Player(hWnd, nPlayerID, s_notices);
+			return nPlayerID;
 		}
 
 		public bool CheckOutput(short nOutput)

@@ -1970,6 +1970,8 @@ namespace AudioDjStudio
             // Only these event types carry two packed byte parameters. For any other type,
             // nMidiParam1 and nMidiParam2 are left exactly as the caller passed them.
             if (nMidiEvent == enumMidiEvents.MIDI_EVENTS_NOTEON_OR_NOTEOFF ||
+                nMidiEvent == enumMidiEvents.MIDI_EVENTS_KEY_PRESSURE ||
+                nMidiEvent == enumMidiEvents.MIDI_EVENTS_CONTROLLER ||
                 nMidiEvent == enumMidiEvents.MIDI_EVENTS_DRUM_CUTOFF ||
                 nMidiEvent == enumMidiEvents.MIDI_EVENTS_DRUM_RESONANCE ||
                 nMidiEvent == enumMidiEvents.MIDI_EVENTS_DRUM_COARSE_TUNE ||

@@ -2262,8 +2262,8 @@ namespace AudioDjStudio
 
                         switch ((uint)eArgsDtwFailed.nWinSdkErrorCode)
                         {
-                            // An aborted session raises DownloaderSessionStopped as well, and
-                            // DownloaderSessionFailed still follows.
+                            // An aborted session is reported as stopped, not failed, and is
+                            // not stopped again.
                             case E_ABORT:
                                 {
                                     DownloaderEventArgs eArgsDtw1 = new DownloaderEventArgs();
@@ -2275,7 +2275,8 @@ namespace AudioDjStudio
                                         DownloaderSessionStopped(this, eArgsDtw1);
                                     }
                                 }
-                                break;
+                                base.WndProc(ref m);
+                                return;
                             // These two HRESULTs are mapped to the downloader's own not-found
                             // codes before the event is raised.
                             case INET_E_RESOURCE_NOT_FOUND:
